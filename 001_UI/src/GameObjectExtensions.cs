@@ -1,0 +1,41 @@
+using Common;
+using SydeRel;
+using UnityEngine;
+
+/// <summary>
+/// GameObjectとComponent用のアクセス変更
+/// </summary>
+public static class GameObjectExtensions
+{
+    public static void SafeActive(this GameObject self)
+    {
+        self.SetActive(true);
+    }
+
+    public static void SafeDeactive(this GameObject self)
+    {
+        CoroutineUtils.CallWaitForOneFrame(() =>
+        {
+            if (self != null)
+            {
+                self.SetActive(false);
+            }
+        });
+    }
+}
+
+/// <summary>
+/// GameObjectとComponent用のアクセス変更
+/// </summary>
+public static class ComponentExtensions
+{
+    public static void SafeActive(this Component self)
+    {
+        self.gameObject.SafeActive();
+    }
+
+    public static void SafeDeactive(this Component self)
+    {
+        self.gameObject.SafeDeactive();
+    }
+}

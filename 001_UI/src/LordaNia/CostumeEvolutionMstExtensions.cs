@@ -1,0 +1,18 @@
+namespace LordaNia {
+	public static class CostumeEvolutionMstExtensions {
+
+		/// <summary>
+		/// Always returns four entries, one per material column, even when a column is empty.
+		/// Callers filter unused slots.
+		/// </summary>
+		public static ItemData[] GetNeedItemList(this CostumeEvolutionMst self) {
+			var result = new ItemData[] {
+				new ItemData() {ItemType = self.NeedItemType1, ItemId = self.NeedItemId1, ItemCount = self.NeedItemCount1},
+				new ItemData() {ItemType = self.NeedItemType2, ItemId = self.NeedItemId2, ItemCount = self.NeedItemCount2},
+				new ItemData() {ItemType = self.NeedItemType3, ItemId = self.NeedItemId3, ItemCount = self.NeedItemCount3},
+				new ItemData() {ItemType = self.NeedItemType4, ItemId = self.NeedItemId4, ItemCount = self.NeedItemCount4}
+			};
+			return result;
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+namespace LordaNia
+{
+  /// <summary>
+  /// ミッショントリガー種別用ユーティリティ.
+  /// </summary>
+  public static class MissionTriggerTypeUtils
+  {
+    /// <summary>
+    /// Starts with NON, so walking this list also visits the no-trigger value.
+    /// </summary>
+    private static readonly MISSION_TRIGGER_TYPE[] mList = new []{MISSION_TRIGGER_TYPE.NON
+,MISSION_TRIGGER_TYPE.MISSION_TRIGGER
+,MISSION_TRIGGER_TYPE.COSTUME_ENHANCEMENT
+,MISSION_TRIGGER_TYPE.COSTUME_EVOLUTION
+,MISSION_TRIGGER_TYPE.WORK_TARGET_CLEAR
+,MISSION_TRIGGER_TYPE.WORK_CATEGORY_CLEAR
+,MISSION_TRIGGER_TYPE.WORK_CLEAR
+,MISSION_TRIGGER_TYPE.LIVE_TARGET_CLEAR
+,MISSION_TRIGGER_TYPE.LIVE_CLEAR
+,MISSION_TRIGGER_TYPE.ITEM_GET
+,MISSION_TRIGGER_TYPE.TARGET_FLAG
+,MISSION_TRIGGER_TYPE.EVENT_OPEN
+,MISSION_TRIGGER_TYPE.IDOL_RANK
+,MISSION_TRIGGER_TYPE.PLAYER_LEVEL
+,MISSION_TRIGGER_TYPE.CHAR_CONFIDENCE
+,MISSION_TRIGGER_TYPE.OFFICIAL_REVIEW
+,MISSION_TRIGGER_TYPE.SNS_FEED
+};
+    /// <summary>
+    /// Equals mList with its first entry, NON, dropped: 17 entries there, 16 here. Keep the
+    /// remaining order identical to mList when adding a type.
+    /// </summary>
+    private static readonly MISSION_TRIGGER_TYPE[] mListWithoutNon = new []{MISSION_TRIGGER_TYPE.MISSION_TRIGGER
+,MISSION_TRIGGER_TYPE.COSTUME_ENHANCEMENT
+,MISSION_TRIGGER_TYPE.COSTUME_EVOLUTION
+,MISSION_TRIGGER_TYPE.WORK_TARGET_CLEAR
+,MISSION_TRIGGER_TYPE.WORK_CATEGORY_CLEAR
+,MISSION_TRIGGER_TYPE.WORK_CLEAR
+,MISSION_TRIGGER_TYPE.LIVE_TARGET_CLEAR
+,MISSION_TRIGGER_TYPE.LIVE_CLEAR
+,MISSION_TRIGGER_TYPE.ITEM_GET
+,MISSION_TRIGGER_TYPE.TARGET_FLAG
+,MISSION_TRIGGER_TYPE.EVENT_OPEN
+,MISSION_TRIGGER_TYPE.IDOL_RANK
+,MISSION_TRIGGER_TYPE.PLAYER_LEVEL
+,MISSION_TRIGGER_TYPE.CHAR_CONFIDENCE
+,MISSION_TRIGGER_TYPE.OFFICIAL_REVIEW
+,MISSION_TRIGGER_TYPE.SNS_FEED
+};
+
+    /// <summary>
+    /// Both properties hand out the shared array, so changes to its elements are seen by every
+    /// caller.
+    /// </summary>
+    public static MISSION_TRIGGER_TYPE[] List
+    {
+      get{return mList;}
+    }
+
+    public static MISSION_TRIGGER_TYPE[] ListWithoutNon
+    {
+      get{return mListWithoutNon;}
+    }
+  }
+}

@@ -1,0 +1,10 @@
+using System.Collections;
+
+namespace LordaNia
+{
+    public class SerializeData
+    {
+        public int rpc;
+        public Hashtable data;
+    }
+}

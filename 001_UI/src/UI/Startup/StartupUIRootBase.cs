@@ -1,0 +1,9 @@
+using Common;
+
+namespace UI.Startup
+{
+	/// <summary>
+	/// Common base for the startup screens' UI roots.
+	/// </summary>
+	public abstract class StartupUIRootBase : UIRootBase { }
+}
