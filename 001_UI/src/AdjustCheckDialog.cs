@@ -1,5 +1,6 @@
 using Common.UI;
 using UI.MessageBox;
+using SydeRel;
 
 //============================================================================
 /// <summary>

@@ -4,7 +4,7 @@
 /// identifier, so a name copied from a log or the audio data can be searched for here directly.
 /// Renaming an identifier without also changing its string (or the reverse) breaks that match.
 /// </summary>
-public static class CueName {
+public static partial class CueName {
 	/// <summary>
 	/// Holds only names carrying scene number 0012, matching the class name. There are 102 names:
 	/// the numbering runs 001 to 105 but has no 024, 028 or 104. Code that builds a name from a

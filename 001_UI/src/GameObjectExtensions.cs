@@ -2,10 +2,12 @@ using Common;
 using SydeRel;
 using UnityEngine;
 
+namespace SydeRel;
+
 /// <summary>
 /// GameObjectとComponent用のアクセス変更
 /// </summary>
-public static class GameObjectExtensions
+public static partial class GameObjectExtensions
 {
     public static void SafeActive(this GameObject self)
     {
@@ -27,7 +29,7 @@ public static class GameObjectExtensions
 /// <summary>
 /// GameObjectとComponent用のアクセス変更
 /// </summary>
-public static class ComponentExtensions
+public static partial class ComponentExtensions
 {
     public static void SafeActive(this Component self)
     {

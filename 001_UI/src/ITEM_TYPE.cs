@@ -15,4 +15,9 @@ public enum ITEM_TYPE
 	SET_ITEM,
 	PICTURE,
 	SIZEOF,
+	/// <summary>
+	/// NONE is another name for NON; UNKNOWN, at SIZEOF, is a kind the client does not know.
+	/// </summary>
+	NONE = NON,
+	UNKNOWN = SIZEOF,
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Common.Serialize;
 using Common;
 using UnityEngine.SocialPlatforms;
 

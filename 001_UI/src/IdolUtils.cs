@@ -83,7 +83,7 @@ public static class IdolUtils
     {
         get
         {
-            return LiveScene.IsEventLive ? BGMType.EVENT_MENU : BGMType.NORMAL_MENU;
+            return LiveScene.IsEventLive ? BGMType.EVENT_TOP : BGMType.HOME;
         }
     }
 

@@ -8,4 +8,12 @@ public enum JUDGE_TYPE
 	GOOD,
 	MISS,
 	SIZEOF,
+	/// <summary>
+	/// Other names used by the tutorials and the judge loop: S the best, NICE the second, FAIL a
+	/// miss, NONE the end of the kinds.
+	/// </summary>
+	S = GREAT,
+	NICE = COOL,
+	FAIL = MISS,
+	NONE = SIZEOF,
 }

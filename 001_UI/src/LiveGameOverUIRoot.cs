@@ -5,6 +5,7 @@ using UI.MessageBox;
 using Common;
 using UnityEngine;
 using LordaNia;
+using Settings = Common.Settings;
 
 
 /// <summary>

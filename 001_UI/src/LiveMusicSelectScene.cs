@@ -1,6 +1,4 @@
 using Common;
-using LordaNia.LiveMenu;
-using UI.Common;
 using UI.LiveMenu;
 using UI.LiveMenu.LiveMusicSelect;
 

@@ -6,7 +6,6 @@ using UnityEngine;
 using Avatar;
 using Common;
 using SydeRel;
-using UI.CustomOnGUI;
 
 /// <summary>
 /// アバター確認用シーン

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Common.UI;
+using SydeRel;
 
 /**
  *	@brief	モニターセットカードUI

@@ -117,4 +117,21 @@ public enum RESULT_CODE
 	/// This is the last code, 98. A new code goes after it.
 	/// </summary>
 	ERROR_DECK_IN_PICTURE,
+	/// <summary>
+	/// Codes the server may also send: 99 when the database is locked, 100 when the deck's emblem
+	/// is too low.
+	/// </summary>
+	ERROR_DB_LOCK,
+	RC_EMBLEM_LOW_ERROR,
+	/// <summary>
+	/// Other names for SUCCESS (0) that replies are compared with.
+	/// </summary>
+	OK = SUCCESS,
+	NONE = SUCCESS,
+	CODE_0 = SUCCESS,
+	COMPLETE = SUCCESS,
+	NO_ERROR = SUCCESS,
+	RC_SUCCESS = SUCCESS,
+	RESULT_OK = SUCCESS,
+	RESULT_SUCCESS = SUCCESS,
 }

@@ -4,8 +4,6 @@ using SydeRel;
 using Common;
 using Common.UI;
 using NGUILibrary.Event;
-using DanceManager;
-using DanceManager.Scene.Live;
 using Common.Settings;
 
 /// <summary>

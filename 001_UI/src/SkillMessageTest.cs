@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using UI.LiveGame;
-using Message;
 using Common;
 using SydeRel;
 

@@ -1,9 +1,7 @@
 using Common;
 using SydeRel;
 using UI;
-using UI.Debugging;
 using UnityEngine;
-using UI.TabUI;
 
 /// <summary>
 /// Loads and shows the test UI prefab. mGameObject stays null until the load callback runs.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UI.RhythmGame;
+using SydeRel;
 
 //============================================================================
 /// <summary>

@@ -18,5 +18,9 @@ namespace Avatar
         HEAD_ACC,	/** ヘッドアクセサリ */
         BACK_ACC,	/** バックアクセサリ */
         SIZE_OF,
+        /// <summary>
+        /// MAX is another name for SIZE_OF, the array length over parts.
+        /// </summary>
+        MAX = SIZE_OF,
     }
 }

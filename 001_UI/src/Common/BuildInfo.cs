@@ -1,5 +1,4 @@
 using Common;
-using Common.Serialize;
 using UnityEngine;
 
 namespace Common

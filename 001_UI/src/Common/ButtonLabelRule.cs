@@ -28,6 +28,24 @@ namespace Common
 
             /// <summary>紫色.</summary>
             PURPLE,
+
+            /// <summary>Black.</summary>
+            Black,
+
+            /// <summary>A near-black grey, 90% dark.</summary>
+            Dark90,
+
+            /// <summary>Red.</summary>
+            RED,
+
+            /// <summary>Yellow.</summary>
+            YELLOW,
+
+            /// <summary>Grey, the same colour as GRAY.</summary>
+            gray,
+
+            /// <summary>Yellow, the same colour as YELLOW.</summary>
+            yellow,
         }
 
         /// <summary>
@@ -45,6 +63,12 @@ namespace Common
                 case ColorType.ORANGE: return ColorUtils.Create(91, 46, 5);
                 case ColorType.GRAY: return ColorUtils.Create(65, 65, 63);
                 case ColorType.PURPLE: return ColorUtils.Create(79, 22, 90);
+                case ColorType.Black: return ColorUtils.Create(0, 0, 0);
+                case ColorType.Dark90: return ColorUtils.Create(26, 26, 26);
+                case ColorType.RED: return ColorUtils.Create(110, 14, 14);
+                case ColorType.YELLOW: return ColorUtils.Create(94, 74, 0);
+                case ColorType.gray: return ColorUtils.Create(65, 65, 63);
+                case ColorType.yellow: return ColorUtils.Create(94, 74, 0);
 
                 // Any other value gives a clear colour, so the outline is invisible.
                 default: return Color.clear;

@@ -141,7 +141,7 @@ namespace Common
         /// <summary>
         /// A null id list gives an empty list instead of throwing.
         /// </summary>
-        public static IList<CostumeOrPictureData> CreateFromPictureUniqIdList(IList<uint> pictureUniqIdList)
+        public static IList<CostumeOrPictureData> CreateFromPictureUniqIdList(this IList<uint> pictureUniqIdList)
         {
             return pictureUniqIdList != null
                 ? pictureUniqIdList

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using SydeRel;
+using Object = System.Object;
 
 namespace Common
 {

@@ -1,5 +1,4 @@
 using System;
-using NWGS;
 using SydeRel;
 using UnityEngine;
 

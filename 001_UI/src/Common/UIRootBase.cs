@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using SydeRel;
 using NGUILibrary;
-using DanceManager;
-using DanceManager.Settings;
 using UI;
 
 namespace Common

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DanceManager;
 using SydeRel;
 using Common;
 using NGUILibrary;

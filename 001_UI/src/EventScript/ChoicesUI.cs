@@ -4,6 +4,7 @@ using Common.UI;
 using NGUILibrary;
 using SydeRel;
 using UnityEngine;
+using Settings = Common.Settings;
 
 namespace EventScript
 {

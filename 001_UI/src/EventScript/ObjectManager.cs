@@ -5,6 +5,7 @@ using UnityEngine;
 using SydeRel;
 using LordaNia;
 using Common;
+using Settings = Common.Settings;
 
 namespace EventScript
 {

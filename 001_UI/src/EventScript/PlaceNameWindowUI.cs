@@ -2,6 +2,7 @@ using UnityEngine;
 using SydeRel;
 using NGUILibrary;
 using Common.UI;
+using Settings = Common.Settings;
 
 namespace EventScript
 {

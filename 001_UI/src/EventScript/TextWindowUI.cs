@@ -4,6 +4,7 @@ using SydeRel;
 using NGUILibrary;
 using Common.UI;
 using LordaNia;
+using Settings = Common.Settings;
 
 namespace EventScript
 {

@@ -4,11 +4,9 @@ using System.Linq;
 using LordaNia;
 using UnityEngine;
 using Common;
-using Common.UI.Partslot;
 using SydeRel;
 
 using System;
-using Common.Log;
 
 namespace Live
 {

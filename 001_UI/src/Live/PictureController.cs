@@ -18,7 +18,7 @@ namespace Live
         /// 写真用カメラ
         /// </summary>
         [SerializeField]
-        public Camera mPictureCamera;
+        public UnityEngine.Camera mPictureCamera;
 
         //########################################
         // Front(前面)の絵

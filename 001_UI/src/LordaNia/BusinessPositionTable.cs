@@ -45,8 +45,8 @@ namespace LordaNia
                 // past the eighth are ignored, and quoted commas are not handled.
                 string[] parts = allLines[i].Split (',');
                 // The first two fields must be enum names that EnumUtils.Parse accepts.
-                var work_char_type = SydeRel.EnumUtils.Parse<LordaNia.WORK_CHAR_TYPE> (parts [0]);
-                var business_type = SydeRel.EnumUtils.Parse<LordaNia.BUSINESS_TYPE> (parts [1]);
+                var work_char_type = SydeRel.EnumUtils.Parse<WORK_CHAR_TYPE> (parts [0]);
+                var business_type = SydeRel.EnumUtils.Parse<BUSINESS_TYPE> (parts [1]);
                 var center_x = parts [2].ToInt ();
                 var center_y = parts [3].ToInt ();
                 var left_x = parts [4].ToInt ();

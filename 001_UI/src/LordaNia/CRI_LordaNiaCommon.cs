@@ -100,7 +100,7 @@ public interface IEquipable
 	/// <summary>
 	/// 表示非表示フラグ
 	/// </summary>
-	Common.DISP_FLAG DispFlag
+	DISP_FLAG DispFlag
 	{
 		get;
 	}
@@ -149,7 +149,7 @@ public interface IEquipable
 	/// <summary>
 	/// レアリティ
 	/// </summary>
-	Common.RARITY_TYPE RarityType
+	RARITY_TYPE RarityType
 	{
 		get;
 	}
@@ -189,7 +189,7 @@ public interface IEquipable
 	/// <summary>
 	/// 属性
 	/// </summary>
-	Common.ATTRIBUTE_TYPE AttributeType
+	ATTRIBUTE_TYPE AttributeType
 	{
 		get;
 	}

@@ -42,7 +42,7 @@ namespace LordaNia
                 // Kept as raw text. LoadMotionData later appends this to the Monitor motion folder
                 // path.
                 var motion_file_name = parts [1];
-				var look_position = SydeRel.EnumUtils.Parse<LordaNia.POSITION_TYPE>(parts[2]);
+				var look_position = SydeRel.EnumUtils.Parse<POSITION_TYPE>(parts[2]);
                 
                 mTable[i] = new CameraMotionDataMst(
                     type_camera_id

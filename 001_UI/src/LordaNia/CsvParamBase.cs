@@ -11,23 +11,23 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly LIVE_CLEAR_RANK[] mList = new LIVE_CLEAR_RANK[] {
-			LordaNia.LIVE_CLEAR_RANK.NON,
-			LordaNia.LIVE_CLEAR_RANK.D,
-			LordaNia.LIVE_CLEAR_RANK.C,
-			LordaNia.LIVE_CLEAR_RANK.B,
-			LordaNia.LIVE_CLEAR_RANK.A,
-			LordaNia.LIVE_CLEAR_RANK.S,
+			LIVE_CLEAR_RANK.NON,
+			LIVE_CLEAR_RANK.D,
+			LIVE_CLEAR_RANK.C,
+			LIVE_CLEAR_RANK.B,
+			LIVE_CLEAR_RANK.A,
+			LIVE_CLEAR_RANK.S,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly LIVE_CLEAR_RANK[] mListWithoutNon = new LIVE_CLEAR_RANK[] {
-			LordaNia.LIVE_CLEAR_RANK.D,
-			LordaNia.LIVE_CLEAR_RANK.C,
-			LordaNia.LIVE_CLEAR_RANK.B,
-			LordaNia.LIVE_CLEAR_RANK.A,
-			LordaNia.LIVE_CLEAR_RANK.S,
+			LIVE_CLEAR_RANK.D,
+			LIVE_CLEAR_RANK.C,
+			LIVE_CLEAR_RANK.B,
+			LIVE_CLEAR_RANK.A,
+			LIVE_CLEAR_RANK.S,
 		};
 		
 		/// <summary>
@@ -49,27 +49,27 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly CONDITION_TYPE[] mList = new CONDITION_TYPE[] {
-			LordaNia.CONDITION_TYPE.NON,
-			LordaNia.CONDITION_TYPE.EQUAL_TYPE1,
-			LordaNia.CONDITION_TYPE.EQUAL_TYPE2,
-			LordaNia.CONDITION_TYPE.EQUAL_TYPE3,
-			LordaNia.CONDITION_TYPE.EQUAL_ATTRIBUTE,
-			LordaNia.CONDITION_TYPE.MAX_LEVEL,
-			LordaNia.CONDITION_TYPE.UPPER_LEVEL,
-			LordaNia.CONDITION_TYPE.DOWNER_LEVEL,
+			CONDITION_TYPE.NON,
+			CONDITION_TYPE.EQUAL_TYPE1,
+			CONDITION_TYPE.EQUAL_TYPE2,
+			CONDITION_TYPE.EQUAL_TYPE3,
+			CONDITION_TYPE.EQUAL_ATTRIBUTE,
+			CONDITION_TYPE.MAX_LEVEL,
+			CONDITION_TYPE.UPPER_LEVEL,
+			CONDITION_TYPE.DOWNER_LEVEL,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly CONDITION_TYPE[] mListWithoutNon = new CONDITION_TYPE[] {
-			LordaNia.CONDITION_TYPE.EQUAL_TYPE1,
-			LordaNia.CONDITION_TYPE.EQUAL_TYPE2,
-			LordaNia.CONDITION_TYPE.EQUAL_TYPE3,
-			LordaNia.CONDITION_TYPE.EQUAL_ATTRIBUTE,
-			LordaNia.CONDITION_TYPE.MAX_LEVEL,
-			LordaNia.CONDITION_TYPE.UPPER_LEVEL,
-			LordaNia.CONDITION_TYPE.DOWNER_LEVEL,
+			CONDITION_TYPE.EQUAL_TYPE1,
+			CONDITION_TYPE.EQUAL_TYPE2,
+			CONDITION_TYPE.EQUAL_TYPE3,
+			CONDITION_TYPE.EQUAL_ATTRIBUTE,
+			CONDITION_TYPE.MAX_LEVEL,
+			CONDITION_TYPE.UPPER_LEVEL,
+			CONDITION_TYPE.DOWNER_LEVEL,
 		};
 		
 		/// <summary>
@@ -91,27 +91,27 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly END_TRIGGER_TYPE[] mList = new END_TRIGGER_TYPE[] {
-			LordaNia.END_TRIGGER_TYPE.NON,
-			LordaNia.END_TRIGGER_TYPE.PROMPT,
-			LordaNia.END_TRIGGER_TYPE.COMBO_END,
-			LordaNia.END_TRIGGER_TYPE.TIMER,
-			LordaNia.END_TRIGGER_TYPE.JUDGE_COUNT,
-			LordaNia.END_TRIGGER_TYPE.CHORUS_END,
-			LordaNia.END_TRIGGER_TYPE.APPEAL_END,
-			LordaNia.END_TRIGGER_TYPE.LIVE_END,
+			END_TRIGGER_TYPE.NON,
+			END_TRIGGER_TYPE.PROMPT,
+			END_TRIGGER_TYPE.COMBO_END,
+			END_TRIGGER_TYPE.TIMER,
+			END_TRIGGER_TYPE.JUDGE_COUNT,
+			END_TRIGGER_TYPE.CHORUS_END,
+			END_TRIGGER_TYPE.APPEAL_END,
+			END_TRIGGER_TYPE.LIVE_END,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly END_TRIGGER_TYPE[] mListWithoutNon = new END_TRIGGER_TYPE[] {
-			LordaNia.END_TRIGGER_TYPE.PROMPT,
-			LordaNia.END_TRIGGER_TYPE.COMBO_END,
-			LordaNia.END_TRIGGER_TYPE.TIMER,
-			LordaNia.END_TRIGGER_TYPE.JUDGE_COUNT,
-			LordaNia.END_TRIGGER_TYPE.CHORUS_END,
-			LordaNia.END_TRIGGER_TYPE.APPEAL_END,
-			LordaNia.END_TRIGGER_TYPE.LIVE_END,
+			END_TRIGGER_TYPE.PROMPT,
+			END_TRIGGER_TYPE.COMBO_END,
+			END_TRIGGER_TYPE.TIMER,
+			END_TRIGGER_TYPE.JUDGE_COUNT,
+			END_TRIGGER_TYPE.CHORUS_END,
+			END_TRIGGER_TYPE.APPEAL_END,
+			END_TRIGGER_TYPE.LIVE_END,
 		};
 		
 		/// <summary>
@@ -133,23 +133,23 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly EFFECT_EMIT_TYPE[] mList = new EFFECT_EMIT_TYPE[] {
-			LordaNia.EFFECT_EMIT_TYPE.LAUNCH,
-			LordaNia.EFFECT_EMIT_TYPE.JET,
-			LordaNia.EFFECT_EMIT_TYPE.FALL,
-			LordaNia.EFFECT_EMIT_TYPE.SMOKE,
-			LordaNia.EFFECT_EMIT_TYPE.BUBBLE,
-			LordaNia.EFFECT_EMIT_TYPE.NON,
+			EFFECT_EMIT_TYPE.LAUNCH,
+			EFFECT_EMIT_TYPE.JET,
+			EFFECT_EMIT_TYPE.FALL,
+			EFFECT_EMIT_TYPE.SMOKE,
+			EFFECT_EMIT_TYPE.BUBBLE,
+			EFFECT_EMIT_TYPE.NON,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly EFFECT_EMIT_TYPE[] mListWithoutNon = new EFFECT_EMIT_TYPE[] {
-			LordaNia.EFFECT_EMIT_TYPE.LAUNCH,
-			LordaNia.EFFECT_EMIT_TYPE.JET,
-			LordaNia.EFFECT_EMIT_TYPE.FALL,
-			LordaNia.EFFECT_EMIT_TYPE.SMOKE,
-			LordaNia.EFFECT_EMIT_TYPE.BUBBLE,
+			EFFECT_EMIT_TYPE.LAUNCH,
+			EFFECT_EMIT_TYPE.JET,
+			EFFECT_EMIT_TYPE.FALL,
+			EFFECT_EMIT_TYPE.SMOKE,
+			EFFECT_EMIT_TYPE.BUBBLE,
 		};
 		
 		/// <summary>
@@ -171,18 +171,18 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly TAP_TYPE[] mList = new TAP_TYPE[] {
-			LordaNia.TAP_TYPE.NORMAL,
-			LordaNia.TAP_TYPE.HOLD,
-			LordaNia.TAP_TYPE.SAME,
+			TAP_TYPE.NORMAL,
+			TAP_TYPE.HOLD,
+			TAP_TYPE.SAME,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly TAP_TYPE[] mListWithoutNon = new TAP_TYPE[] {
-			LordaNia.TAP_TYPE.NORMAL,
-			LordaNia.TAP_TYPE.HOLD,
-			LordaNia.TAP_TYPE.SAME,
+			TAP_TYPE.NORMAL,
+			TAP_TYPE.HOLD,
+			TAP_TYPE.SAME,
 		};
 		
 		/// <summary>
@@ -204,20 +204,20 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly JUDGE_TYPE[] mList = new JUDGE_TYPE[] {
-			LordaNia.JUDGE_TYPE.GREAT,
-			LordaNia.JUDGE_TYPE.COOL,
-			LordaNia.JUDGE_TYPE.GOOD,
-			LordaNia.JUDGE_TYPE.MISS,
+			JUDGE_TYPE.GREAT,
+			JUDGE_TYPE.COOL,
+			JUDGE_TYPE.GOOD,
+			JUDGE_TYPE.MISS,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly JUDGE_TYPE[] mListWithoutNon = new JUDGE_TYPE[] {
-			LordaNia.JUDGE_TYPE.GREAT,
-			LordaNia.JUDGE_TYPE.COOL,
-			LordaNia.JUDGE_TYPE.GOOD,
-			LordaNia.JUDGE_TYPE.MISS,
+			JUDGE_TYPE.GREAT,
+			JUDGE_TYPE.COOL,
+			JUDGE_TYPE.GOOD,
+			JUDGE_TYPE.MISS,
 		};
 		
 		/// <summary>
@@ -239,22 +239,22 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly CUTIN_TYPE[] mList = new CUTIN_TYPE[] {
-			LordaNia.CUTIN_TYPE.FADE,
-			LordaNia.CUTIN_TYPE.SLIDE_UP_TO_DOWN,
-			LordaNia.CUTIN_TYPE.SLIDE_DOWN_TO_UP,
-			LordaNia.CUTIN_TYPE.SLIDE_RIGHT_TO_LEFT,
-			LordaNia.CUTIN_TYPE.SLIDE_LEFT_TO_RIGHT,
+			CUTIN_TYPE.FADE,
+			CUTIN_TYPE.SLIDE_UP_TO_DOWN,
+			CUTIN_TYPE.SLIDE_DOWN_TO_UP,
+			CUTIN_TYPE.SLIDE_RIGHT_TO_LEFT,
+			CUTIN_TYPE.SLIDE_LEFT_TO_RIGHT,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly CUTIN_TYPE[] mListWithoutNon = new CUTIN_TYPE[] {
-			LordaNia.CUTIN_TYPE.FADE,
-			LordaNia.CUTIN_TYPE.SLIDE_UP_TO_DOWN,
-			LordaNia.CUTIN_TYPE.SLIDE_DOWN_TO_UP,
-			LordaNia.CUTIN_TYPE.SLIDE_RIGHT_TO_LEFT,
-			LordaNia.CUTIN_TYPE.SLIDE_LEFT_TO_RIGHT,
+			CUTIN_TYPE.FADE,
+			CUTIN_TYPE.SLIDE_UP_TO_DOWN,
+			CUTIN_TYPE.SLIDE_DOWN_TO_UP,
+			CUTIN_TYPE.SLIDE_RIGHT_TO_LEFT,
+			CUTIN_TYPE.SLIDE_LEFT_TO_RIGHT,
 		};
 		
 		/// <summary>
@@ -276,20 +276,20 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly OPEN_TYPE[] mList = new OPEN_TYPE[] {
-			LordaNia.OPEN_TYPE.WORK,
-			LordaNia.OPEN_TYPE.STORY,
-			LordaNia.OPEN_TYPE.MUSIC,
-			LordaNia.OPEN_TYPE.LARGE_LIVE_NOTIFICATION,
+			OPEN_TYPE.WORK,
+			OPEN_TYPE.STORY,
+			OPEN_TYPE.MUSIC,
+			OPEN_TYPE.LARGE_LIVE_NOTIFICATION,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly OPEN_TYPE[] mListWithoutNon = new OPEN_TYPE[] {
-			LordaNia.OPEN_TYPE.WORK,
-			LordaNia.OPEN_TYPE.STORY,
-			LordaNia.OPEN_TYPE.MUSIC,
-			LordaNia.OPEN_TYPE.LARGE_LIVE_NOTIFICATION,
+			OPEN_TYPE.WORK,
+			OPEN_TYPE.STORY,
+			OPEN_TYPE.MUSIC,
+			OPEN_TYPE.LARGE_LIVE_NOTIFICATION,
 		};
 		
 		/// <summary>
@@ -311,22 +311,22 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly WORK_OPEN_TYPE[] mList = new WORK_OPEN_TYPE[] {
-			LordaNia.WORK_OPEN_TYPE.RANKUP,
-			LordaNia.WORK_OPEN_TYPE.FAN_OVER,
-			LordaNia.WORK_OPEN_TYPE.FAN_MAX,
-			LordaNia.WORK_OPEN_TYPE.WORK_END,
-			LordaNia.WORK_OPEN_TYPE.LIVE_CLEAR,
+			WORK_OPEN_TYPE.RANKUP,
+			WORK_OPEN_TYPE.FAN_OVER,
+			WORK_OPEN_TYPE.FAN_MAX,
+			WORK_OPEN_TYPE.WORK_END,
+			WORK_OPEN_TYPE.LIVE_CLEAR,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly WORK_OPEN_TYPE[] mListWithoutNon = new WORK_OPEN_TYPE[] {
-			LordaNia.WORK_OPEN_TYPE.RANKUP,
-			LordaNia.WORK_OPEN_TYPE.FAN_OVER,
-			LordaNia.WORK_OPEN_TYPE.FAN_MAX,
-			LordaNia.WORK_OPEN_TYPE.WORK_END,
-			LordaNia.WORK_OPEN_TYPE.LIVE_CLEAR,
+			WORK_OPEN_TYPE.RANKUP,
+			WORK_OPEN_TYPE.FAN_OVER,
+			WORK_OPEN_TYPE.FAN_MAX,
+			WORK_OPEN_TYPE.WORK_END,
+			WORK_OPEN_TYPE.LIVE_CLEAR,
 		};
 		
 		/// <summary>
@@ -348,16 +348,16 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly WORK_CHAR_TYPE[] mList = new WORK_CHAR_TYPE[] {
-			LordaNia.WORK_CHAR_TYPE.CENTER,
-			LordaNia.WORK_CHAR_TYPE.GROUP,
+			WORK_CHAR_TYPE.CENTER,
+			WORK_CHAR_TYPE.GROUP,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly WORK_CHAR_TYPE[] mListWithoutNon = new WORK_CHAR_TYPE[] {
-			LordaNia.WORK_CHAR_TYPE.CENTER,
-			LordaNia.WORK_CHAR_TYPE.GROUP,
+			WORK_CHAR_TYPE.CENTER,
+			WORK_CHAR_TYPE.GROUP,
 		};
 		
 		/// <summary>
@@ -509,32 +509,32 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly BUSINESS_TYPE[] mList = new BUSINESS_TYPE[] {
-			LordaNia.BUSINESS_TYPE.EXCHANGE_MEETING,
-			LordaNia.BUSINESS_TYPE.GREETING,
-			LordaNia.BUSINESS_TYPE.ACTION,
-			LordaNia.BUSINESS_TYPE.MEETING,
-			LordaNia.BUSINESS_TYPE.RADIO_COLLECTING,
-			LordaNia.BUSINESS_TYPE.TV_COLLECTING,
-			LordaNia.BUSINESS_TYPE.MUSIC_COLLECTING,
-			LordaNia.BUSINESS_TYPE.EVENT_GREETING,
-			LordaNia.BUSINESS_TYPE.PHOTOGRAPHY,
-			LordaNia.BUSINESS_TYPE.LESSON,
+			BUSINESS_TYPE.EXCHANGE_MEETING,
+			BUSINESS_TYPE.GREETING,
+			BUSINESS_TYPE.ACTION,
+			BUSINESS_TYPE.MEETING,
+			BUSINESS_TYPE.RADIO_COLLECTING,
+			BUSINESS_TYPE.TV_COLLECTING,
+			BUSINESS_TYPE.MUSIC_COLLECTING,
+			BUSINESS_TYPE.EVENT_GREETING,
+			BUSINESS_TYPE.PHOTOGRAPHY,
+			BUSINESS_TYPE.LESSON,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly BUSINESS_TYPE[] mListWithoutNon = new BUSINESS_TYPE[] {
-			LordaNia.BUSINESS_TYPE.EXCHANGE_MEETING,
-			LordaNia.BUSINESS_TYPE.GREETING,
-			LordaNia.BUSINESS_TYPE.ACTION,
-			LordaNia.BUSINESS_TYPE.MEETING,
-			LordaNia.BUSINESS_TYPE.RADIO_COLLECTING,
-			LordaNia.BUSINESS_TYPE.TV_COLLECTING,
-			LordaNia.BUSINESS_TYPE.MUSIC_COLLECTING,
-			LordaNia.BUSINESS_TYPE.EVENT_GREETING,
-			LordaNia.BUSINESS_TYPE.PHOTOGRAPHY,
-			LordaNia.BUSINESS_TYPE.LESSON,
+			BUSINESS_TYPE.EXCHANGE_MEETING,
+			BUSINESS_TYPE.GREETING,
+			BUSINESS_TYPE.ACTION,
+			BUSINESS_TYPE.MEETING,
+			BUSINESS_TYPE.RADIO_COLLECTING,
+			BUSINESS_TYPE.TV_COLLECTING,
+			BUSINESS_TYPE.MUSIC_COLLECTING,
+			BUSINESS_TYPE.EVENT_GREETING,
+			BUSINESS_TYPE.PHOTOGRAPHY,
+			BUSINESS_TYPE.LESSON,
 		};
 		
 		/// <summary>
@@ -556,17 +556,17 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly LOOP_TYPE[] mList = new LOOP_TYPE[] {
-			LordaNia.LOOP_TYPE.NON,
-			LordaNia.LOOP_TYPE.CLEAR,
-			LordaNia.LOOP_TYPE.CHALLENGE,
+			LOOP_TYPE.NON,
+			LOOP_TYPE.CLEAR,
+			LOOP_TYPE.CHALLENGE,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly LOOP_TYPE[] mListWithoutNon = new LOOP_TYPE[] {
-			LordaNia.LOOP_TYPE.CLEAR,
-			LordaNia.LOOP_TYPE.CHALLENGE,
+			LOOP_TYPE.CLEAR,
+			LOOP_TYPE.CHALLENGE,
 		};
 		
 		/// <summary>
@@ -588,27 +588,27 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly WORK_RESULT_TYPE[] mList = new WORK_RESULT_TYPE[] {
-			LordaNia.WORK_RESULT_TYPE.NON,
-			LordaNia.WORK_RESULT_TYPE.WORKING,
-			LordaNia.WORK_RESULT_TYPE.ABORT,
-			LordaNia.WORK_RESULT_TYPE.D,
-			LordaNia.WORK_RESULT_TYPE.C,
-			LordaNia.WORK_RESULT_TYPE.B,
-			LordaNia.WORK_RESULT_TYPE.A,
-			LordaNia.WORK_RESULT_TYPE.S,
+			WORK_RESULT_TYPE.NON,
+			WORK_RESULT_TYPE.WORKING,
+			WORK_RESULT_TYPE.ABORT,
+			WORK_RESULT_TYPE.D,
+			WORK_RESULT_TYPE.C,
+			WORK_RESULT_TYPE.B,
+			WORK_RESULT_TYPE.A,
+			WORK_RESULT_TYPE.S,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly WORK_RESULT_TYPE[] mListWithoutNon = new WORK_RESULT_TYPE[] {
-			LordaNia.WORK_RESULT_TYPE.WORKING,
-			LordaNia.WORK_RESULT_TYPE.ABORT,
-			LordaNia.WORK_RESULT_TYPE.D,
-			LordaNia.WORK_RESULT_TYPE.C,
-			LordaNia.WORK_RESULT_TYPE.B,
-			LordaNia.WORK_RESULT_TYPE.A,
-			LordaNia.WORK_RESULT_TYPE.S,
+			WORK_RESULT_TYPE.WORKING,
+			WORK_RESULT_TYPE.ABORT,
+			WORK_RESULT_TYPE.D,
+			WORK_RESULT_TYPE.C,
+			WORK_RESULT_TYPE.B,
+			WORK_RESULT_TYPE.A,
+			WORK_RESULT_TYPE.S,
 		};
 		
 		/// <summary>
@@ -644,27 +644,27 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly WEEK_TYPE[] mList = new WEEK_TYPE[] {
-			LordaNia.WEEK_TYPE.NON,
-			LordaNia.WEEK_TYPE.SUN,
-			LordaNia.WEEK_TYPE.MON,
-			LordaNia.WEEK_TYPE.TUES,
-			LordaNia.WEEK_TYPE.WED,
-			LordaNia.WEEK_TYPE.THURS,
-			LordaNia.WEEK_TYPE.FRI,
-			LordaNia.WEEK_TYPE.SAT,
+			WEEK_TYPE.NON,
+			WEEK_TYPE.SUN,
+			WEEK_TYPE.MON,
+			WEEK_TYPE.TUES,
+			WEEK_TYPE.WED,
+			WEEK_TYPE.THURS,
+			WEEK_TYPE.FRI,
+			WEEK_TYPE.SAT,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly WEEK_TYPE[] mListWithoutNon = new WEEK_TYPE[] {
-			LordaNia.WEEK_TYPE.SUN,
-			LordaNia.WEEK_TYPE.MON,
-			LordaNia.WEEK_TYPE.TUES,
-			LordaNia.WEEK_TYPE.WED,
-			LordaNia.WEEK_TYPE.THURS,
-			LordaNia.WEEK_TYPE.FRI,
-			LordaNia.WEEK_TYPE.SAT,
+			WEEK_TYPE.SUN,
+			WEEK_TYPE.MON,
+			WEEK_TYPE.TUES,
+			WEEK_TYPE.WED,
+			WEEK_TYPE.THURS,
+			WEEK_TYPE.FRI,
+			WEEK_TYPE.SAT,
 		};
 		
 		/// <summary>
@@ -686,17 +686,17 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly RESERVE_STATUS[] mList = new RESERVE_STATUS[] {
-			LordaNia.RESERVE_STATUS.NON,
-			LordaNia.RESERVE_STATUS.DOING,
-			LordaNia.RESERVE_STATUS.END,
+			RESERVE_STATUS.NON,
+			RESERVE_STATUS.DOING,
+			RESERVE_STATUS.END,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly RESERVE_STATUS[] mListWithoutNon = new RESERVE_STATUS[] {
-			LordaNia.RESERVE_STATUS.DOING,
-			LordaNia.RESERVE_STATUS.END,
+			RESERVE_STATUS.DOING,
+			RESERVE_STATUS.END,
 		};
 		
 		/// <summary>
@@ -718,20 +718,20 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly FRIEND_STATUS[] mList = new FRIEND_STATUS[] {
-			LordaNia.FRIEND_STATUS.REQUEST,
-			LordaNia.FRIEND_STATUS.ACCEPT,
-			LordaNia.FRIEND_STATUS.FRIEND,
-			LordaNia.FRIEND_STATUS.NONE,
+			FRIEND_STATUS.REQUEST,
+			FRIEND_STATUS.ACCEPT,
+			FRIEND_STATUS.FRIEND,
+			FRIEND_STATUS.NONE,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly FRIEND_STATUS[] mListWithoutNon = new FRIEND_STATUS[] {
-			LordaNia.FRIEND_STATUS.REQUEST,
-			LordaNia.FRIEND_STATUS.ACCEPT,
-			LordaNia.FRIEND_STATUS.FRIEND,
-			LordaNia.FRIEND_STATUS.NONE,
+			FRIEND_STATUS.REQUEST,
+			FRIEND_STATUS.ACCEPT,
+			FRIEND_STATUS.FRIEND,
+			FRIEND_STATUS.NONE,
 		};
 		
 		/// <summary>
@@ -784,20 +784,20 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly MONEY_TYPE[] mList = new MONEY_TYPE[] {
-			LordaNia.MONEY_TYPE.FREE,
-			LordaNia.MONEY_TYPE.PAY,
-			LordaNia.MONEY_TYPE.REAL,
-			LordaNia.MONEY_TYPE.FRIEND_POINT,
+			MONEY_TYPE.FREE,
+			MONEY_TYPE.PAY,
+			MONEY_TYPE.REAL,
+			MONEY_TYPE.FRIEND_POINT,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly MONEY_TYPE[] mListWithoutNon = new MONEY_TYPE[] {
-			LordaNia.MONEY_TYPE.FREE,
-			LordaNia.MONEY_TYPE.PAY,
-			LordaNia.MONEY_TYPE.REAL,
-			LordaNia.MONEY_TYPE.FRIEND_POINT,
+			MONEY_TYPE.FREE,
+			MONEY_TYPE.PAY,
+			MONEY_TYPE.REAL,
+			MONEY_TYPE.FRIEND_POINT,
 		};
 		
 		/// <summary>
@@ -857,18 +857,18 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly GACHA_TYPE[] mList = new GACHA_TYPE[] {
-			LordaNia.GACHA_TYPE.NORMAL,
-			LordaNia.GACHA_TYPE.PREMIUM,
-			LordaNia.GACHA_TYPE.EVENT,
+			GACHA_TYPE.NORMAL,
+			GACHA_TYPE.PREMIUM,
+			GACHA_TYPE.EVENT,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly GACHA_TYPE[] mListWithoutNon = new GACHA_TYPE[] {
-			LordaNia.GACHA_TYPE.NORMAL,
-			LordaNia.GACHA_TYPE.PREMIUM,
-			LordaNia.GACHA_TYPE.EVENT,
+			GACHA_TYPE.NORMAL,
+			GACHA_TYPE.PREMIUM,
+			GACHA_TYPE.EVENT,
 		};
 		
 		/// <summary>
@@ -890,16 +890,16 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly GACHA_OUT_TYPE[] mList = new GACHA_OUT_TYPE[] {
-			LordaNia.GACHA_OUT_TYPE.SINGLE,
-			LordaNia.GACHA_OUT_TYPE.MULTI,
+			GACHA_OUT_TYPE.SINGLE,
+			GACHA_OUT_TYPE.MULTI,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly GACHA_OUT_TYPE[] mListWithoutNon = new GACHA_OUT_TYPE[] {
-			LordaNia.GACHA_OUT_TYPE.SINGLE,
-			LordaNia.GACHA_OUT_TYPE.MULTI,
+			GACHA_OUT_TYPE.SINGLE,
+			GACHA_OUT_TYPE.MULTI,
 		};
 		
 		/// <summary>
@@ -921,22 +921,22 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly STORY_TYPE[] mList = new STORY_TYPE[] {
-			LordaNia.STORY_TYPE.FREE,
-			LordaNia.STORY_TYPE.MAIN,
-			LordaNia.STORY_TYPE.SPECIAL,
-			LordaNia.STORY_TYPE.EVENT,
-			LordaNia.STORY_TYPE.TUTORIAL,
+			STORY_TYPE.FREE,
+			STORY_TYPE.MAIN,
+			STORY_TYPE.SPECIAL,
+			STORY_TYPE.EVENT,
+			STORY_TYPE.TUTORIAL,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly STORY_TYPE[] mListWithoutNon = new STORY_TYPE[] {
-			LordaNia.STORY_TYPE.FREE,
-			LordaNia.STORY_TYPE.MAIN,
-			LordaNia.STORY_TYPE.SPECIAL,
-			LordaNia.STORY_TYPE.EVENT,
-			LordaNia.STORY_TYPE.TUTORIAL,
+			STORY_TYPE.FREE,
+			STORY_TYPE.MAIN,
+			STORY_TYPE.SPECIAL,
+			STORY_TYPE.EVENT,
+			STORY_TYPE.TUTORIAL,
 		};
 		
 		/// <summary>
@@ -974,16 +974,16 @@ namespace LordaNia
 		/// リスト。
 		/// </summary>
 		private static readonly MAIN_STORY_TYPE[] mList = new MAIN_STORY_TYPE[] {
-			LordaNia.MAIN_STORY_TYPE.MORNING,
-			LordaNia.MAIN_STORY_TYPE.NIGHT,
+			MAIN_STORY_TYPE.MORNING,
+			MAIN_STORY_TYPE.NIGHT,
 		};
 		
 		/// <summary>
 		/// リスト(NON抜き)。
 		/// </summary>
 		private static readonly MAIN_STORY_TYPE[] mListWithoutNon = new MAIN_STORY_TYPE[] {
-			LordaNia.MAIN_STORY_TYPE.MORNING,
-			LordaNia.MAIN_STORY_TYPE.NIGHT,
+			MAIN_STORY_TYPE.MORNING,
+			MAIN_STORY_TYPE.NIGHT,
 		};
 		
 		/// <summary>

@@ -760,6 +760,13 @@ namespace LordaNia
             this.disp_flag = disp_flag;
             this.inserted_ut = inserted_ut;
         }
+        /// <summary>
+        /// An item not yet stored (no insert time), with its kind given as ITEM_TYPE.
+        /// </summary>
+        public ItemData(ulong item_uniq_id, ITEM_TYPE item_type, uint item_id, uint item_count, int disp_flag)
+            : this(item_uniq_id, (int)item_type, item_id, item_count, disp_flag, 0)
+        {
+        }
 
         public ItemData(ItemData n)
         {

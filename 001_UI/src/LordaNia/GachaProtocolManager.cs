@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 using SydeRel;
 using UI.MessageBox;
 
@@ -80,14 +80,14 @@ namespace LordaNia
 		{
 			// Handlers are added on every call and never removed, so repeated calls stack extra
 			// handlers on the same events.
-			GameClientProtocol.GameClientProtocol.recv_notify_gacha_info_r += (JsonRecvParamNotifyGachaInfoR result) =>
+			GameClientProtocol.recv_notify_gacha_info_r += (JsonRecvParamNotifyGachaInfoR result) =>
 			{
 				// The notify message replaces the whole cached info list; it is expected before
 				// the result message that calls onComplete.
 				mInfoList = result.gacha_info_list.ToList();
 			};
 
-			GameClientProtocol.GameClientProtocol.recv_get_gacha_info_r += (JsonRecvParamGetGachaInfoR result) =>
+			GameClientProtocol.recv_get_gacha_info_r += (JsonRecvParamGetGachaInfoR result) =>
 			{
 				RESULT_CODE resultCode = (RESULT_CODE)result.getResult();
 				if ( resultCode != RESULT_CODE.SUCCESS )
@@ -101,7 +101,7 @@ namespace LordaNia
 				onComplete.Call();
 			};
 
-			GameClientProtocol.GameClientProtocol.send_get_gacha_info();
+			GameClientProtocol.send_get_gacha_info();
 		}
 
 		/// <summary>
@@ -110,13 +110,13 @@ namespace LordaNia
 		/// <param name="onComplete">End function</param>
 		public static void SendGetGachaOrder( Action onComplete = null )
 		{
-			GameClientProtocol.GameClientProtocol.recv_notify_gacha_order_list_r += (JsonRecvParamNotifyGachaOrderListR result) =>
+			GameClientProtocol.recv_notify_gacha_order_list_r += (JsonRecvParamNotifyGachaOrderListR result) =>
 			{
 				// Replaces the cached odds list wholesale each time the notify arrives.
 				mOrderList = result.gacha_order_list.ToList();
 			};
 
-			GameClientProtocol.GameClientProtocol.recv_get_gacha_order_r += (JsonRecvParamGetGachaOrderR result) =>
+			GameClientProtocol.recv_get_gacha_order_r += (JsonRecvParamGetGachaOrderR result) =>
 			{
 				RESULT_CODE resultCode = (RESULT_CODE)result.getResult();
 				if ( resultCode != RESULT_CODE.SUCCESS )
@@ -128,7 +128,7 @@ namespace LordaNia
 				onComplete.Call();
 			};
 
-			GameClientProtocol.GameClientProtocol.send_get_gacha_order();
+			GameClientProtocol.send_get_gacha_order();
 		}
 
 		/// <summary>
@@ -178,7 +178,7 @@ namespace LordaNia
 				}
 			}
 
-			GameClientProtocol.GameClientProtocol.recv_notify_gacha_reward_list_r += (JsonRecvParamNotifyGachaRewardListR result) =>
+			GameClientProtocol.recv_notify_gacha_reward_list_r += (JsonRecvParamNotifyGachaRewardListR result) =>
 			{
 				// Cached for GetRewardList, which the result handler below reads, so this notify
 				// must arrive first.
@@ -186,7 +186,7 @@ namespace LordaNia
 				mRewardICTicket = result.ticket_count;
 			};
 
-			GameClientProtocol.GameClientProtocol.recv_gacha_run_r += (JsonRecvParamGachaRunR result) =>
+			GameClientProtocol.recv_gacha_run_r += (JsonRecvParamGachaRunR result) =>
 			{
 				RESULT_CODE resultCode = (RESULT_CODE)result.result;
 				if ( resultCode != RESULT_CODE.SUCCESS )
@@ -245,7 +245,7 @@ namespace LordaNia
 				onSuccess.Call();
 			};
 
-			GameClientProtocol.GameClientProtocol.send_gacha_run( gachaId, itemData );
+			GameClientProtocol.send_gacha_run( gachaId, itemData );
 		}
 
 		/// <summary>

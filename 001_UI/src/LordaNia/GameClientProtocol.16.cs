@@ -4,6 +4,7 @@ using System.Collections;
 using UnityEngine;
 
 using App=SydeRel.CUtilApplication;
+using SydeRel;
 namespace LordaNia
 {
     // GameClientProtocol

@@ -5,7 +5,6 @@ using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 using System;
 using System.Net;
 using LordaNia;
-using Arena;
 namespace LordaNia
 {
     public static partial class GameClientProtocol

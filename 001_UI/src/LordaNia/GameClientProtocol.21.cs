@@ -24,7 +24,7 @@ namespace LordaNia
 			
 			if (isSync)
 			{
-				GameClientProtocol.addSyncList((int)global::RPC.DEV_CMD, false, false);
+				GameClientProtocol.addSyncList((int)RPC.DEV_CMD, false, false);
 			}
 			
 			CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -34,8 +34,8 @@ namespace LordaNia
 				param.header["Cookie"] = mSessionID;
 			}
 			
-			param.rpc = (int)global::RPC.DEV_CMD;
-			param.rpc_str = global::RPC.DEV_CMD.ToString();
+			param.rpc = (int)RPC.DEV_CMD;
+			param.rpc_str = RPC.DEV_CMD.ToString();
 			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", param.rpc);
 			// Two counters advance here: the sequence comes from mNE, and the local mSeq is

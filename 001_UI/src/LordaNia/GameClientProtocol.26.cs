@@ -1,7 +1,6 @@
 namespace LordaNia
 {
 	using SydeRel;
-	using LordaNiaCryptography;
 
 	public static partial class GameClientProtocol
 	{

@@ -6,7 +6,7 @@ namespace LordaNia {
 	/// types hold what the client sends and Send types hold what the mock answers. Names ending in
 	/// R are responses or notifications.
 	/// </summary>
-	public static class GameClientProtocol {
+	public static partial class GameClientProtocol {
 
 		////////////////////////////////////////
 		// ゲストアカウント招待コード取得
@@ -1712,7 +1712,7 @@ namespace LordaNia {
 		////////////////////////////////////////
 	    // 通知 スキルレッスン報酬
 		////////////////////////////////////////
-		public class CJsonMockSendParamNotifyLessonParamRewardR {
+		public partial class CJsonMockSendParamNotifyLessonParamRewardR {
 			/// <summary>
 			/// This is the only field here with no constructor default, so it stays null until it
 			/// is assigned.

@@ -2,11 +2,10 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using LitJson;
 using Common;
-using Common.TableData;
 using SydeRel;
 using UI.MessageBox;
+using Settings = Common.Settings;
 
 namespace LordaNia
 {

@@ -9,7 +9,6 @@ using SydeRel.Data;
 using SydeRel.UI;
 using SydeRel.Net;
 
-using LordaNia.Test;
 
 using System.Text;
 using UnityEngine;

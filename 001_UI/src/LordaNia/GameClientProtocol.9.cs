@@ -3,10 +3,8 @@ using System.Collections;
 using System;
 using SydeRel;
 using System.Reflection;
-using CrossHorizon;
 using ICSharpCode.SharpZipLib.GZip;
 using System.Security.Cryptography;
-using CommandDefine;
 namespace LordaNia
 {
 public static partial class GameClientProtocol

@@ -1,6 +1,7 @@
 namespace LordaNia {
 	using System.Collections;
 using System.Collections.Generic;
+using SydeRel;
 
 	/// <summary>
 	/// Static loader that fills every master-data table through one shared AsyncStateController, so

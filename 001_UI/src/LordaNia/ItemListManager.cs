@@ -1,5 +1,5 @@
 using System;
-using GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 using System.Collections.Generic;
 using System.Linq;
 using SydeRel;

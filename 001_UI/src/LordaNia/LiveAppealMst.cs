@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using BestHTTP;
 using SydeRel;
 using SydeRel.Entity;
 using SydeRel.Utils;
 using Response=TalvorixDownloadLib.ApiCommunicator.Response;
 using UnityEngine;
 using LordaNia;
-using APPCommon.Entity;
 using Common;
 
 

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using SydeRel;
 using UI.MessageBox;
-using static GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 
 namespace LordaNia
 {

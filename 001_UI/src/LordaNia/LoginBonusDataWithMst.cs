@@ -274,7 +274,7 @@ namespace LordaNia
 
         private string GetCaharacterTexPath()
         {
-            var centerId = Common.GroupDataManager.GroupData.CenterCharId;
+            var centerId = GroupDataManager.GroupData.CenterCharId;
             var charName = UI.CharacterSpriteAtlasManager.GetCharaName(centerId);
             var charTexName = mMngMst.CharTextureName;
             // A master name that is empty or only spaces falls back to the default texture suffix.

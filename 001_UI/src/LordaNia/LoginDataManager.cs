@@ -4,7 +4,7 @@ using SydeRel;
 using Common;
 using Common.Settings;
 using UI.MessageBox;
-using static GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 
 namespace LordaNia
 {

@@ -452,6 +452,17 @@ namespace LordaNia
         /// </summary>
         FILTER_003,
 
+        /// <summary>
+        /// Added after FILTER_003 (from 387 on) so that no existing ID moves. The text is looked up
+        /// by the member name.
+        /// </summary>
+        COMMON__PICTURE_DETAIL_ON,
+        COMMON__PICTURE_DETAIL_OFF,
+        SCHEDULE_197,
+        SCHEDULE_203,
+        EVENT_BTN_006,
+        EVENT_BTN_007,
+
     }
 
     /// <summary>

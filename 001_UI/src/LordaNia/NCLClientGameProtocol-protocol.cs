@@ -4,7 +4,6 @@ using System.Security.Cryptography ;
 using UnityEngine;
 #endif
 using SydeRel;
-using ProtocolDefs;
 
 namespace LordaNia
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using SydeRel;
 using Common;
-using static GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 using UI.MessageBox;
 using BillingLibrary;
 

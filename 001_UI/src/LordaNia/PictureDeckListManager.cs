@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SydeRel;
 using UI.MessageBox;
-using static GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 
 namespace LordaNia
 {

@@ -109,7 +109,7 @@ namespace LordaNia
 
 		public static void SendActionPictureEvolution(uint pictureUniqId, int lostMoney, System.Action<RESULT_CODE> onCompleted = null)
 		{
-			GameClientProtocol.recv_notify_mission_clear_list_r += LordaNia.UI.MainMenu.ClearMissionListManager.AddRange;
+			GameClientProtocol.recv_notify_mission_clear_list_r += global::UI.MainMenu.ClearMissionListManager.AddRange;
 		
 			GameClientProtocol.recv_action_picture_evolution_r += delegate(GameClientProtocol.JsonRecvParamActionPictureEvolutionR param)
 			{

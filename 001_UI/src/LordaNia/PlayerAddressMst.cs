@@ -1,8 +1,5 @@
 using System;
-using CodeStage.AntiCheat.Storage;
 using SydeRel;
-using TalvorixTemplate;
-using TalvorixWeb;
 using LordaNia;
 using UnityEngine;
 

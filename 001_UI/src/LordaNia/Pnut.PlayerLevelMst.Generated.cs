@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using SydeRel;
-using CJSONLIB;
-using CJSONLIB.MiniJSON;
 
 
 // Begin your namespace region here

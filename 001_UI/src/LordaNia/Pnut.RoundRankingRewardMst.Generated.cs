@@ -1,7 +1,5 @@
 using System;
 using SydeRel;
-using CJSONLIB;
-using CJSONLIB.MiniJSON;
 
 
 // Begin your namespace region here

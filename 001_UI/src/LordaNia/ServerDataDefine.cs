@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Network;
-using JSON;
 
 namespace LordaNia
 {

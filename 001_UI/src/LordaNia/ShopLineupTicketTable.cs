@@ -91,7 +91,7 @@ namespace LordaNia
 		/// </summary>
 		public static void LoadFromAssetBundle( Action onCompleted = null )
 		{
-			LordaNia.Loader.LoadAsyncTextAsset( "Master/shop_lineup_ticket", ( data ) => {
+			Loader.LoadAsyncTextAsset( "Master/shop_lineup_ticket", ( data ) => {
 				LoadFromTextAsset( data );
 				onCompleted.Call();
 			});

@@ -354,6 +354,7 @@ namespace LordaNia
         }
     }
 
+#if false // CameraPatternMst is built once, from CameraPatternMst.cs, which also has the CanUsePositionTypeList its callers read
     /// <summary>
     /// CameraPatternMst クラス。
     /// </summary>
@@ -460,4 +461,5 @@ namespace LordaNia
         }
 
     }
+#endif
 }

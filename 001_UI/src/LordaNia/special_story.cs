@@ -92,7 +92,7 @@ namespace LordaNia
 		/// </summary>
 		public static void LoadFromAssetBundle( Action onCompleted = null )
 		{
-			LordaNia.Loader.LoadAsyncTextAsset( "Master/special_story", ( data ) => {
+			Loader.LoadAsyncTextAsset( "Master/special_story", ( data ) => {
 				LoadFromTextAsset( data );
 				onCompleted.Call();
 			});

@@ -123,7 +123,7 @@ namespace LordaNia
 		/// </summary>
 		public static void LoadFromAssetBundle( Action onCompleted = null )
 		{
-			LordaNia.Loader.LoadAsyncTextAsset( "Master/story", ( data ) => {
+			Loader.LoadAsyncTextAsset( "Master/story", ( data ) => {
 				LoadFromTextAsset( data );
 				onCompleted.Call();
 			});

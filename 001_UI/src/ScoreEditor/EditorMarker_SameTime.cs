@@ -69,7 +69,7 @@ namespace ScoreEditor
                 this.SetLocalPositionX(pos.x);
 
                 // 座標セット
-                if ( _dir == DIR_TYPE.RIGHT ) {
+                if ( _dir == DIR_TYPE.RIGTH ) {
                     // Each half writes only its own side's position in the shared data.
                     d.RightPos = Mathf.RoundToInt(this.GetLocalPositionX());
                 } else {

@@ -8,7 +8,6 @@ using UI.MainMenu.Event;
 using UI.MainMenu.Home;
 using UI.MessageBox;
 using UI.PlayerTop;
-using UI.Present;
 using UnityEngine;
 
 namespace UI

@@ -3,8 +3,6 @@ using UnityEngine;
 using SydeRel;
 using Common;
 using NGUILibrary.Event;
-using DanceManager;
-using DanceManager.Scene.Live;
 using Common.Settings;
 
 namespace UI

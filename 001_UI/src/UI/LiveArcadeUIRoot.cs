@@ -1,8 +1,5 @@
 using Common;
 using Common.UI;
-using Improve.NonRead.Debug;
-using Improve.NonRead.Talk;
-using Mst;
 using SydeRel;
 using System;
 using UI.MessageBox;

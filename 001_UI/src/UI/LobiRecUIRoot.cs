@@ -1,5 +1,4 @@
 using UnityEngine;
-using TalvorixHps;
 using SydeRel;
 using Common;
 using Kayac.Lobi.SDK;

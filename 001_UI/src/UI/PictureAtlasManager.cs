@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Common.UI;
 using LordaNia;
+using SydeRel;
 
 namespace UI
 {

@@ -1,5 +1,4 @@
 using Common;
-using Common.Collections;
 using SydeRel;
 using LordaNia;
 using Common.UI;
@@ -240,7 +239,7 @@ namespace UI
             // ActiveScheduleButtonArrowLWF is called.
             mScheduleButtonArrowLWF = new Common_Cursor(gameObject, "ScheduleButtonArrowLWF");
             mScheduleButtonArrowLWF.Offscreen();            // 最初は非表示
-            mScheduleButtonArrowLWF.Load(null);             // 読み込み
+            mScheduleButtonArrowLWF.Load((System.Action)null);             // 読み込み
 
             // インスタンス
             mGameObject = gameObject;

@@ -17,7 +17,12 @@ namespace UI
             CloseIdle,
             OpenBusy,
             OpenIdle,
-            CloseBusy
+            CloseBusy,
+
+            /// <summary>
+            /// Another name for CloseIdle: the window is closed and not moving.
+            /// </summary>
+            CLOSE = CloseIdle
         }
 
         #endregion

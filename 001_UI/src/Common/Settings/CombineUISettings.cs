@@ -58,5 +58,40 @@ namespace Common.Settings
 			// Callers must treat null as "no confirmation message" rather than as an empty string.
 			return null;
 		}
+
+		/// <summary>
+		/// 衣装売却の確認メッセージ（名前は MAX_SELL_CONFIRM_MESSAGE 件まで、残りは件数で示す）
+		/// </summary>
+		public static string GetSellCostumeConfirmationMessage(System.Collections.Generic.IList<CostumeDataWithMst> sellList, int totalSellingPrice)
+		{
+			var names = new System.Collections.Generic.List<string>();
+			foreach (var data in sellList) { names.Add(data.Name); }
+			return GetSellConfirmationMessage(names, totalSellingPrice);
+		}
+
+		/// <summary>
+		/// プロマイド売却の確認メッセージ（名前は MAX_SELL_CONFIRM_MESSAGE 件まで、残りは件数で示す）
+		/// </summary>
+		public static string GetSellPictureConfirmationMessage(System.Collections.Generic.IList<PictureDataWithMst> sellList, int totalSellingPrice)
+		{
+			var names = new System.Collections.Generic.List<string>();
+			foreach (var data in sellList) { names.Add(data.Name); }
+			return GetSellConfirmationMessage(names, totalSellingPrice);
+		}
+
+		private static string GetSellConfirmationMessage(System.Collections.Generic.List<string> names, int totalSellingPrice)
+		{
+			var builder = new System.Text.StringBuilder();
+			for (int i = 0; i < names.Count && i < MAX_SELL_CONFIRM_MESSAGE; ++i)
+			{
+				builder.AppendLine(names[i]);
+			}
+			if (names.Count > MAX_SELL_CONFIRM_MESSAGE)
+			{
+				builder.AppendLine(string.Format("ほか{0}件", names.Count - MAX_SELL_CONFIRM_MESSAGE));
+			}
+			builder.Append(string.Format("を{0}で売却しますか？", totalSellingPrice));
+			return builder.ToString();
+		}
 	}
 }

@@ -246,14 +246,14 @@ namespace Common.UI
             var baseRarityTypeString = rarity.ToBaseRarityType().ToLower();
             // Frames use the base rarity, the icon uses the exact rarity, so rarities sharing a
             // base share a frame but show different icons.
-            mBackFrameUI.SetSpriteNameAndSnap(SpriteName.CostumeCardUI.frame00(baseRarityTypeString));
-            mFrontFrameUI.SetSpriteNameAndSnap(SpriteName.CostumeCardUI.frame01(baseRarityTypeString));
-            mRarityIconUI.SetSpriteNameAndSnap(SpriteName.CostumeCardUI.icon(rarityTypeString));
+            mBackFrameUI.SetSpriteNameAndSnap(SpriteName.CostumeCardUI.get_frame00(baseRarityTypeString));
+            mFrontFrameUI.SetSpriteNameAndSnap(SpriteName.CostumeCardUI.get_frame01(baseRarityTypeString));
+            mRarityIconUI.SetSpriteNameAndSnap(SpriteName.CostumeCardUI.get_icon(rarityTypeString));
         }
 
         public void SetAttribute(ATTRIBUTE_TYPE attribute) {
             var attributeTypeString = attribute.ToLower();
-            mAttributeIconUI.SetSpriteName(SpriteName.CostumeCardUI.icon(attributeTypeString));
+            mAttributeIconUI.SetSpriteName(SpriteName.CostumeCardUI.get_icon(attributeTypeString));
         }
 
         /// <summary>

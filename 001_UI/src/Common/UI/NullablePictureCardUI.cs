@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 
 namespace Common.UI {
     /// <summary>

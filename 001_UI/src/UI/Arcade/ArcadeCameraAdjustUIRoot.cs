@@ -12,6 +12,7 @@ using UI.ArcadeMenu.ArcadeCameraAdjust;
 using UI.MainMenu;
 using UI.MainMenu.PictureList;
 using UIMessageBox = UI.MessageBox.MessageBoxManager;
+using TopUI = UI.ArcadeMenu.ArcadeCameraAdjust.TopUI;
 
 namespace UI.Arcade
 {

@@ -10,7 +10,6 @@ using UI.SubMenu.ItemList;
 using UI.Arcade.ItemSelect;
 using UI.MainMenu;
 using SydeRel;
-using PrincessGraphicsLibrary;
 
 namespace UI.Arcade
 {

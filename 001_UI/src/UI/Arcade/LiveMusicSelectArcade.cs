@@ -1,6 +1,6 @@
 using SydeRel;
 using LordaNia;
-using LordaNia.GameClientProtocol;
+using static LordaNia.GameClientProtocol;
 using System;
 using System.Collections.Generic;
 using UI.MessageBox;

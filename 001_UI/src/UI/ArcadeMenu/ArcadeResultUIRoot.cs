@@ -4,7 +4,6 @@ using Common;
 using Common.UI;
 using LordaNia;
 using SydeRel;
-using PrincessGraphicsLibrary;
 using UI.MessageBox;
 using UI.LiveMenu;
 using UI.ArcadeMenu.ArcadeResult;

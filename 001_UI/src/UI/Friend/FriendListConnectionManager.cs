@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using LordaNia;
-using LordaNia.Json;
 using UI.MessageBox;
+using SydeRel;
 
 namespace UI.Friend {
     public static class FriendListConnectionManager {

@@ -1,6 +1,6 @@
 using UnityEngine;
 using SydeRel;
-using FriendListSort=Common.Data.FriendListManager.FriendListSort;
+using FriendListSort=UI.Friend.FriendListSort;
 using SystemDialogTable=LordaNia.SystemDialogTable;
 
 namespace UI.Friend
@@ -66,7 +66,7 @@ namespace UI.Friend
 		/// <summary>
 		/// 初期化処理
 		/// </summary>
-		public static void Init(UnityEngine.GameObject gameObject, Common.Data.FriendListManager manager)
+		public static void Init(UnityEngine.GameObject gameObject, FriendListManager manager)
 		{
 			UnityEngine.GameObject root = gameObject;
 

@@ -1,6 +1,6 @@
 using System.Linq;
 using UnityEngine;
-using TabType = Common.UI.FriendTypes.TabType;
+using TabType = UI.Friend.TabType;
 
 namespace UI.Friend
 {
@@ -39,7 +39,7 @@ namespace UI.Friend
 		/// <summary>
 		/// 初期化処理
 		/// </summary>
-		public static void Init(Common.Data.FriendListManager manager)
+		public static void Init(FriendListManager manager)
 		{
 			// Each tab subscribes to the manager; calling Init again would double every handler.
 			InitTab(manager, FRIEND_TAB, TabType.Friend);
@@ -51,8 +51,8 @@ namespace UI.Friend
 		/// <summary>
 		/// タブ初期化処理
 		/// </summary>
-		private static void InitTab(Common.Data.FriendListManager manager, string objPath,
-				Common.UI.FriendTypes.TabType type)
+		private static void InitTab(FriendListManager manager, string objPath,
+				TabType type)
 		{
 			//	 GameObject を取得
 			var tabObj = SydeRel.GameObjectUtils.FindWithLog(objPath);
@@ -121,8 +121,8 @@ namespace UI.Friend
 		/// <summary>
 		/// タブのNEWアイコン初期化処理
 		/// </summary>
-		private static void InitTabNewIcon(Common.Data.FriendListManager manager,
-				GameObject root, Common.UI.FriendTypes.TabType type)
+		private static void InitTabNewIcon(FriendListManager manager,
+				GameObject root, TabType type)
 		{
 			var newCounterIcon = new Common.UI.SpriteUI(root, NEW_COUNTER);
 			var newCounterLabel = new Common.UI.LabelUI(root, NEW_COUNTER_LABEL);

@@ -1,6 +1,5 @@
 using System;
 using UI.SubMenu;
-using FRIEND_STATUS = PNsFriend.RESIST_STATUS;
 
 namespace UI.Friend
 {
@@ -42,7 +41,7 @@ namespace UI.Friend
 		/// <summary>表示データ</summary>
 		private FriendListData mData;
 		/// <summary>フレンドのマネージャ</summary>
-		private Common.Data.FriendListManager mManager;
+		private FriendListManager mManager;
 
 		/// <summary>
 		/// コンストラクタ
@@ -118,7 +117,7 @@ namespace UI.Friend
 		/// </summary>
 		/// <param name="manager">フレンドのマネージャ</param>
 		/// <param name="data">表示フレンドデータ</param>
-		public void Setup(Common.Data.FriendListManager manager, FriendListData data)
+		public void Setup(FriendListManager manager, FriendListData data)
 		{
 			mManager = manager;
 			mData = data;

@@ -2,7 +2,6 @@ using Common;
 using System;
 using System.Collections.Generic;
 using Live;
-using NGUITween;
 using SydeRel;
 using LordaNia;
 using UnityEngine;

@@ -2,12 +2,12 @@ namespace UI.LiveGame
 {
     using System;
     using System.Collections.Generic;
-    using ApplicationPauser;
     using Common;
     using SydeRel;
     using LordaNia;
     using UI.RhythmGame;
     using UnityEngine;
+    using Settings = Common.Settings;
 
     /// <summary>
     /// ライブ専用のリズムゲームクラス

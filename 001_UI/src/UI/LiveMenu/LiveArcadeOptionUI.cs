@@ -1,5 +1,4 @@
 using Common.UI;
-using Improve.NonRead.Talk;
 using SydeRel;
 using System;
 using System.Collections.Generic;

@@ -89,7 +89,7 @@ namespace UI.MainMenu {
 
 		void Setup() { 
 			// Built from the id alone. Setup reads only the description and the mission type.
-			var mission = new MissionDataWithMst(new MissionData(mMissionId, 0, 0));
+			var mission = new LordaNia.MissionDataWithMst(new LordaNia.MissionData(mMissionId, 0, 0));
 			mComment.SetText(mission.Description.Replace("<br>", "\n"));
 
 			switch(mission.MissionType) {

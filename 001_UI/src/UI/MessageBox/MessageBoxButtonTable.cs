@@ -1,5 +1,5 @@
 using Common;
-using Common.ButtonLabelRule;
+using static Common.ButtonLabelRule;
 
 namespace UI.MessageBox
 {

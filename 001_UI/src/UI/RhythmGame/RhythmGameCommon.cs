@@ -1,5 +1,6 @@
 using Common;
 using UnityEngine;
+using Settings = Common.Settings;
 
 namespace UI.RhythmGame
 {

@@ -4,6 +4,7 @@ using UnityEngine;
 
 namespace UI.RhythmGame
 {
+#if false // DIR_TYPE is built once, from UI_RhythmGame.cs (RIGTH = 0, LEFT = 1), the spelling its callers use
     /// <summary>
     /// 节奏游戏的列方向类型。
     /// </summary>
@@ -24,6 +25,7 @@ namespace UI.RhythmGame
         /// </summary>
         SIZE_OF,
     }
+#endif
 
 
 
@@ -41,7 +43,7 @@ namespace UI.RhythmGame
         {
             // SIZE_OF is returned unchanged, and every other value maps to the opposite column.
             if (dir == DIR_TYPE.SIZE_OF) { return DIR_TYPE.SIZE_OF; }
-            return dir == DIR_TYPE.LEFT ? DIR_TYPE.RIGHT : DIR_TYPE.LEFT;
+            return dir == DIR_TYPE.LEFT ? DIR_TYPE.RIGTH : DIR_TYPE.LEFT;
         }
     }
 

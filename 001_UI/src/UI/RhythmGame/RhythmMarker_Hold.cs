@@ -3,8 +3,8 @@ using UnityEngine;
 using Common;
 using NGUILibrary.Event;
 using SydeRel;
-using Sound;
 using UnityEngine.SceneManagement;
+using Settings = Common.Settings;
 
 namespace UI.RhythmGame
 {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Common;
 using SydeRel;
-using Sound;
+using Settings = Common.Settings;
 
 namespace UI.RhythmGame
 {

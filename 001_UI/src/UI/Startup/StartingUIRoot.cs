@@ -2,6 +2,7 @@ using System;
 using Common;
 using UI.Startup.FirstLoading;
 using Common.UI;
+using Settings = Common.Settings;
 
 namespace UI.Startup
 {

@@ -7,10 +7,10 @@ namespace UI.Startup {
 	using System.Collections;
 	using System.Linq;
 	using System.Text;
-	using MiniJSON;
 	using ICSharpCode.SharpZipLib.Zip;
 	using SydeRel;
 	using LordaNia;
+	using Settings = Common.Settings;
 
 	/// <summary>
 	/// タイトルUI.

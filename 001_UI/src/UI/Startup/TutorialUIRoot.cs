@@ -2,6 +2,7 @@ using LordaNia;
 using UnityEngine;
 using Common;
 using SydeRel;
+using Settings = Common.Settings;
 
 namespace UI.Startup
 {

@@ -1,5 +1,6 @@
 using Common;
 using LordaNia;
+using SydeRel;
 
 namespace UI.Startup
 {

@@ -112,7 +112,7 @@ namespace UI.SubMenu
 
 			// Centering waits one frame so the scroll view has laid out its children, and the
 			// detail panel is refreshed a frame after that.
-			CoroutineUtils.CallWaitForOneFrame(() =>
+			Common.CoroutineUtils.CallWaitForOneFrame(() =>
 			{
 				this.mScrollUI.ResetPosition();
 				this.mScrollUI.CenterOnImmediate(0);

@@ -1,8 +1,8 @@
 using System;
 using UI.MainMenu.Event;
-using UI.MainMenu.Event.MissionList;
 using Common.UI;
 using Kayac.Lobi.SDK;
+using SydeRel;
 
 namespace UI.SubMenu
 {

@@ -26,7 +26,7 @@ namespace UI.SubMenu
 			Common.UI.SpriteUI back_buttonUI = new Common.UI.SpriteUI(gameObject, "Back/Title/BackButton");
 			// Registered before m_slide_anim_manager is assigned; the lambda reads the field when
 			// it runs, so it only needs the field set by then.
-			Common.SceneChangeManager.mChangeScene += () => { m_slide_anim_manager.StartOutAnim(); };
+			SceneChangeManager.mChangeScene += () => { m_slide_anim_manager.StartOutAnim(); };
 			back_buttonUI.mClicked += () => { m_slide_anim_manager.StartOutAnim(Back); };
 			m_slide_anim_manager = new SlideAnimController(gameObject, "Back/Title", "Back/Base");
 			CreateAllScreen();

@@ -270,7 +270,7 @@ namespace UI.SubMenu
 				(result, friendData) =>
 				{
 					// A failed request changes nothing on screen.
-					if (result != LordaNia.RESULT_CODE.SUCCESS)
+					if (result != RESULT_CODE.SUCCESS)
 					{
 						return;
 					}
@@ -290,7 +290,7 @@ namespace UI.SubMenu
 				playerId,
 				(result, friendData) =>
 				{
-					if (result != LordaNia.RESULT_CODE.SUCCESS)
+					if (result != RESULT_CODE.SUCCESS)
 					{
 						return;
 					}
@@ -308,7 +308,7 @@ namespace UI.SubMenu
 				playerId,
 				(result) =>
 				{
-					if (result != LordaNia.RESULT_CODE.SUCCESS)
+					if (result != RESULT_CODE.SUCCESS)
 					{
 						return;
 					}
@@ -326,7 +326,7 @@ namespace UI.SubMenu
 				playerId,
 				(result) =>
 				{
-					if (result != LordaNia.RESULT_CODE.SUCCESS)
+					if (result != RESULT_CODE.SUCCESS)
 					{
 						return;
 					}
@@ -344,7 +344,7 @@ namespace UI.SubMenu
 				playerId,
 				(result) =>
 				{
-					if (result != LordaNia.RESULT_CODE.SUCCESS)
+					if (result != RESULT_CODE.SUCCESS)
 					{
 						return;
 					}

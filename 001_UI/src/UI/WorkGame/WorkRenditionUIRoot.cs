@@ -83,7 +83,7 @@ namespace UI.WorkGame
             // GetTargetFunc keeps returning 0.
             mCharaList.Add(centerId);
             //ユニットアイドルだったら
-            if (mstData.WorkCharType != CHAR_TYPE.SOLO)
+            if (mstData.WorkCharType != WORK_CHAR_TYPE.CENTER)
             {
                 mCharaList.Add(leftId);
                 mCharaList.Add(rightId);

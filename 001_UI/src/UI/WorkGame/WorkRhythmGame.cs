@@ -7,8 +7,10 @@ using Common;
 using LordaNia;
 using MusicSequenceLib;
 using UI.RhythmGame;
+using Settings = Common.Settings;
 
 namespace UI.WorkGame {
+	using LWFBase = Common.LWFBase;
 	//仕事のリズムゲームの管理
 	public class WorkRhythmGame {
 

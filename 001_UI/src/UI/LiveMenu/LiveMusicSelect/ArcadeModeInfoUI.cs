@@ -1,6 +1,5 @@
 using SydeRel;
 using System;
-using UI.Common;
 using UnityEngine;
 
 namespace UI.LiveMenu.LiveMusicSelect

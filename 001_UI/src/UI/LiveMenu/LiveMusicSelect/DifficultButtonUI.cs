@@ -1,7 +1,6 @@
 using SydeRel;
 using LordaNia;
 using System;
-using UI.Common;
 using UnityEngine;
 
 namespace UI.LiveMenu.LiveMusicSelect

@@ -1,6 +1,5 @@
 using LordaNia;
 using System;
-using UI.Common;
 using UnityEngine;
 using SydeRel;
 

@@ -1,6 +1,7 @@
 using Common.UI;
 using LordaNia;
 using UnityEngine;
+using SydeRel;
 
 namespace UI.LiveMenu.LiveResult
 {

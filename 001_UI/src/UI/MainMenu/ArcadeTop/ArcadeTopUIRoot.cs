@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Common.UI;
-using LiveScene;
+using static LiveScene;
 using SydeRel;
 using LordaNia;
 using UI.Arcade;

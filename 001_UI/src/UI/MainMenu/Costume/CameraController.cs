@@ -1,6 +1,7 @@
 using UnityEngine;
 using Common;
 using SydeRel;
+using Settings = Common.Settings;
 
 namespace UI.MainMenu.Costume
 {

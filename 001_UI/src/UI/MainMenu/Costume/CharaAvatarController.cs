@@ -16,6 +16,7 @@ using DeckCharDataExtensions = LordaNia.DeckCharDataExtensions;
 using CharMst = LordaNia.CharMst;
 using CharTable = LordaNia.CharTable;
 using CostumeTypeUtils = LordaNia.CostumeTypeUtils;
+using Settings = Common.Settings;
 
 namespace UI.MainMenu.Costume
 {

@@ -422,7 +422,7 @@ namespace UI.MainMenu.Costume
 			var deckId = SelectedDeckId;
 			var pictureData = mSelectedPictureDeckList.ToPictureDeckData(deckId);
 			
-			var data2 = pictureData.picture_uniq_id_list.Select((val, index) => new PictureItemUIData(index+1, val)).ToArray();
+			var data2 = pictureData.picture_uniq_id_list.Select((val, index) => new PictureOrganize.PictureItemUIData(index+1, val)).ToArray();
 			
 			mPictureOrganizeUI.SetDisp(GetTotalCost(deckId), PlayerDataManager.CostLimit, data2);
 		}

@@ -1,7 +1,5 @@
 using Common;
 using SydeRel;
-using Quest.CollectEvent;
-using UI.MainMenu.Quest;
 using UnityEngine;
 
 namespace UI.MainMenu.Event

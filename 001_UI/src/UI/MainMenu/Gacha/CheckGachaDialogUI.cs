@@ -101,7 +101,7 @@ namespace UI.MainMenu.Gacha
 			} );
 
 			// The cost text priority is: free first draw, then owned ticket, then money price.
-			if ( mst.GachaOutType == LordaNia.GACHA_OUT_TYPE.ONE && mst.GachaType == LordaNia.GACHA_TYPE.TYPE_00 && LordaNia.PlayerDataManager.IsGachaOnce )
+			if ( mst.GachaOutType == GACHA_OUT_TYPE.ONE && mst.GachaType == GACHA_TYPE.TYPE_00 && LordaNia.PlayerDataManager.IsGachaOnce )
 			{
 				mCostLabelUI.SetText( LordaNia.SYSTEM_DIALOG_ID.GACHA_004 );
 			}

@@ -72,7 +72,7 @@ namespace UI.MainMenu.Gacha
 			}
 
 			// 一番最初のガチャ用の可能性があるなら、そのテキストを表示する
-			if ( mst.GachaOutType == LordaNia.GACHA_OUT_TYPE.ONE && mst.GachaType == LordaNia.GACHA_TYPE.TYPE_00
+			if ( mst.GachaOutType == GACHA_OUT_TYPE.ONE && mst.GachaType == GACHA_TYPE.TYPE_00
 				&& LordaNia.PlayerDataManager.IsGachaOnce )
 			{
 				text = LordaNia.SystemDialogTable.GetMessage( LordaNia.SYSTEM_DIALOG_ID.GACHA_004 );
@@ -85,11 +85,11 @@ namespace UI.MainMenu.Gacha
 			mGameObject.SetActive( active );
 		}
 
-		public static IconType GetIconType( LordaNia.MONEY_TYPE type )
+		public static IconType GetIconType( MONEY_TYPE type )
 		{
-			if ( type == LordaNia.MONEY_TYPE.FRIEND_POINT ) { return IconType.FriendPoint; }
-			if ( type == LordaNia.MONEY_TYPE.FREE ) { return IconType.FreeMoney; }
-			if ( type == LordaNia.MONEY_TYPE.PAY ) { return IconType.PayMoney; }
+			if ( type == MONEY_TYPE.FRIEND_POINT ) { return IconType.FriendPoint; }
+			if ( type == MONEY_TYPE.FREE ) { return IconType.FreeMoney; }
+			if ( type == MONEY_TYPE.PAY ) { return IconType.PayMoney; }
 			return IconType.Item;
 		}
 
@@ -97,7 +97,7 @@ namespace UI.MainMenu.Gacha
 		{
 			mMst = mst;
 			mTitle.SetText( LordaNia.SYSTEM_DIALOG_ID.GACHA_001 );
-			if ( mMst.GachaOutType == LordaNia.GACHA_OUT_TYPE.MULTI )
+			if ( mMst.GachaOutType == GACHA_OUT_TYPE.MULTI )
 			{
 				mTitle.SetText( LordaNia.SYSTEM_DIALOG_ID.GACHA_002, mst.TotalLineupNum );
 			}
@@ -116,17 +116,17 @@ namespace UI.MainMenu.Gacha
 			switch ( iconType )
 			{
 			case IconType.PayMoney:
-				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( LordaNia.MONEY_TYPE.PAY ) );
+				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( MONEY_TYPE.PAY ) );
 				break;
 			case IconType.FreeMoney:
-				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( LordaNia.MONEY_TYPE.FREE ) );
+				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( MONEY_TYPE.FREE ) );
 				break;
 			case IconType.FriendPoint:
-				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( LordaNia.MONEY_TYPE.FRIEND_POINT ) );
+				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( MONEY_TYPE.FRIEND_POINT ) );
 				break;
 			case IconType.Item:
 				// Item icons use the SIZEOF money icon.
-				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( LordaNia.MONEY_TYPE.SIZEOF ) );
+				mIconUI.SetSpriteNameAndSnap( GachaUtils.GetMoneyIconSpriteName( MONEY_TYPE.SIZEOF ) );
 				break;
 			case IconType.TextOnly:
 				mIconUI.SetActive( false );

@@ -228,7 +228,7 @@ namespace UI.MainMenu.Gacha
             var rarityList = mMoneyGachaEffectProbabilityTable.Keys.ToArray();
 
             // Every type except NORMAL uses the paid table.
-            if (useMst.GachaType == GACHA_TYPE_ENUM.NORMAL)
+            if (useMst.GachaType == GACHA_TYPE.NORMAL)
             {
                 probabilityTable = mNormalGachaEffectProbabilityTable;
                 rarityList = mNormalGachaEffectProbabilityTable.Keys.ToArray();

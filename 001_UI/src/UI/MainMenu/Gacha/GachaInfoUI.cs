@@ -110,7 +110,7 @@ namespace UI.MainMenu.Gacha
 			}
 
 			// 友情ポイントなら、それを使うテキストを表示する
-			if ( mst.MoneyType == LordaNia.MONEY_TYPE.FRIEND_POINT )
+			if ( mst.MoneyType == MONEY_TYPE.FRIEND_POINT )
 			{
 				mPointLabel.SetActive( true );
 				mCommenLabelUI.SetActive( true );
@@ -131,8 +131,8 @@ namespace UI.MainMenu.Gacha
 		void SetGachaButton( GachaOrderDataWithMst mst, GachaOrderDataWithMst anotherMst )
 		{
 			// Either one of these may be null when only one entry exists.
-			GachaOrderDataWithMst singleMst = mst.GachaOutType == LordaNia.GACHA_OUT_TYPE.ONE   ? mst : anotherMst;
-			GachaOrderDataWithMst multiMst  = mst.GachaOutType == LordaNia.GACHA_OUT_TYPE.MULTI ? mst : anotherMst;
+			GachaOrderDataWithMst singleMst = mst.GachaOutType == GACHA_OUT_TYPE.ONE   ? mst : anotherMst;
+			GachaOrderDataWithMst multiMst  = mst.GachaOutType == GACHA_OUT_TYPE.MULTI ? mst : anotherMst;
 
 			mGachaSingleButtonUI.SetActive( false );
 			mGachaMultiButtonUI.SetActive( false );

@@ -6,8 +6,6 @@ using System.Linq;
 using Common;
 using Common.Settings;
 using Common.UI;
-using Common.Utils;
-using Constant;
 using SydeRel;
 using SydeRel.UI;
 using LordaNia;
@@ -148,7 +146,7 @@ namespace UI.MainMenu.PictureList
                 // This is set last, so a press on another main menu button ends this screen only
                 // after it has fully slid in. Passing true marks that ending as triggered from
                 // outside.
-                UI.MainMenu.PlayerTopUIRoot.mClickedAnyMenuButtonUI = (onEnded) =>
+                PlayerTopUIRoot.mClickedAnyMenuButtonUI = (onEnded) =>
                 {
                     Preend(true, onEnded);
                 };

@@ -5,7 +5,7 @@ using Common;
 using Common.UI;
 using UnityEngine;
 using LordaNia;
-using LiveScene;
+using static LiveScene;
 using SydeRel;
 using UI.MainMenu.Schedule.Top;
 using UI.MainMenu.Schedule.WorkSelect;
@@ -351,8 +351,8 @@ namespace UI.MainMenu.Schedule
 
                     // Picking a work advances the tutorial on open and again when the window
                     // finishes closing. Each step only fires if its state matches.
-                    mTutorialStateMachine.NextStateIf(TutorialState.TAP_PROGRESS_BUTTON);
-                    mWorkSelectUI.Close(() => mTutorialStateMachine.NextStateIf(TutorialState.TAP_TO_CLOSE_BUTTON));
+                    mTutorialStateMachine.NextStateIf((int)TutorialState.TAP_PROGRESS_BUTTON);
+                    mWorkSelectUI.Close(() => mTutorialStateMachine.NextStateIf((int)TutorialState.TAP_TO_CLOSE_BUTTON));
                 };
 
                 // During the tutorial only the first card can be tapped.
@@ -440,17 +440,17 @@ namespace UI.MainMenu.Schedule
             mTutorialStateMachine.AddMessageBoxTask(TutorialDialogTable.GetMessage(TUTORIAL_DIALOG_ID.SCHEDULE_001));
             mTutorialStateMachine.AddMessageBoxTask(TutorialDialogTable.GetMessage(TUTORIAL_DIALOG_ID.SCHEDULE_002));
 
-            mTutorialStateMachine.AddWaitTutorialState(TutorialState.TAP_TOP_WORK_ITEM);
-            mTutorialStateMachine.AddWaitTutorialState(TutorialState.TAP_WORK_SELECT_WORK_ITEM);
+            mTutorialStateMachine.AddWaitTutorialState((int)TutorialState.TAP_TOP_WORK_ITEM);
+            mTutorialStateMachine.AddWaitTutorialState((int)TutorialState.TAP_WORK_SELECT_WORK_ITEM);
 
             mTutorialStateMachine.AddMessageBoxTask(TutorialDialogTable.GetMessage(TUTORIAL_DIALOG_ID.SCHEDULE_003));
 
-            mTutorialStateMachine.AddWaitTutorialState(TutorialState.TAP_PROGRESS_BUTTON);
+            mTutorialStateMachine.AddWaitTutorialState((int)TutorialState.TAP_PROGRESS_BUTTON);
 
             mTutorialStateMachine.AddMessageBoxTask(TutorialDialogTable.GetMessage(TUTORIAL_DIALOG_ID.SCHEDULE_004));
             mTutorialStateMachine.AddMessageBoxTask(TutorialDialogTable.GetMessage(TUTORIAL_DIALOG_ID.SCHEDULE_005));
 
-            mTutorialStateMachine.AddWaitTutorialState(TutorialState.END_TUTORIAL);
+            mTutorialStateMachine.AddWaitTutorialState((int)TutorialState.END_TUTORIAL);
 
             mTutorialStateMachine.Start();
 
@@ -511,9 +511,9 @@ namespace UI.MainMenu.Schedule
             {
                 mSelectedScheduleIndex = index;
                 mSelectedWorkType.Value = WORK_TYPE.LESSON;
-                mTutorialStateMachine.NextStateIf(TutorialState.TAP_TOP_WORK_ITEM);
+                mTutorialStateMachine.NextStateIf((int)TutorialState.TAP_TOP_WORK_ITEM);
 
-                Action onOpened = () => mTutorialStateMachine.NextStateIf(TutorialState.TAP_WORK_SELECT_WORK_ITEM);
+                Action onOpened = () => mTutorialStateMachine.NextStateIf((int)TutorialState.TAP_WORK_SELECT_WORK_ITEM);
                 // The selection window opens one frame after the work type is reset, so the rank
                 // filter rebuild triggered by that reset runs first.
                 CoroutineUtils.CallWaitForOneFrame(() => mWorkSelectUI.Open(onOpened));

@@ -28,5 +28,9 @@ namespace UI.MainMenu.Schedule
         /// above gives two names the value 10.
         /// </summary>
         TAP_PROGRESS_BUTTON = 10, //進行ボタンをタップするまで待機中
+
+        TAP_TO_CLOSE_BUTTON, //waits until the work select window has closed
+
+        END_TUTORIAL, //last step: the progress button can be tapped
     }
 }

@@ -4,6 +4,7 @@ using Common.UI;
 using SydeRel;
 using UnityEngine;
 using WebViewLibrary;
+using Settings = Common.Settings;
 
 namespace UI.Startup.Title
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LordaNia;
-using LordaNia.Definision;
 
 namespace UI.SubMenu.ItemList
 {
@@ -13,6 +12,7 @@ namespace UI.SubMenu.ItemList
             OpenDetail,
             SelectOnly,
             SelectOne,
+            Send,
         }
         public eSelectIconEventType mSelectIconEventType;
         public int mCanSelectCount;

@@ -1,7 +1,6 @@
 using System;
 using Common;
 using Common.UI;
-using Common.mod;
 using SydeRel;
 using LordaNia;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using Common;
-using Common.mod;
 using Common.UI;
 using Common.Settings;
 using SydeRel;

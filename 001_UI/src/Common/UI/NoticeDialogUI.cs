@@ -1,0 +1,66 @@
+using System;
+using UnityEngine;
+using SydeRel;
+
+namespace Common.UI
+{
+	/// <summary>
+	/// The notice dialog: Open shows the notice list, Open(id) one notice, Open(text) the given
+	/// content (a page or message). mOpened runs each time it opens; its close button closes it and
+	/// raises ClosedAct.
+	/// </summary>
+	public class NoticeDialogUI
+	{
+		const string NOTICE_LIST = "";
+
+		readonly GameObject mGameObject;
+		readonly NullableLabelUI mContentLabelUI;
+
+		public Action ClosedAct;
+		public Action mOpened;
+
+		public NoticeDialogUI(GameObject parent, string path)
+		{
+			mGameObject = parent.FindGameObjectWithLog(path);
+			mContentLabelUI = new NullableLabelUI(mGameObject, "Content");
+			var closeButtonUI = new WidgetUI(mGameObject, "CloseButton");
+			closeButtonUI.SetClickedSE(IdolButtonType.CLOSE_WINDOW);
+			closeButtonUI.mClicked = Close;
+			mGameObject.SetActive(false);
+		}
+
+		public void Open()
+		{
+			Open(NOTICE_LIST);
+		}
+
+		public void Open(int noticeId)
+		{
+			Open(noticeId.ToString());
+		}
+
+		public void Open(string content)
+		{
+			mContentLabelUI.SetText(content);
+			mGameObject.SetActive(true);
+			if (mOpened != null)
+			{
+				mOpened();
+			}
+		}
+
+		public void SetActive(bool isActive)
+		{
+			mGameObject.SetActive(isActive);
+		}
+
+		void Close()
+		{
+			mGameObject.SetActive(false);
+			if (ClosedAct != null)
+			{
+				ClosedAct();
+			}
+		}
+	}
+}

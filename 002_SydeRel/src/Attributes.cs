@@ -1,0 +1,41 @@
+using System;
+
+namespace SydeRel
+{
+	/// <summary>Display label of a settings field (for the inspector).</summary>
+	public sealed class LabelAttribute : Attribute
+	{
+		public string Label { get; private set; }
+
+		public LabelAttribute(string label)
+		{
+			Label = label;
+		}
+	}
+
+	/// <summary>Heading shown above a settings field (for the inspector).</summary>
+	public sealed class TitleAttribute : Attribute
+	{
+		public string Title { get; private set; }
+
+		public TitleAttribute(string title)
+		{
+			Title = title;
+		}
+	}
+
+	/// <summary>An inspector button that calls the method named <see cref="MethodName"/>.</summary>
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Field, AllowMultiple = true)]
+	public sealed class ButtonAttribute : Attribute
+	{
+		public string Label { get; private set; }
+
+		public string MethodName { get; private set; }
+
+		public ButtonAttribute(string label, string methodName)
+		{
+			Label = label;
+			MethodName = methodName;
+		}
+	}
+}

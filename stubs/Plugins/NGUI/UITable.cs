@@ -1,0 +1,136 @@
+// Stand-in of NGUI's UITable: lays its children out in a table whose cells fit each child's widget bounds.
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Places the children in rows of <see cref="columns"/> cells, each row as high and each column as wide as
+/// its largest child.
+/// </summary>
+public class UITable : UIWidgetContainer
+{
+	public delegate void OnReposition();
+
+	public enum Direction
+	{
+		Down,
+		Up,
+	}
+
+	public enum Sorting
+	{
+		None,
+		Alphabetic,
+		Horizontal,
+		Vertical,
+		Custom,
+	}
+
+	/// <summary>
+	/// Cells per row; 0 puts all in one row.
+	/// </summary>
+	public int columns = 0;
+	public Direction direction = Direction.Down;
+	public Sorting sorting = Sorting.None;
+	public bool hideInactive = true;
+	public Vector2 padding = Vector2.zero;
+	public OnReposition onReposition;
+
+	/// <summary>
+	/// Set to lay the children out on the next Update.
+	/// </summary>
+	public bool repositionNow
+	{
+		set
+		{
+			if (value)
+			{
+				mReposition = true;
+				enabled = true;
+			}
+		}
+	}
+
+	bool mReposition = false;
+
+	void Start()
+	{
+		Reposition();
+	}
+
+	void Update()
+	{
+		if (mReposition) Reposition();
+	}
+
+	/// <summary>
+	/// The children taking part in the layout, in layout order.
+	/// </summary>
+	public List<Transform> GetChildList()
+	{
+		Transform myTrans = transform;
+		List<Transform> list = new List<Transform>();
+		for (int i = 0; i < myTrans.childCount; ++i)
+		{
+			Transform t = myTrans.GetChild(i);
+			if (!hideInactive || (t != null && t.gameObject.activeSelf)) list.Add(t);
+		}
+		if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+		else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
+		else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
+		return list;
+	}
+
+	/// <summary>
+	/// Lays the children out from the table's origin, rightwards and downwards (upwards with Direction.Up).
+	/// </summary>
+	public void Reposition()
+	{
+		mReposition = false;
+		List<Transform> children = GetChildList();
+		int count = children.Count;
+		if (count == 0)
+		{
+			if (onReposition != null) onReposition();
+			return;
+		}
+
+		int cols = (columns > 0) ? columns : count;
+		int rows = (count + cols - 1) / cols;
+		Vector3[] mins = new Vector3[count];
+		Vector3[] maxs = new Vector3[count];
+		float[] colWidth = new float[cols];
+		float[] rowHeight = new float[rows];
+
+		for (int i = 0; i < count; ++i)
+		{
+			Transform t = children[i];
+			Bounds b = NGUIMath.CalculateRelativeWidgetBounds(t, t);
+			Vector3 scale = t.localScale;
+			Vector3 bmin = b.min;
+			Vector3 bmax = b.max;
+			mins[i] = new Vector3(bmin.x * scale.x, bmin.y * scale.y, 0f);
+			maxs[i] = new Vector3(bmax.x * scale.x, bmax.y * scale.y, 0f);
+			colWidth[i % cols] = Mathf.Max(colWidth[i % cols], maxs[i].x - mins[i].x);
+			rowHeight[i / cols] = Mathf.Max(rowHeight[i / cols], maxs[i].y - mins[i].y);
+		}
+
+		float y = 0f;
+		for (int row = 0, i = 0; row < rows; ++row)
+		{
+			float x = 0f;
+			for (int col = 0; col < cols && i < count; ++col, ++i)
+			{
+				Transform t = children[i];
+				Vector3 pos = t.localPosition;
+				pos.x = x + padding.x - mins[i].x;
+				if (direction == Direction.Down) pos.y = -y - padding.y - maxs[i].y;
+				else pos.y = y + padding.y - mins[i].y;
+				t.localPosition = pos;
+				x += colWidth[col] + padding.x * 2f;
+			}
+			y += rowHeight[row] + padding.y * 2f;
+		}
+
+		if (onReposition != null) onReposition();
+	}
+}

@@ -1,0 +1,170 @@
+// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace UnityEngine
+{
+	/// <summary>
+	/// Assets loaded by path.
+	/// </summary>
+	public static class Resources
+	{
+		private static readonly string[] kTextExtensions = { ".txt", ".json", ".bytes", ".csv" };
+		private static readonly Dictionary<string, Object> sCache = new Dictionary<string, Object>();
+		private static string sResourcesFolder;
+
+		public static Object Load(string path)
+		{
+			return Load(path, typeof(Object));
+		}
+
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			string key = systemTypeInstance.FullName + "|" + path;
+			Object asset;
+			if (!sCache.TryGetValue(key, out asset) || asset == null)
+			{
+				asset = MakeAsset(path, systemTypeInstance);
+				sCache[key] = asset;
+			}
+			return asset;
+		}
+
+		public static T Load<T>(string path) where T : Object
+		{
+			return Load(path, typeof(T)) as T;
+		}
+
+		/// <summary>Nothing is held that could be freed; the operation is done at once.</summary>
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			AsyncOperation operation = new AsyncOperation();
+			operation.mIsDone = true;
+			return operation;
+		}
+
+		internal static void ClearCache()
+		{
+			sCache.Clear();
+		}
+
+		/// <summary>
+		/// Makes the stand-in of the asset at path of the asked type. Untyped, a shipped text file
+		/// gives a TextAsset and anything else a placeholder prefab.
+		/// </summary>
+		internal static Object MakeAsset(string path, Type type)
+		{
+			string name = path ?? string.Empty;
+			int slash = name.LastIndexOf('/');
+			if (slash >= 0)
+			{
+				name = name.Substring(slash + 1);
+			}
+			if (Path.HasExtension(name))
+			{
+				name = Path.GetFileNameWithoutExtension(name);
+			}
+			if (type == typeof(Object))
+			{
+				type = FindTextFile(path) != null ? typeof(TextAsset) : typeof(GameObject);
+			}
+			Object asset;
+			if (type.IsAssignableFrom(typeof(TextAsset)) || type == typeof(TextAsset))
+			{
+				string file = FindTextFile(path);
+				asset = new TextAsset(file != null ? File.ReadAllBytes(file) : new byte[0]);
+			}
+			else if (type.IsAssignableFrom(typeof(GameObject)))
+			{
+				asset = new GameObject(name, true, true);
+			}
+			else if (typeof(Component).IsAssignableFrom(type))
+			{
+				GameObject prefab = new GameObject(name, true, true);
+				asset = prefab.GetComponent(type);
+			}
+			else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
+			{
+				asset = ScriptableObject.CreateInstance(type);
+			}
+			else if (type.IsAssignableFrom(typeof(Texture2D)))
+			{
+				asset = CreateBlank(typeof(Texture2D));
+			}
+			else if (!type.IsAbstract && typeof(Object).IsAssignableFrom(type))
+			{
+				asset = CreateBlank(type);
+			}
+			else
+			{
+				return null;
+			}
+			if (asset != null)
+			{
+				asset.name = name;
+			}
+			return asset;
+		}
+
+		/// <summary>A blank instance: its parameterless constructor if it has one, else no constructor run.</summary>
+		internal static Object CreateBlank(Type type)
+		{
+			try
+			{
+				return (Object)Activator.CreateInstance(type, true);
+			}
+			catch (MissingMethodException)
+			{
+				return (Object)RuntimeHelpers.GetUninitializedObject(type);
+			}
+		}
+
+		/// <summary>The shipped file for path under 001_UI/Resources (path plus .txt, .json, .bytes or .csv, or path itself), or null.</summary>
+		private static string FindTextFile(string path)
+		{
+			if (string.IsNullOrEmpty(path))
+			{
+				return null;
+			}
+			string folder = ResourcesFolder;
+			if (folder == null)
+			{
+				return null;
+			}
+			string basePath = Path.Combine(folder, path);
+			foreach (string extension in kTextExtensions)
+			{
+				if (File.Exists(basePath + extension))
+				{
+					return basePath + extension;
+				}
+			}
+			return Path.HasExtension(path) && File.Exists(basePath) ? basePath : null;
+		}
+
+		/// <summary>001_UI/Resources of the checkout, found upwards from the working folder or the program's folder.</summary>
+		private static string ResourcesFolder
+		{
+			get
+			{
+				if (sResourcesFolder == null)
+				{
+					foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+					{
+						for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+						{
+							if (Directory.Exists(Path.Combine(dir.FullName, "001_UI")))
+							{
+								sResourcesFolder = Path.Combine(dir.FullName, "001_UI", "Resources");
+								return sResourcesFolder;
+							}
+						}
+					}
+				}
+				return sResourcesFolder;
+			}
+		}
+	}
+}
