@@ -277,7 +277,7 @@ public class DetailLayout : MonoBehaviour
         data.LeftPos = _pos_l;
         // Only the marker that owns the right side takes _pos_r; its pair gets the other side, so
         // either half of the pair can be the selected one.
-        if ( marker._dir == DIR_TYPE.RIGHT ) {
+        if ( marker._dir == DIR_TYPE.RIGTH ) {
             marker.SetLocalPositionX(_pos_r);
             marker._pear.SetLocalPositionX(_pos_l);
         }else{

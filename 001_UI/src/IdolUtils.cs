@@ -447,6 +447,24 @@ public static class IdolUtils
         FindOrInstantiate<T>(path, onCreated);
     }
 
+    /// <summary>
+    /// Opens T over <paramref name="backGameObject"/> (the opener's root), which is hidden until
+    /// T goes back: T's mBacked hides T and shows the opener again.
+    /// </summary>
+    public static void FindOrInstantiate<T>(this GameObject backGameObject)
+        where T : UIRootBase
+    {
+        backGameObject.SetActive(false);
+        FindOrInstantiate<T>(result =>
+        {
+            result.mBacked = () =>
+            {
+                result.SetActive(false);
+                backGameObject.SetActive(true);
+            };
+        });
+    }
+
     public static void FindOrInstantiate<TUIRoot, TUIRootData>(TUIRootData data, Action onCreated = null)
         where TUIRoot : UIRootBase, IUIRoot<TUIRootData>
     {

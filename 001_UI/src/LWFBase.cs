@@ -164,6 +164,21 @@ public class LWFBase : IDisposable
 	}
 
 	/// <summary>
+	/// Pauses (true) or resumes (false) the movie.
+	/// </summary>
+	public void Pause(bool isPause)
+	{
+		if (isPause)
+		{
+			Pause();
+		}
+		else
+		{
+			Resume();
+		}
+	}
+
+	/// <summary>
 	/// Sets the handler of the movie event name, replacing an earlier one.
 	/// </summary>
 	public void SetEvent(string name, Action act)

@@ -2403,7 +2403,7 @@ public class LiveScene : Common.CachableMonoBehaviour
 	{
 		switch (data.SkillType)
 		{
-		case LiveSkillDataBase.TYPE.BURST:
+		case LIVE_SKILL_TYPE.BURST:
 		{
 			LiveBurstSkillData burstData = data as LiveBurstSkillData;
 			mUseBurstSkills.Add(new SkillData((uint)burstData.BurstSkill.SkillId, (uint)burstData.Level));

@@ -23,4 +23,6 @@ public enum RARITY_TYPE
 	URP = 601,
 	URPP = 602,
 	SIZEOF = 603,
+	/// <summary>Grade 7, above the counted range: only compared against (see GachaEffect.PlayVoice).</summary>
+	LR = 700,
 }

@@ -18,11 +18,11 @@ namespace SydeRel
 		}
 
 		/// <summary>Invokes the action when it is not null.</summary>
-		public static void Call<T>(this Action<T> self, T arg)
+		public static void Call<T>(this Action<T> self, T args)
 		{
 			if (self != null)
 			{
-				self(arg);
+				self(args);
 			}
 		}
 
@@ -51,9 +51,9 @@ namespace SydeRel
 		}
 
 		/// <summary>Invokes the function, or gives <paramref name="defaultValue"/> when it is null.</summary>
-		public static TResult Call<T, TResult>(this Func<T, TResult> self, T arg, TResult defaultValue = default(TResult))
+		public static TResult Call<T, TResult>(this Func<T, TResult> self, T args, TResult defaultValue = default(TResult))
 		{
-			return self != null ? self(arg) : defaultValue;
+			return self != null ? self(args) : defaultValue;
 		}
 
 		/// <summary>Invokes the function, or gives <paramref name="defaultValue"/> when it is null.</summary>

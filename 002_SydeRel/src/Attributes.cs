@@ -22,6 +22,12 @@ namespace SydeRel
 		{
 			Title = title;
 		}
+
+		/// <summary>A heading with its layout (four margins, font size) and colour (r, g, b), which only an inspector draws.</summary>
+		public TitleAttribute(string title, int top, int bottom, int left, int right, int fontSize, float r, float g, float b)
+		{
+			Title = title;
+		}
 	}
 
 	/// <summary>An inspector button that calls the method named <see cref="MethodName"/>.</summary>

@@ -87,6 +87,12 @@ namespace SydeRel
 			return mAssetBundleList.Find(c => c.mAssetBundlePath == assetBundlePath);
 		}
 
+		/// <summary>The bundle at <paramref name="index"/> in the list (in CSV order).</summary>
+		public static ASSETBUNDLE_DATA GetAssetBundleData(int index)
+		{
+			return mAssetBundleList[index];
+		}
+
 		/// <summary>The bundle that holds the asset <paramref name="filePath"/>, or null.</summary>
 		public static ASSETBUNDLE_DATA GetAssetBundleDataFromFilePath(string filePath)
 		{

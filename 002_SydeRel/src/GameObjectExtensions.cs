@@ -21,13 +21,13 @@ namespace SydeRel
 			return child != null ? child.gameObject : null;
 		}
 
-		/// <summary>The child at <paramref name="path"/>, or null with an error log.</summary>
-		public static GameObject FindGameObjectWithLog(this GameObject self, string path)
+		/// <summary>The child at <paramref name="name"/> (a path "A/B/C"), or null with an error log.</summary>
+		public static GameObject FindGameObjectWithLog(this GameObject self, string name)
 		{
-			var child = FindGameObject(self, path);
+			var child = FindGameObject(self, name);
 			if (child == null)
 			{
-				Debug.LogError("FindGameObjectWithLog: \"" + path + "\" is not found under \"" + self.name + "\"");
+				Debug.LogError("FindGameObjectWithLog: \"" + name + "\" is not found under \"" + self.name + "\"");
 			}
 			return child;
 		}

@@ -259,6 +259,13 @@ namespace SydeRel
 			Array.Clear(self, 0, self.Length);
 		}
 
+		/// <summary>Sorts the array in place, smallest key first (stable).</summary>
+		public static void Sort<T, TKey>(this T[] self, Func<T, TKey> keySelector)
+		{
+			var sorted = self.OrderBy(keySelector).ToArray();
+			Array.Copy(sorted, self, sorted.Length);
+		}
+
 		/// <summary>Sorts the array in place, largest key first (stable).</summary>
 		public static void SortDescending<T, TKey>(this T[] self, Func<T, TKey> keySelector)
 		{
@@ -296,6 +303,12 @@ namespace SydeRel
 		public static bool IsNotNullOrEmpty<T>(this IEnumerable<T> self)
 		{
 			return !IsNullOrEmpty(self);
+		}
+
+		/// <summary>The elements whose key has not come before (the first element of each key, in order).</summary>
+		public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> self, Func<T, TKey> keySelector)
+		{
+			return self.DistinctBy(keySelector);
 		}
 
 		/// <summary>Calls <paramref name="action"/> on each element in order.</summary>
@@ -359,6 +372,18 @@ namespace SydeRel
 			T item = self[0];
 			self.RemoveAt(0);
 			return item;
+		}
+
+		/// <summary>Removes the first element that matches; false when none does.</summary>
+		public static bool Remove<T>(this List<T> self, Predicate<T> match)
+		{
+			var index = self.FindIndex(match);
+			if (index < 0)
+			{
+				return false;
+			}
+			self.RemoveAt(index);
+			return true;
 		}
 
 		/// <summary>Replaces the contents with <paramref name="items"/>.</summary>

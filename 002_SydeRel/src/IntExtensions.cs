@@ -16,6 +16,15 @@ namespace SydeRel
 			}
 		}
 
+		/// <summary>Calls <paramref name="action"/> count times.</summary>
+		public static void Times(this int self, Action action)
+		{
+			for (int i = 0; i < self; i++)
+			{
+				action();
+			}
+		}
+
 		/// <summary>Calls <paramref name="action"/> with 0, 1, ... count - 1.</summary>
 		public static void Times(this uint self, Action<uint> action)
 		{

@@ -40,6 +40,20 @@ namespace SydeRel
 			return !string.IsNullOrEmpty(self);
 		}
 
+		/// <summary>The string without every leading repeat of <paramref name="trimString"/> ("0012" less "0" is "12").</summary>
+		public static string TrimStart(this string self, string trimString)
+		{
+			if (string.IsNullOrEmpty(trimString))
+			{
+				return self;
+			}
+			while (self.StartsWith(trimString, StringComparison.Ordinal))
+			{
+				self = self.Substring(trimString.Length);
+			}
+			return self;
+		}
+
 		/// <summary>The string itself, or <paramref name="defaultValue"/> when it is null, empty or white space.</summary>
 		public static string DefaultIfWhiteSpace(this string self, string defaultValue)
 		{

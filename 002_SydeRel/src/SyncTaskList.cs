@@ -20,20 +20,22 @@ namespace SydeRel
 			OnCompleted = onCompleted;
 		}
 
-		/// <summary>Adds a task that ends when it calls the callback it is given.</summary>
-		public void AddTask(Action<Action> task)
+		/// <summary>Adds a task that ends when it calls the callback it is given; returns this list, so calls can be chained.</summary>
+		public SyncTaskList AddTask(Action<Action> task)
 		{
 			mTasks.Add(task);
+			return this;
 		}
 
-		/// <summary>Adds a task that ends as soon as <paramref name="func"/> returns.</summary>
-		public void AddFunc(Action func)
+		/// <summary>Adds a task that ends as soon as <paramref name="func"/> returns; returns this list, so calls can be chained.</summary>
+		public SyncTaskList AddFunc(Action func)
 		{
 			mTasks.Add(onEnded =>
 			{
 				func.Call();
 				onEnded();
 			});
+			return this;
 		}
 
 		/// <summary>Adds a task that reads <paramref name="key"/> from the application cache and hands the value to <paramref name="onLoaded"/>.</summary>

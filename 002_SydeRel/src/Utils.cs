@@ -15,6 +15,12 @@ namespace SydeRel
 			return UnityEngine.Random.Range(0, max);
 		}
 
+		/// <summary>An int from <paramref name="min"/> to <paramref name="max"/> - 1.</summary>
+		public static int Range(int min, int max)
+		{
+			return UnityEngine.Random.Range(min, max);
+		}
+
 		/// <summary>A float from <paramref name="min"/> to <paramref name="max"/>.</summary>
 		public static float Range(float min, float max)
 		{

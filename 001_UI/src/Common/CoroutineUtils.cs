@@ -33,7 +33,7 @@ namespace Common
 		/*********************************************************************
 		 * 条件コルーチン
 		 *********************************************************************/
-		public static void CallWaitForCondition( Func<bool> condition, Action act )
+		public static void CallWaitForCondition( Func<bool> condition, Action act = null )
 		{
 			// Once the host has been destroyed the request is dropped and act never runs.
 			if( _monoBehaviour.HasBeenDestroyed() )

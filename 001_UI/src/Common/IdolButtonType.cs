@@ -16,6 +16,9 @@ namespace Common
 		CLOSE_WINDOW,	// 窓閉じ用
 		INSERT_WORK,	// 仕事投入用
 		GAME_START,		// Live画面PlayButton用
+		ITEM_USE,		// ライブのアイテム使用用
+		ARCADE_ITEM_BTN,	// アーケードのアイテムボタン用
+		OTHER_S,		// アーケードのその他ボタン用
 		NONE,			// 無音用
 	}
 }

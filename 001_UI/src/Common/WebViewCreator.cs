@@ -21,7 +21,7 @@ namespace Common
 		/// <summary>
 		/// 表示を切り替える。Web ビューが無い（破棄済み）なら何もしない。
 		/// </summary>
-		public static void SafeSetVisibility(IWebView webView, bool isVisible)
+		public static void SafeSetVisibility(this IWebView webView, bool isVisible)
 		{
 			if (webView == null)
 			{

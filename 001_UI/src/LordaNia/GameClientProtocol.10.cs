@@ -26,7 +26,7 @@ public static partial class GameClientProtocol
         // later returns false.
         if (isSync)
         {
-            addSyncList(RPC.GET_PRESENT_LIST, false, false);
+            addSyncList((int)RPC.GET_PRESENT_LIST, false, false);
         }
 
 
@@ -150,7 +150,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.CHECK_PRESENT, false, false);
+            addSyncList((int)RPC.CHECK_PRESENT, false, false);
         }
 
 
@@ -249,7 +249,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_PRESENT, false, false);
+            addSyncList((int)RPC.GET_PRESENT, false, false);
         }
 
 
@@ -347,7 +347,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_PRESENT_ALL, false, false);
+            addSyncList((int)RPC.GET_PRESENT_ALL, false, false);
         }
 
 
@@ -444,7 +444,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.DELETE_PRESENT, false, false);
+            addSyncList((int)RPC.DELETE_PRESENT, false, false);
         }
 
 
@@ -541,7 +541,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.DELETE_PRESENT_ALL, false, false);
+            addSyncList((int)RPC.DELETE_PRESENT_ALL, false, false);
         }
 
 
@@ -636,7 +636,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_INVITE_CODE_REWARD, false, false);
+            addSyncList((int)RPC.GET_INVITE_CODE_REWARD, false, false);
         }
 
 
@@ -732,7 +732,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_IS_INVITED, false, false);
+            addSyncList((int)RPC.GET_IS_INVITED, false, false);
         }
 
 
@@ -827,7 +827,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_INVITE_COUNT, false, false);
+            addSyncList((int)RPC.GET_INVITE_COUNT, false, false);
         }
 
 
@@ -926,7 +926,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_SERIAL_CODE_REWARD, false, false);
+            addSyncList((int)RPC.GET_SERIAL_CODE_REWARD, false, false);
         }
 
 
@@ -1023,7 +1023,7 @@ public static partial class GameClientProtocol
 
         if (isSync)
         {
-            addSyncList(RPC.GET_NOTICE_DATA, false, false);
+            addSyncList((int)RPC.GET_NOTICE_DATA, false, false);
         }
 
 

@@ -90,11 +90,11 @@ namespace LordaNia
 			if (IsNetOffline) return true;
 			// The sync reservation is made before the request exists, so it is already in place
 			// when the reply or an error comes back.
-			if (isSync) addSyncList((uint)RPC.ACTION_SET_SCHEDULES, false, false);
+			if (isSync) addSyncList((int)RPC.ACTION_SET_SCHEDULES, false, false);
 			var parameter = new CWWWNetworkParameter();
 			// The Cookie header is set only when mSessionID is non-empty.
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.ACTION_SET_SCHEDULES;
+			parameter.rpc = (int)RPC.ACTION_SET_SCHEDULES;
 			parameter.rpc_str = RPC.ACTION_SET_SCHEDULES.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);
@@ -180,10 +180,10 @@ namespace LordaNia
 		public static bool send_action_do_schedule_sync(byte slot_id, uint work_id, uint after_money, uint after_energy, bool isSync)
 		{
 			if (IsNetOffline) return true;
-			if (isSync) addSyncList((uint)RPC.ACTION_DO_SCHEDULE, false, false);
+			if (isSync) addSyncList((int)RPC.ACTION_DO_SCHEDULE, false, false);
 			var parameter = new CWWWNetworkParameter();
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.ACTION_DO_SCHEDULE;
+			parameter.rpc = (int)RPC.ACTION_DO_SCHEDULE;
 			parameter.rpc_str = RPC.ACTION_DO_SCHEDULE.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);
@@ -254,10 +254,10 @@ namespace LordaNia
 		public static bool send_action_end_work_sync(uint combo, uint score, ScoreData[] score_list, int work_result_type, bool isSync)
 		{
 			if (IsNetOffline) return true;
-			if (isSync) addSyncList((uint)RPC.ACTION_END_WORK, false, false);
+			if (isSync) addSyncList((int)RPC.ACTION_END_WORK, false, false);
 			var parameter = new CWWWNetworkParameter();
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.ACTION_END_WORK;
+			parameter.rpc = (int)RPC.ACTION_END_WORK;
 			parameter.rpc_str = RPC.ACTION_END_WORK.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);
@@ -468,10 +468,10 @@ namespace LordaNia
 		public static bool send_action_end_story_sync(uint story_id, bool isSync)
 		{
 			if (IsNetOffline) return true;
-			if (isSync) addSyncList((uint)RPC.ACTION_END_STORY, false, false);
+			if (isSync) addSyncList((int)RPC.ACTION_END_STORY, false, false);
 			var parameter = new CWWWNetworkParameter();
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.ACTION_END_STORY;
+			parameter.rpc = (int)RPC.ACTION_END_STORY;
 			parameter.rpc_str = RPC.ACTION_END_STORY.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);
@@ -537,10 +537,10 @@ namespace LordaNia
 		public static bool send_get_live_list_sync(bool isSync)
 		{
 			if (IsNetOffline) return true;
-			if (isSync) addSyncList((uint)RPC.GET_LIVE_LIST, false, false);
+			if (isSync) addSyncList((int)RPC.GET_LIVE_LIST, false, false);
 			var parameter = new CWWWNetworkParameter();
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.GET_LIVE_LIST;
+			parameter.rpc = (int)RPC.GET_LIVE_LIST;
 			parameter.rpc_str = RPC.GET_LIVE_LIST.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);
@@ -604,10 +604,10 @@ namespace LordaNia
 		public static bool send_action_begin_live_sync(uint music_uniq_id, uint support_user_id, uint deck_id, UseItemData[] use_item_list, bool isSync)
 		{
 			if (IsNetOffline) return true;
-			if (isSync) addSyncList((uint)RPC.ACTION_BEGIN_LIVE, false, false);
+			if (isSync) addSyncList((int)RPC.ACTION_BEGIN_LIVE, false, false);
 			var parameter = new CWWWNetworkParameter();
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.ACTION_BEGIN_LIVE;
+			parameter.rpc = (int)RPC.ACTION_BEGIN_LIVE;
 			parameter.rpc_str = RPC.ACTION_BEGIN_LIVE.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);
@@ -676,10 +676,10 @@ namespace LordaNia
 		public static bool send_action_end_live_sync(uint combo, uint score, ScoreData[] score_list, SkillData[] skill_list, UseItemData[] use_item_list, byte is_special, uint after_rand_idx, int live_clear_rank, bool isSync)
 		{
 			if (IsNetOffline) return true;
-			if (isSync) addSyncList((uint)RPC.ACTION_END_LIVE, false, false);
+			if (isSync) addSyncList((int)RPC.ACTION_END_LIVE, false, false);
 			var parameter = new CWWWNetworkParameter();
 			if (mSessionID != String.Empty) parameter.header["Cookie"] = mSessionID;
-			parameter.rpc = (uint)RPC.ACTION_END_LIVE;
+			parameter.rpc = (int)RPC.ACTION_END_LIVE;
 			parameter.rpc_str = RPC.ACTION_END_LIVE.ToString();
 			parameter.formdata.Add("act", 1);
 			parameter.formdata.Add("rpc", parameter.rpc);

@@ -30,7 +30,7 @@ namespace LordaNia
             // if send later returns false.
             if (isSync)
             {
-                addSyncList(RPC.ACTION_CONTINUE_LIVE, false, false);
+                addSyncList((int)RPC.ACTION_CONTINUE_LIVE, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -40,7 +40,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.ACTION_CONTINUE_LIVE;
+            wwwParam.rpc = (int)RPC.ACTION_CONTINUE_LIVE;
             wwwParam.rpc_str = RPC.ACTION_CONTINUE_LIVE.ToString();
             
             wwwParam.formdata.Add("act", 1);
@@ -274,7 +274,7 @@ namespace LordaNia
             }
             if (isSync)
             {
-                addSyncList(RPC.ACTION_BEGIN_ARCADE_LIVE, false, false);
+                addSyncList((int)RPC.ACTION_BEGIN_ARCADE_LIVE, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -282,7 +282,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.ACTION_BEGIN_ARCADE_LIVE;
+            wwwParam.rpc = (int)RPC.ACTION_BEGIN_ARCADE_LIVE;
             wwwParam.rpc_str = RPC.ACTION_BEGIN_ARCADE_LIVE.ToString();
             
             wwwParam.formdata.Add("act", 1);
@@ -408,7 +408,7 @@ namespace LordaNia
             }
             if (isSync)
             {
-                addSyncList(RPC.ACTION_END_ARCADE_LIVE, false, false);
+                addSyncList((int)RPC.ACTION_END_ARCADE_LIVE, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -416,7 +416,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.ACTION_END_ARCADE_LIVE;
+            wwwParam.rpc = (int)RPC.ACTION_END_ARCADE_LIVE;
             wwwParam.rpc_str = RPC.ACTION_END_ARCADE_LIVE.ToString();
             
             wwwParam.formdata.Add("act", 1);
@@ -512,7 +512,7 @@ namespace LordaNia
             }
             if (isSync)
             {
-                addSyncList(RPC.GET_STAGE_LIST, false, false);
+                addSyncList((int)RPC.GET_STAGE_LIST, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -520,7 +520,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.GET_STAGE_LIST;
+            wwwParam.rpc = (int)RPC.GET_STAGE_LIST;
             wwwParam.rpc_str = RPC.GET_STAGE_LIST.ToString();
             
             wwwParam.formdata.Add("act", 1);
@@ -601,7 +601,7 @@ namespace LordaNia
             }
             if (isSync)
             {
-                addSyncList(RPC.GET_ARCADE_LIVE_LIST, false, false);
+                addSyncList((int)RPC.GET_ARCADE_LIVE_LIST, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -609,7 +609,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.GET_ARCADE_LIVE_LIST;
+            wwwParam.rpc = (int)RPC.GET_ARCADE_LIVE_LIST;
             wwwParam.rpc_str = RPC.GET_ARCADE_LIVE_LIST.ToString();
             
             wwwParam.formdata.Add("act", 1);
@@ -789,7 +789,7 @@ namespace LordaNia
             }
             if (isSync)
             {
-                addSyncList(RPC.GET_PICTURE_LIST, false, false);
+                addSyncList((int)RPC.GET_PICTURE_LIST, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -797,7 +797,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.GET_PICTURE_LIST;
+            wwwParam.rpc = (int)RPC.GET_PICTURE_LIST;
             wwwParam.rpc_str = RPC.GET_PICTURE_LIST.ToString();
             
             wwwParam.formdata.Add("act", 1);
@@ -877,7 +877,7 @@ namespace LordaNia
             }
             if (isSync)
             {
-                addSyncList(RPC.GET_STORY_LOG_ALL, false, false);
+                addSyncList((int)RPC.GET_STORY_LOG_ALL, false, false);
             }
 
             CWWWNetworkParameter wwwParam = new CWWWNetworkParameter();
@@ -885,7 +885,7 @@ namespace LordaNia
             {
                 wwwParam.header["Cookie"] = mSessionID;
             }
-            wwwParam.rpc = RPC.GET_STORY_LOG_ALL;
+            wwwParam.rpc = (int)RPC.GET_STORY_LOG_ALL;
             wwwParam.rpc_str = RPC.GET_STORY_LOG_ALL.ToString();
             
             wwwParam.formdata.Add("act", 1);

@@ -21,7 +21,7 @@ namespace LordaNia
 			// Registration happens before send, so the sync list already holds this RPC if the
 			// reply comes back quickly.
 			if (isSync) {
-				addSyncList(RPC.GET_BILLING_CHARGE_MONEY_THIS_MONTH, false, false);
+				addSyncList((int)RPC.GET_BILLING_CHARGE_MONEY_THIS_MONTH, false, false);
 			}
 			
 			CWWWNetworkParameter netParam = new CWWWNetworkParameter();
@@ -124,7 +124,7 @@ namespace LordaNia
 				return true;
 			
 			if (isSync) {
-				addSyncList(RPC.GET_BILLING_MONEY_DETAILS, false, false);
+				addSyncList((int)RPC.GET_BILLING_MONEY_DETAILS, false, false);
 			}
 			
 			CWWWNetworkParameter netParam = new CWWWNetworkParameter();
@@ -196,7 +196,7 @@ namespace LordaNia
 				return true;
 			
 			if (isSync) {
-				addSyncList(RPC.ACTION_BILLING_CANCEL, false, false);
+				addSyncList((int)RPC.ACTION_BILLING_CANCEL, false, false);
 			}
 			
 			CWWWNetworkParameter netParam = new CWWWNetworkParameter();
@@ -272,7 +272,7 @@ namespace LordaNia
 				return true;
 			
 			if (isSync) {
-				addSyncList(RPC.ACTION_BILLING_FAILED, false, false);
+				addSyncList((int)RPC.ACTION_BILLING_FAILED, false, false);
 			}
 			
 			CWWWNetworkParameter netParam = new CWWWNetworkParameter();
@@ -623,7 +623,7 @@ namespace LordaNia
 				return true;
 			
 			if (isSync) {
-				addSyncList(RPC.GET_FRIEND_LIST, false, false);
+				addSyncList((int)RPC.GET_FRIEND_LIST, false, false);
 			}
 			
 			CWWWNetworkParameter netParam = new CWWWNetworkParameter();
@@ -695,7 +695,7 @@ namespace LordaNia
 				return true;
 			
 			if (isSync) {
-				addSyncList(RPC.FRIEND_JOIN_REQUEST, false, false);
+				addSyncList((int)RPC.FRIEND_JOIN_REQUEST, false, false);
 			}
 			
 			CWWWNetworkParameter netParam = new CWWWNetworkParameter();

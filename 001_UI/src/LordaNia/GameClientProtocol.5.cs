@@ -63,9 +63,9 @@ namespace LordaNia
 			output.AppendLine("os:{0}", SystemInfo.operatingSystem);
 			output.AppendLine("user_id:{0}", PlayerDataManager.GetUserIdOrDefault());
 			output.AppendLine("native_user_id:{0}", LoginDataManager.GetNativeUserIdOrDefault());
-			output.AppendLine("build_number:{0}", BuildInfo.BuildNumber);
+			output.AppendLine("build_number:{0}", BuildInfo.BUILD_NUMBER);
 			output.AppendLine("build_date:{0}", "2015/06/17 19:04:55\u300054\u300017131");
-			output.AppendLine("svn_revision:{0}", BuildInfo.SvnRevision);
+			output.AppendLine("svn_revision:{0}", BuildInfo.SVN_REVISION);
 			output.AppendLine("uuid:{0}", GameSaveDataManager.UUID);
 			output.AppendLine("current_scene_name:{0}", LevelLoader.CurrentLevelName);
 			// This uses AppendFormat, so the last line has no trailing newline. The caller's

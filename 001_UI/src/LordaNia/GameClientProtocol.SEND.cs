@@ -33,7 +33,7 @@ namespace LordaNia
             // same request without an entry there.
             if (isSync == true)
             {
-                addSyncList(RPC.PING, false, false);
+                addSyncList((int)RPC.PING, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -45,7 +45,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.PING;
+            param.rpc = (int)RPC.PING;
             param.rpc_str = RPC.PING.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -92,7 +92,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.DEV_CLIENT_ERROR, false, false);
+                addSyncList((int)RPC.DEV_CLIENT_ERROR, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -102,7 +102,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.DEV_CLIENT_ERROR;
+            param.rpc = (int)RPC.DEV_CLIENT_ERROR;
             param.rpc_str = RPC.DEV_CLIENT_ERROR.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -145,7 +145,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.GET_VERSION, false, false);
+                addSyncList((int)RPC.GET_VERSION, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -155,7 +155,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.GET_VERSION;
+            param.rpc = (int)RPC.GET_VERSION;
             param.rpc_str = RPC.GET_VERSION.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -192,7 +192,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.SESSION_CREATE, false, false);
+                addSyncList((int)RPC.SESSION_CREATE, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -202,7 +202,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.SESSION_CREATE;
+            param.rpc = (int)RPC.SESSION_CREATE;
             param.rpc_str = RPC.SESSION_CREATE.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -240,7 +240,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.USER_CREATE, false, false);
+                addSyncList((int)RPC.USER_CREATE, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -250,7 +250,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.USER_CREATE;
+            param.rpc = (int)RPC.USER_CREATE;
             param.rpc_str = RPC.USER_CREATE.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -291,7 +291,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.LOGIN, false, false);
+                addSyncList((int)RPC.LOGIN, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -301,7 +301,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.LOGIN;
+            param.rpc = (int)RPC.LOGIN;
             param.rpc_str = RPC.LOGIN.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -339,7 +339,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.DEBUG_LOGIN, false, false);
+                addSyncList((int)RPC.DEBUG_LOGIN, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -349,7 +349,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.DEBUG_LOGIN;
+            param.rpc = (int)RPC.DEBUG_LOGIN;
             param.rpc_str = RPC.DEBUG_LOGIN.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -387,7 +387,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.LOGIN_CHECK, false, false);
+                addSyncList((int)RPC.LOGIN_CHECK, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -397,7 +397,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.LOGIN_CHECK;
+            param.rpc = (int)RPC.LOGIN_CHECK;
             param.rpc_str = RPC.LOGIN_CHECK.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -434,7 +434,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.GET_INVITE_CODE, false, false);
+                addSyncList((int)RPC.GET_INVITE_CODE, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -444,7 +444,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.GET_INVITE_CODE;
+            param.rpc = (int)RPC.GET_INVITE_CODE;
             param.rpc_str = RPC.GET_INVITE_CODE.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -483,7 +483,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.DEVICE_INFO, false, false);
+                addSyncList((int)RPC.DEVICE_INFO, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -493,7 +493,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.DEVICE_INFO;
+            param.rpc = (int)RPC.DEVICE_INFO;
             param.rpc_str = RPC.DEVICE_INFO.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);
@@ -531,7 +531,7 @@ namespace LordaNia
 
             if (isSync == true)
             {
-                addSyncList(RPC.GET_LINK_LIST, false, false);
+                addSyncList((int)RPC.GET_LINK_LIST, false, false);
             }
 
             CWWWNetworkParameter param = new CWWWNetworkParameter();
@@ -541,7 +541,7 @@ namespace LordaNia
                 param.header["Cookie"] = GameClientProtocol.mSessionID;
             }
 
-            param.rpc = RPC.GET_LINK_LIST;
+            param.rpc = (int)RPC.GET_LINK_LIST;
             param.rpc_str = RPC.GET_LINK_LIST.ToString();
             param.formdata.Add("act", 1);
             param.formdata.Add("rpc", param.rpc);

@@ -220,7 +220,7 @@ namespace LordaNia
 				// The list always ends with one entry per slot from ONE through FIVE, in slot
 				// order. A slot the server did not send gets a placeholder entry flagged as
 				// changed.
-				for( int i = (int)ScheduleData.SlotId.ONE; i <= (int)ScheduleData.SlotId.FIVE; ++i)
+				for( int i = 1; i <= 5; ++i)
 				{
 					var schedule = param.schedule_data_list.FindAtSlotId(i);
 					if( schedule == null )
@@ -228,7 +228,7 @@ namespace LordaNia
 						schedule = new ScheduleData()
 						{
 							slot_id = (byte)i,
-							is_change = (byte)ScheduleData.IsChange.CHANGE		// 次回更新を行うように設定
+							is_change = 1		// 次回更新を行うように設定
 						};
 					}
 					mScheduleList.Add(schedule);
@@ -247,7 +247,7 @@ namespace LordaNia
 				mWorkList.Set( param.work_list );
 
 				//なんでデータを確保しているのか　→※EXを選べるようにする為のハック
-				WorkData work = new WorkData( 50001,0,0,1);
+				WorkData work = new WorkData( 50001,0,0,1,0);
 				mWorkList.Add( work );
 			};
 			GameClientProtocol.recv_notify_large_live_r += delegate ( GameClientProtocol.JsonRecvParamNotifyLargeLiveR param ) 

@@ -134,7 +134,7 @@ namespace LordaNia
             // The loop assumes the enum values run without gaps from GET_ORDER_ASC up to MAX. Each
             // list index then equals the enum value minus GET_ORDER_ASC, and a gap would shift
             // every later name.
-            for (CostumeSortType type = CostumeSortType.GET_ORDER_ASC; type < CostumeSortType.MAX; ++type)
+            for (CostumeSortType type = CostumeSortType.GET_ORDER_ASC; type < CostumeSortType.SIZEOF; ++type)
             {
                 mNameList.Add(type.ToName());
             }
@@ -224,7 +224,7 @@ namespace LordaNia
             mNameList = new List<string>();
             // This makes the same contiguous-enum assumption as CostumeSortTypeUtils. The names
             // are fixed on first use of this class.
-            for (PictureSortType type = PictureSortType.GET_ORDER_ASC; type < PictureSortType.MAX; ++type)
+            for (PictureSortType type = PictureSortType.GET_ORDER_ASC; type < PictureSortType.SIZEOF; ++type)
             {
                 mNameList.Add(type.ToName());
             }

@@ -11,7 +11,7 @@ namespace NGUILibrary
 		/// Adds a copy of original under the grid's object and asks the grid to lay its children
 		/// out again, so the new child takes its place at once.
 		/// </summary>
-		public static GameObject AddChild(UIGrid grid, GameObject original)
+		public static GameObject AddChild(this UIGrid grid, GameObject original)
 		{
 			var child = NGUITools.AddChild(grid.gameObject, original);
 			grid.Reposition();

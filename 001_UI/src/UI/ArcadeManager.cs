@@ -173,7 +173,7 @@ namespace UI
             builder.AppendLine("番号：{0}", mNumber);
             builder.AppendLine("ブロマイド：{0}", (mPictureDataWithMst != null ? mPictureDataWithMst.Name : "なし"));
             builder.AppendLine("表示方法：{0}", mPictureCutInMst.Name);
-            builder.AppendLine("カメラタイプ：{0}({1})", mCameraPatternMst.Name, mCameraPatternMst.CameraType.ToComment());
+            builder.AppendLine("カメラタイプ：{0}({1})", mCameraPatternMst.Name, mCameraPatternMst.CameraType.GetDispName());
             builder.AppendLine("エフェクト：{0}", mPictureEffectMst.Name);
             builder.AppendLine("キャラクター表示：{0}", mPositionType.ToName());
             return builder.ToString();

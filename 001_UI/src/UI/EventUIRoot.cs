@@ -92,7 +92,7 @@ namespace UI {
                         Common.LevelLoader.Transit("HomeUI");
                     };
                     
-                    UI.MessageBox.MessageBoxManager.OpenOkMessageBox(LordaNia.SYSTEM_DIALOG_ID.EVENT_006, callback: callback);
+                    UI.MessageBox.MessageBoxManager.OpenOkMessageBox(LordaNia.SYSTEM_DIALOG_ID.EVENT_006, onReleased: callback);
                 }
 
                 mSlideAnimManager.StartInAnim(() => {

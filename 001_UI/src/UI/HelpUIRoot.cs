@@ -118,6 +118,17 @@ namespace UI
 		}
 
 		/// <summary>
+		/// Hides the web view, slides the screen out, then calls onCompleted.
+		/// </summary>
+		private void Preend(Action onCompleted = null)
+		{
+			mWebView.SafeSetVisibility(false);
+			SyncTaskList syncTaskList = new SyncTaskList(onCompleted);
+			syncTaskList.AddTask(new Action<Action>(this.mSlideAnimator.StartOut));
+			syncTaskList.Start();
+		}
+
+		/// <summary>
 		/// Prefixes the user ID with SALT_VALUE, MD5-hashes the UTF-8 bytes, and writes each of the
 		/// 16 hash bytes as two lowercase hex digits. For example, 0x0A gives "0a", so k is always
 		/// 32 characters.

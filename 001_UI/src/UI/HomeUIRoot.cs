@@ -243,7 +243,7 @@ namespace UI
             CoroutineUtils.CallWaitForCondition(() => {
                 mBannerController.Reposition();
                 return startInEnd;
-            });
+            }, null);
         }
 
         public void SlideOut(Action onCompleted = null)

@@ -195,6 +195,16 @@ namespace UI
         }
 
         /// <summary>
+        /// Slides the screen out, then calls onCompleted.
+        /// </summary>
+        private void Preend(System.Action onCompleted = null)
+        {
+            var syncTaskList = new SyncTaskList(onCompleted);
+            syncTaskList.AddTask(mSlideAnimator.StartOut);
+            syncTaskList.Start();
+        }
+
+        /// <summary>
         /// Each local result maps to one system dialog message. Any value not listed returns an
         /// empty string.
         /// </summary>

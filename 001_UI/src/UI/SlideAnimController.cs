@@ -43,6 +43,14 @@ namespace UI
 															  SubMenuUISettings.OutData);
 		}
 
+		/// <summary>
+		/// names holds the title name first and the base panel name second.
+		/// </summary>
+		public SlideAnimController(GameObject root, string[] names)
+			: this(root, names[0], names[1])
+		{
+		}
+
 		public void StartInAnim(Action act = null)
 		{
 			mSlideAnimManager.StartInAnim(() =>

@@ -160,5 +160,13 @@ namespace UI
 		{
 			Add(slideType, mGameObject.FindGameObjectWithLog(name));
 		}
+
+		public void Add(SlideAnimType slideType, string[] names)
+		{
+			foreach (var name in names)
+			{
+				Add(slideType, name);
+			}
+		}
 	}
 }

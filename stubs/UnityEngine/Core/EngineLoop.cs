@@ -642,7 +642,8 @@ namespace UnityEngine
 		/// <summary>
 		/// Loads a level: without additive, destroys the roots not kept by DontDestroyOnLoad; then
 		/// makes a root object named after the level holding the script class named name, name + "Root"
-		/// or name + "Scene". The root stands in for the level's content, so it is a placeholder.
+		/// or name + "Scene". The root stands in for the level's content, so it is a placeholder. A UI
+		/// level ("XxxUI") holds its "XxxUIRoot" prefab, so its root is named so: the game finds it by that name.
 		/// </summary>
 		private static void DoLoad(string name, bool additive)
 		{
@@ -657,7 +658,7 @@ namespace UnityEngine
 				}
 			}
 			Application.sLoadedLevelName = name;
-			GameObject sceneRoot = new GameObject(name, false, true);
+			GameObject sceneRoot = new GameObject(name.EndsWith("UI") ? name + "Root" : name, false, true);
 			Type type = FindSceneType(name);
 			if (type != null)
 			{

@@ -70,5 +70,13 @@ namespace Common.UI
 		{
 			mCenterOnChild.CenterOnImmediate(target);
 		}
+
+		/// <summary>
+		/// Moves the view to target at once.
+		/// </summary>
+		public void CenterOnImmediate(Transform target)
+		{
+			mCenterOnChild.CenterOnImmediate(target);
+		}
 	}
 }

@@ -40,7 +40,7 @@ namespace Common.UI
         {
         }
 
-        public CostumeCardData(int costumeId, int charId, int number, COSTUME_TYPE type, RARITY_TYPE rarity, ATTRIBUTE_TYPE attribute, int level, int cost, int appeal, bool canEvolution, bool isEquipping)
+        public CostumeCardData(int costumeId, int charId, int number, COSTUME_TYPE type, RARITY_TYPE rarity, ATTRIBUTE_TYPE attribute, int level, int cost, int appeal, bool canEvolution = true, bool isEquipping = false)
         {
             mCostumeId = costumeId;
             mCharId = charId;

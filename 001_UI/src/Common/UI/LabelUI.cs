@@ -23,6 +23,14 @@ namespace Common.UI
 		{
 		}
 
+		/// <summary>
+		/// path is looked up in the whole scene.
+		/// </summary>
+		public LabelUI(string path) :
+			this(GameObjectUtils.FindWithLog(path))
+		{
+		}
+
 		LabelUI(GameObject gameObject, UILabel label) :
 			base(gameObject, label)
 		{

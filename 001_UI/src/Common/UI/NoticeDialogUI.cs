@@ -15,6 +15,7 @@ namespace Common.UI
 
 		readonly GameObject mGameObject;
 		readonly NullableLabelUI mContentLabelUI;
+		readonly NullableLabelUI mTitleLabelUI;
 
 		public Action ClosedAct;
 		public Action mOpened;
@@ -23,6 +24,7 @@ namespace Common.UI
 		{
 			mGameObject = parent.FindGameObjectWithLog(path);
 			mContentLabelUI = new NullableLabelUI(mGameObject, "Content");
+			mTitleLabelUI = new NullableLabelUI(mGameObject, "Title");
 			var closeButtonUI = new WidgetUI(mGameObject, "CloseButton");
 			closeButtonUI.SetClickedSE(IdolButtonType.CLOSE_WINDOW);
 			closeButtonUI.mClicked = Close;
@@ -39,8 +41,15 @@ namespace Common.UI
 			Open(noticeId.ToString());
 		}
 
-		public void Open(string content)
+		/// <summary>
+		/// A null title leaves the title label as it is.
+		/// </summary>
+		public void Open(string content, string title = null)
 		{
+			if (title != null)
+			{
+				mTitleLabelUI.SetText(title);
+			}
 			mContentLabelUI.SetText(content);
 			mGameObject.SetActive(true);
 			if (mOpened != null)

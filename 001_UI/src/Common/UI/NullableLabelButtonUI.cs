@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using SydeRel;
+using LordaNia;
 
 namespace Common.UI
 {
@@ -34,6 +35,14 @@ namespace Common.UI
 				return;
 			}
 			mLabelButtonUI.SetText(text);
+		}
+
+		/// <summary>
+		/// Shows the system dialog text of id.
+		/// </summary>
+		public void SetText(SYSTEM_DIALOG_ID id)
+		{
+			SetText(SystemDialogTable.GetMessage(id));
 		}
 	}
 }

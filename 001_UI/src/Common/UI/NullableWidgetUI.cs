@@ -21,6 +21,14 @@ namespace Common.UI
 		{
 		}
 
+		/// <summary>
+		/// path is looked up in the whole scene; when it is not there the wrapper stays empty.
+		/// </summary>
+		public NullableWidgetUI(string path) :
+			this(GameObject.Find(path))
+		{
+		}
+
 		public NullableWidgetUI(GameObject gameObject) :
 			this(gameObject != null ? new WidgetUI(gameObject) : null)
 		{

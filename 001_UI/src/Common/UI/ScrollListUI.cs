@@ -42,6 +42,10 @@ namespace Common.UI
 			public readonly T mScrollItem;
 			public readonly GameObject mGameObject;
 			public readonly int mIndex;
+			/// <summary>
+			/// The same as mIndex: the item object's place in the wrap content.
+			/// </summary>
+			public readonly int mWrapIndex;
 			public readonly int mRealIndex;
 
 			public InitializeItemData(T scrollItem, GameObject gameObject, int index, int realIndex)
@@ -49,6 +53,7 @@ namespace Common.UI
 				mScrollItem = scrollItem;
 				mGameObject = gameObject;
 				mIndex = index;
+				mWrapIndex = index;
 				mRealIndex = realIndex;
 			}
 		}

@@ -83,6 +83,20 @@ namespace Common.UI
 		}
 
 		/// <summary>
+		/// SetDisp with the normal face; onCompleted runs once the body is loaded (at once when the
+		/// picture has no object).
+		/// </summary>
+		public void SafeSetDisp(int charId, Action onCompleted)
+		{
+			if (mGameObject == null)
+			{
+				onCompleted.Call();
+				return;
+			}
+			SetDisp(charId, true, onCompleted);
+		}
+
+		/// <summary>
 		/// Shows the player's current centre character.
 		/// </summary>
 		public void SafeSetCenterCharDisp()
@@ -98,6 +112,15 @@ namespace Common.UI
 				return;
 			}
 			SetDisp(GroupDataManager.GroupData.CenterCharId, true, onCompleted);
+		}
+
+		/// <summary>
+		/// Shows centerCharId as the centre character (a centre picked on the screen rather than
+		/// the player's own).
+		/// </summary>
+		public void SafeSetCenterCharDisp(int centerCharId, Action onCompleted)
+		{
+			SafeSetDisp(centerCharId, onCompleted);
 		}
 
 		public void SetFace(FacialType facialType, Action onCompleted)

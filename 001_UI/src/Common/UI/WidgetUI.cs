@@ -87,6 +87,14 @@ namespace Common.UI
 		}
 
 		/// <summary>
+		/// path is looked up in the whole scene.
+		/// </summary>
+		public WidgetUI(string path) :
+			this(GameObjectUtils.FindWithLog(path))
+		{
+		}
+
+		/// <summary>
 		/// Derived classes pass their own NGUI component (UILabel, UISprite ...) as the widget.
 		/// </summary>
 		protected WidgetUI(GameObject gameObject, UIWidget widget)

@@ -286,7 +286,7 @@ namespace Common.UI
 				mGetMoneyLabelUI.SetText(name);
 				// Collects every "Title" label under the rank, including inactive ones, but not
 				// the object itself.
-				mTitleUIList = mGameObject.GetComponentsInChildrenWithoutSelf<UILabelCustom>(true).Where(c => c.name == "Title").Select(c => new NullableLabelUI(c)).ToArray();
+				mTitleUIList = mGameObject.GetComponentsInChildrenWithoutSelf<UILabelCustom>(true).Where(c => c.name == "Title").Select(c => new NullableLabelUI(c.gameObject)).ToArray();
 				mRewardIconUI.SetLongPressedSE(IdolButtonType.TAP);
 			}
 

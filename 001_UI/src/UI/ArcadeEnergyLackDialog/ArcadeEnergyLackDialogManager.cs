@@ -108,10 +108,8 @@ namespace UI.ArcadeEnergyLackDialog {
 						Action onClickOpenShopPayUI = LevelLoader.LoadShopPayUI;
 						MessageBox.MessageBoxManager.OpenYesNoMessageBox(
 							SYSTEM_DIALOG_ID.ARCADE_002, 
-							onClickCancel: null, 
-							onClickClose: null,
-							onClickYes: onClickOpenShopPayUI,
-							onClickNo: null);
+							onReleasedYesButton: onClickOpenShopPayUI,
+							onReleasedNoButton: null);
 					};
 					mWindowOpener.Close();
 					return;
@@ -122,7 +120,7 @@ namespace UI.ArcadeEnergyLackDialog {
 				if (PlayerDataManager.IsArcadeEnergyMax) {
 					mWindowOpener.mClosed += () => {
 						Action onOk = mClose;
-						MessageBox.MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_022, onClickCancel:null, onClickOk:onOk);
+						MessageBox.MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_022, onReleased:onOk);
 					};
 					mWindowOpener.Close();
 					return;
@@ -133,17 +131,14 @@ namespace UI.ArcadeEnergyLackDialog {
 				string energyConfirmMsg = SystemDialogTable.FormatWith(SYSTEM_DIALOG_ID.SUB_MENU_068, 100);
 				mWindowOpener.mClosed += () => {
 					MessageBox.MessageBoxManager.OpenOkCancelMessageBox(energyConfirmMsg,
-						onClickClose:null,
-						onClickCancel:null,
-						onClickOk:() => {
+						onReleasedOkButton:() => {
 							// The result message and mClose follow whatever isSuccess reports,
 							// since the flag is not checked.
 							PlayerDataManager.SendBuyRecoveryArcade(isSuccess => {
 								Action onOk = mClose;
-								MessageBox.MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_021, onClickCancel:null, onClickOk:onOk); 
+								MessageBox.MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_021, onReleased:onOk); 
 							});
-						}, 
-						onClickSkip:null);
+						});
 				};
 				mWindowOpener.Close();
 			};

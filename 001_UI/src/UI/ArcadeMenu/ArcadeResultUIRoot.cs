@@ -234,7 +234,7 @@ namespace UI.ArcadeMenu
 				
 				string commnet = SystemDialogTable.GetMessage(SYSTEM_DIALOG_ID.ARCADE_003);
 				// The ARCADE_003 message is filled with the reward item's name.
-				mCommentLabelUI.SetText(commnet.FormatWith(data.ItemType.GetName(data.ItemId)));
+				mCommentLabelUI.SetText(commnet.FormatWith(data.ItemType.ToName(data.ItemId)));
 			}
         }
     }

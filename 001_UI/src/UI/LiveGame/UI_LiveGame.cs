@@ -37,6 +37,7 @@ namespace UI.LiveGame
 		NON_USE, //未使用状態
 		USING, //使用中
 		END_USE, //使用終了状態
+		CANT_USE, //使用不可 (再使用できないバーストスキル)
 		SIZEOF
 	}
 }

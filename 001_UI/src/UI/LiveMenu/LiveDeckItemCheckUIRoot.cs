@@ -116,14 +116,14 @@ namespace UI.LiveMenu
                     5,
                     ITEM_EFFECT_TYPE.LIVE,
                     true,
-                    items1: null,
-                    forceSelectedItem: null,
+                    selectedItemDataList: null,
+                    canNotSelectItemDataList: null,
                     backAction: null,
-                    endSelectAction: toItemSelect,
-                    bgType: ListBackgroundTextureType.DEFAULT,
-                    firstTypeChange: false,
-                    bgm: IdolUtils.LiveMenuBgmType,
-                    isMultiType: true);
+                    decidedAction: toItemSelect,
+                    backgroundTextureType: ListBackgroundTextureType.DEFAULT,
+                    isSendGetItemList: false,
+                    bgmType: IdolUtils.LiveMenuBgmType,
+                    isOpenDetailDialog: true);
                         
                 // The screen slides out first, and the item list opens only after the animation
                 // ends.
@@ -163,13 +163,13 @@ namespace UI.LiveMenu
                     ITEM_EFFECT_TYPE.LIVE,
                     true,
                     GetValidUsableItemList().ToList(),
-                    forceSelectedItem: null,
+                    canNotSelectItemDataList: null,
                     backAction: null,
-                    endSelectAction: selectOnceItemAction,
-                    bgType: ListBackgroundTextureType.DEFAULT,
-                    firstTypeChange: false,
-                    bgm: IdolUtils.LiveMenuBgmType,
-                    isMultiType: true);
+                    decidedAction: selectOnceItemAction,
+                    backgroundTextureType: ListBackgroundTextureType.DEFAULT,
+                    isSendGetItemList: false,
+                    bgmType: IdolUtils.LiveMenuBgmType,
+                    isOpenDetailDialog: true);
                 
                 Preend(() =>
                 {

@@ -833,7 +833,7 @@ namespace UI.LiveMenu
 					{
 						// A failed schedule releases the decision and does not call onEnded, so
 						// the steps after it never run.
-						if (param.mResultCode == ScheduleListManager.DO_SCHEDULE_STATUS_CODE.SUCCESS)
+						if (param.mResultCode == RESULT_CODE.SUCCESS)
 						{
 							onEnded();
 						}

@@ -76,7 +76,7 @@ namespace UI.LiveMenu
 
 		private void Back()
 		{
-			string prevScene = IdolUtils.GetPrevSceneName(msIsEvent);
+			string prevScene = IdolUtils.GetPrevSceneName(msIsEvent, LiveScene.CommonSettings.IsArcadeMode);
 			LevelLoader.Transit(prevScene);
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MusicSequenceLib;
 using SydeRel;
 using UnityEngine;

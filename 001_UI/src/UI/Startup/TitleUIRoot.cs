@@ -385,7 +385,7 @@ namespace UI.Startup {
 				};
 				MessageBox.MessageBoxManager.OpenOkCancelMessageBox(
 					LocalSystemDialogTable.FormatWith(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_020, playerName),
-					onCancel:onCancel, onOk:onOk);
+					onReleasedCancelButton:onCancel, onReleasedOkButton:onOk);
 			};
 
 			//キャッシュ削除ダイアログ----------------------------------------------------
@@ -397,7 +397,7 @@ namespace UI.Startup {
 						SetIsLoading(false);
 					});
 				};
-				MessageBox.MessageBoxManager.OpenOkCancelMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_004, onOk:onOk);
+				MessageBox.MessageBoxManager.OpenOkCancelMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_004, onReleasedOkButton:onOk);
 			};
 
 			//データの引き継ぎボタン--------------------------------------------------------------
@@ -424,7 +424,7 @@ namespace UI.Startup {
 					Action onOk = () => {
 						Application.OpenURL(mLatestVersionURL);
 					};
-					MessageBox.MessageBoxManager.OpenOkMessageBox(mVersionCheckMessage, onOk:onOk);
+					MessageBox.MessageBoxManager.OpenOkMessageBox(mVersionCheckMessage, onReleased:onOk);
 					return;
 				}
 				// No saved UUID means a new install, so terms must be accepted first; cancelling
@@ -449,9 +449,9 @@ namespace UI.Startup {
 				if(mIsExistLatestScenarioVoice) {
 					MessageBox.MessageBoxManager.OpenYesNoMessageBox(
 						"最新のストーリーのボイスが存在します。\n最新のストーリーのボイスデータのダウンロードも行いますか？\n\n※ストーリーのボイスデータは後でダウンロードすることもできます。",
-						onYes:() => { mIsDownloadVoiceData = true; },
-						onNo:() => { mIsDownloadVoiceData = false; },
-						onOk:ScreenClick, onCancel:ScreenClick
+						onReleasedYesButton:() => { mIsDownloadVoiceData = true; },
+						onReleasedNoButton:() => { mIsDownloadVoiceData = false; },
+						onClosedFromYesButton:ScreenClick, onClosedFromNoButton:ScreenClick
 					);
 				} else {
 					ScreenClick();
@@ -749,7 +749,7 @@ namespace UI.Startup {
 									//空文字なら入力スキップと捉える
 									mInviteCodeInputUI.Close();
 								} else {
-									MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_019, onOk:() => mInviteCodeInputUI.Close());
+									MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_019, onReleased:() => mInviteCodeInputUI.Close());
 								}
 							};
 							//データ作成
@@ -880,9 +880,9 @@ namespace UI.Startup {
 				//uuidの保存
 				GameSaveDataManager.UUID = uuid;
 				GameSaveDataManager.Save();
-				MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_007, onOk:onSuccess);
+				MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_007, onReleased:onSuccess);
 			}, () => {
-				MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_008, onOk:onFailure);
+				MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_008, onReleased:onFailure);
 			});
 		}//SendLoginCheck ()
 
@@ -981,13 +981,13 @@ namespace UI.Startup {
 				switch (restoreStatus) {
 				case PaymentManager.RestoreStatus.Success:
 					//SYSTEM_009 : 復元が成功した場合
-					MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_009, onOk:onCompleted);
+					MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_009, onReleased:onCompleted);
 					break;
 
 				case PaymentManager.RestoreStatus.Failure:
 
 					//SYSTEM_010 : 復元が失敗した場合
-					MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_010, onOk:onCompleted);
+					MessageBox.MessageBoxManager.OpenOkMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_010, onReleased:onCompleted);
 					break;
 
 				default:

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Common;
 using Common.UI;
 using SydeRel;
 using LordaNia;

@@ -42,6 +42,22 @@ namespace UI.SubMenu
             IdolUtils.FindOrInstantiate<ItemListUIRoot, ItemListUIRootData>(data);
         }
 
+        /// <summary>
+        /// Opens the item list over <paramref name="backGameObject"/> (the opener's root), which is
+        /// hidden until the list goes back (deciding also goes back, after the decided action).
+        /// </summary>
+        public static void FindOrInstantiate(UnityEngine.GameObject backGameObject, ItemListUIRootData data)
+        {
+            System.Action backAction = data.mBackAction;
+            data.mBackAction = () =>
+            {
+                backAction.Call();
+                backGameObject.SetActive(true);
+            };
+            backGameObject.SetActive(false);
+            FindOrInstantiate(data);
+        }
+
         protected override void DoAwake()
         {
             // Opened with no data means default data, so later code never sees null.

@@ -425,7 +425,7 @@ namespace UI.SubMenu
 			{
 			case STORY_TYPE.MAIN:
 				// メイン
-				this.mStoryMstArray = StorySelectUIManager.GrepMainMemorialStory(this.mMainStoryData, out check, STORY_TYPE.MAIN);
+				this.mStoryMstArray = StorySelectUIManager.GrepMainMemorialStory(this.mMainStoryData, ref check, STORY_TYPE.MAIN);
 				break;
 			case STORY_TYPE.EVENT:
 				// イベント
@@ -433,7 +433,7 @@ namespace UI.SubMenu
 				break;
 			case STORY_TYPE.SPECIAL:
 				// スペシャル
-				this.mStoryMstArray = StorySelectUIManager.GrepSpMemorialStory(charId, this.mSpStoryData, out check, STORY_TYPE.SPECIAL);
+				this.mStoryMstArray = StorySelectUIManager.GrepSpMemorialStory(charId, this.mSpStoryData, ref check, STORY_TYPE.SPECIAL);
 				break;
 			}
 			// A null array is treated as an empty list.

@@ -20,13 +20,13 @@ namespace UI.ArcadeMenu.ArcadeCameraAdjust
 		{
 		}
 
-		public MonitorSetItemUIData(bool isSelected, int id, string backgroundSpriteName, string name, string spriteName)
+		public MonitorSetItemUIData(bool selected, int id, string backFrameImageName, string name, string middleImageName)
 		{
-			mIsSelected = isSelected;
+			mIsSelected = selected;
 			mId = id;
-			mBackgroundSpriteName = backgroundSpriteName;
+			mBackgroundSpriteName = backFrameImageName;
 			mName = name;
-			mSpriteName = spriteName;
+			mSpriteName = middleImageName;
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace UI.MainMenu.ArcadeCostume
 
         private CharaAvatarController mCharaAvatarController;
 
-        private CameraController mCameraController;
+        private UI.MainMenu.Costume.CameraController mCameraController;
         private bool mCameraEnabled;
 
         private bool mIsStarted;
@@ -77,7 +77,7 @@ namespace UI.MainMenu.ArcadeCostume
 
             var costume3DRoot = gameObject.FindGameObjectWithLog("Costume3DRoot");
             mCharaAvatarController = new CharaAvatarController(costume3DRoot);
-            mCameraController = new CameraController(mCharaAvatarController, gameObject);
+            mCameraController = new UI.MainMenu.Costume.CameraController(mCharaAvatarController, gameObject);
 
             mSlideAnimator = new SlideAnimator(gameObject);
             mSlideAnimator.Add(SlideAnimType.LEFT, "Costume2DRoot/Back/Title");

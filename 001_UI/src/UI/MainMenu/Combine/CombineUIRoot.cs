@@ -63,6 +63,18 @@ namespace UI.MainMenu.Combine
             tasks.Start();
         }
 
+        /// <summary>
+        /// 閉じるアニメーションを流してから処理を開始する
+        /// </summary>
+        /// <param name="onCompleted">閉じるアニメーションを流した後の処理</param>
+        private void Preend(System.Action onCompleted = null)
+        {
+            // onCompleted may be null, as it is when used as a menu-button handler.
+            var task = new SyncTaskList(onCompleted);
+            task.AddTask(this.mSlideAnimator.StartOut);
+            task.Start();
+        }
+
         private void AddTransitEvent()
         {
             // Menu buttons on the player top bar leave this screen through Preend.

@@ -261,6 +261,33 @@ namespace UI.MainMenu.Costume
 			syncTaskList.Start();
 		}
 		
+		/// <summary>
+		/// 編成を送信し、閉じるアニメーションを流してから処理を開始する
+		/// </summary>
+		/// <param name="onCompleted">閉じるアニメーションを流した後の処理</param>
+		private void Preend(Action onCompleted = null)
+		{
+			// Input stops until a send fails; the group name (sent only when changed) and the
+			// decks are saved before the slide-out.
+			mIsEnded = true;
+			CanEscape = false;
+			Action onFailed = () =>
+			{
+				mIsEnded = false;
+				CanEscape = true;
+			};
+			
+			var syncTaskList = new SyncTaskList(onCompleted);
+			syncTaskList.AddTask(onEnded => GroupDataManager.SendSetGroupName(mGroupName.Value, onEnded, () =>
+			{
+				onFailed();
+				MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_017);
+			}));
+			syncTaskList.AddTask(onEnded => PreendInCostumeList(onEnded, onFailed));
+			syncTaskList.AddTask(mSlideAnimator.StartOut);
+			syncTaskList.Start();
+		}
+		
 		private void LoadLWF(Action onEnded)
 		{
 			mGlitterLWF.Load(onEnded);
@@ -310,7 +337,7 @@ namespace UI.MainMenu.Costume
 		{
 			CostumeDeckListManager.SendSetCostumeDeckCostume(data =>
 			{
-                RESULT_CODE resultCode = (RESULT_CODE)data.result_code;
+                RESULT_CODE resultCode = (RESULT_CODE)data.mResultCode;
 				
 				switch(resultCode)
 				{

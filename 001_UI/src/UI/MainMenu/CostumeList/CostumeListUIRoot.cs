@@ -171,6 +171,79 @@ namespace UI.MainMenu.CostumeList
 			Preend(false, onCompleted);
 		}
 
+		/// <summary>
+		/// 閉じるアニメーションを流してから処理を開始する
+		/// </summary>
+		/// <param name="isFromMenuButton">
+		/// true when a top menu button leaves the screen: the opener never comes back, so its
+		/// mPreended (saving its edits) runs first
+		/// </param>
+		/// <param name="onCompleted">閉じるアニメーションを流した後の処理</param>
+		void Preend(bool isFromMenuButton, Action onCompleted)
+		{
+			mIsEnded = true;
+			CanEscape = false;
+
+			var task = new SyncTaskList(onCompleted);
+			if (isFromMenuButton && mData.mPreended != null)
+			{
+				// A failed save keeps the screen open and usable.
+				task.AddTask(onEnded => mData.mPreended(onEnded, () =>
+				{
+					mIsEnded = false;
+					CanEscape = true;
+				}));
+			}
+			task.AddTask(mSlideAnimator.StartOut);
+			task.Start();
+		}
+
+		/// <summary>
+		/// Opens the costume list over <paramref name="backGameObject"/> (the opener's root), which
+		/// is hidden until the list goes back. Deciding also goes back, after onDecided.
+		/// </summary>
+		public static void FindOrInstantiate(GameObject backGameObject, int canSelectCount, IList<uint> selectedCostumeUniqIdList, IList<uint> cannotSelectCostumeUniqIdList, bool canSelectCannotEvolution, COSTUME_TYPE canSelectCostumeType, bool canRemove, ButtonType buttonType, CostumeSortType sortType, IList<uint> equippingCostumeUniqIdList, bool isCannotEvolutionLabelUIActive = false, bool isEquippingLabelUIActive = true, int ownershipCharId = 0, bool canSelectHair = false, Action onCanceledSelect = null, Action<IList<uint>> onDecided = null, Action onRemoved = null, bool isSendGetCostumeDeckList = true, bool canChangeFavorite = true, Action<CostumeSortType> onChangedCostumeSortType = null, ListBackgroundTextureType backgroundTextureType = ListBackgroundTextureType.DEFAULT, Action<Action, Action> onPreended = null, bool isDispPictureListButton = true)
+		{
+			Action onBacked = () => BackToOpener(backGameObject);
+			var data = new CostumeListUIRootData(canSelectCount, selectedCostumeUniqIdList, cannotSelectCostumeUniqIdList, canSelectCannotEvolution, canSelectCostumeType, canRemove, buttonType, sortType, equippingCostumeUniqIdList, isCannotEvolutionLabelUIActive, isEquippingLabelUIActive, ownershipCharId, canSelectHair, onBacked, onCanceledSelect, list =>
+			{
+				onDecided.Call(list);
+				onBacked();
+			}, onRemoved, isSendGetCostumeDeckList, canChangeFavorite, onChangedCostumeSortType, backgroundTextureType, onPreended, isDispPictureListButton);
+
+			backGameObject.SetActive(false);
+			IdolUtils.FindOrInstantiate<CostumeListUIRoot, CostumeListUIRootData>(data);
+		}
+
+		/// <summary>
+		/// Switches from the picture list (<paramref name="pictureListGameObject"/>, hidden here) to
+		/// the costume list; the data keeps the opener's callbacks.
+		/// </summary>
+		public static void FindOrInstantiateFromPictureList(CostumeListUIRootData data, GameObject pictureListGameObject)
+		{
+			pictureListGameObject.SetActive(false);
+			IdolUtils.FindOrInstantiate<CostumeListUIRoot, CostumeListUIRootData>(data);
+		}
+
+		/// <summary>
+		/// Hides whichever list is open (the costume or the picture list, switched with the top
+		/// buttons) and shows the opener again.
+		/// </summary>
+		internal static void BackToOpener(GameObject backGameObject)
+		{
+			var costumeListUIRoot = FindObjectOfType<CostumeListUIRoot>();
+			if (costumeListUIRoot != null)
+			{
+				costumeListUIRoot.gameObject.SetActive(false);
+			}
+			var pictureListUIRoot = FindObjectOfType<UI.MainMenu.PictureList.PictureListUIRoot>();
+			if (pictureListUIRoot != null)
+			{
+				pictureListUIRoot.gameObject.SetActive(false);
+			}
+			backGameObject.SetActive(true);
+		}
+
 		protected override void DoOnEscape()
 		{
 			Preend(Back);
@@ -409,7 +482,7 @@ namespace UI.MainMenu.CostumeList
 						}
 					});
 				});
-				MessageBoxManager.OpenOkCancelMessageBox(CombineUISettings.GetSellCostumeConfirmationMessage(sellCostumeDatas, sellingPriceTotal), okAction: okAction);
+				MessageBoxManager.OpenOkCancelMessageBox(CombineUISettings.GetSellCostumeConfirmationMessage(sellCostumeDatas, sellingPriceTotal), onClosedFromOkButton: okAction);
 			};
 			mTopUI.mClickedPictureListButtonUI = () => Preend(() =>
 			{

@@ -398,7 +398,7 @@ namespace UI.MainMenu.PictureList
                 };
                 UI.MessageBox.MessageBoxManager.OpenOkCancelMessageBox(
                     CombineUISettings.GetSellPictureConfirmationMessage(sellPictureList, totalSellingPrice),
-                    onOk: onOk);
+                    onClosedFromOkButton: onOk);
             };
             
             mTopUI.mClickedCostumeListButtonUI = () =>

@@ -595,7 +595,7 @@ namespace UI.MainMenu.Schedule
                         (
                             isRest ? SYSTEM_DIALOG_ID.SCHEDULE_203 : SYSTEM_DIALOG_ID.SCHEDULE_197,
                             () => { },
-                            okAction: onProgress
+                            onClosedFromOkButton: onProgress
                         );
                     }
                 }

@@ -110,12 +110,12 @@ namespace UI.SubMenu.PlayerInfo
 			mCommentLabelUI.SetText(comment);
 		}
 
-		public void SetMaxNameCount(int byteCount)
+		public void SetMaxNameCount(uint byteCount)
 		{
 			mChangeNameInputUI.SetCharacterLimit(byteCount);
 		}
 
-		public void SetMaxCommentCount(int byteCount)
+		public void SetMaxCommentCount(uint byteCount)
 		{
 			mChangeCommentInputUI.SetCharacterLimit(byteCount);
 		}

@@ -187,7 +187,7 @@ namespace UI.SubMenu.Shop
 			var mst = openParam.mShopLineupMst;
 			// Runs in test mode, so only the limit and the subscription period are checked and no
 			// purchase count is recorded.
-			var result = openParam.mShopDataManager.Purchase(mst.LineupId, purchaseNum, test: true);
+			var result = openParam.mShopDataManager.Purchase(mst.LineupId, purchaseNum, isCheckOnly: true);
 			switch(result)
 			{
 			case ShopDataManager.Result.Failed_LimitNum:
@@ -312,7 +312,7 @@ namespace UI.SubMenu.Shop
 			LordaNia.PlayerDataManager.CalcMoney((MONEY_TYPE)setMoneyData.money_type, -(int)setMoneyData.use_money);
 
 			// 購入回数追加
-			openParam.mShopDataManager.Purchase(mst.LineupId, purchaseNum, test: false);
+			openParam.mShopDataManager.Purchase(mst.LineupId, purchaseNum, isCheckOnly: false);
 
 			// 購入した数を追加
 			SetPurchaseItem(mst, purchaseNum);

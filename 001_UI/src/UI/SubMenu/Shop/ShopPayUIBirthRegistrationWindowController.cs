@@ -402,7 +402,7 @@ namespace UI.SubMenu.Shop
                 {
                     switch (resultCode)
                     {
-                        case RESULT_CODE.S_OK:  // 成功した場合
+                        case RESULT_CODE.SUCCESS:  // 成功した場合
                             mAgreeWindowOnClosed += () =>
                             {
                                 mOnComplete.Call();

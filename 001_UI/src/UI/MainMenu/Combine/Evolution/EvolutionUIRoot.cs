@@ -187,6 +187,18 @@ namespace UI.MainMenu.Combine.Evolution
             SetTopUIDisp();
         }
 
+        /// <summary>
+        /// 閉じるアニメーションを流してから処理を開始する
+        /// </summary>
+        /// <param name="onCompleted">閉じるアニメーションを流した後の処理</param>
+        private void Preend(Action onCompleted = null)
+        {
+            // onCompleted may be null, as it is when used as a menu-button handler.
+            var task = new SyncTaskList(onCompleted);
+            task.AddTask(mSlideAnimator.StartOut);
+            task.Start();
+        }
+
         private void AddTransitEvent()
         {
             // Top bar menu presses go through Preend; DoOnDisable restores the default handlers.

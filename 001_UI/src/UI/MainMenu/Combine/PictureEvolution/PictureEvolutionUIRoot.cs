@@ -171,6 +171,18 @@ namespace UI.MainMenu.Combine.PictureEvolution
             SetTopUIDisp();
         }
 
+        /// <summary>
+        /// 閉じるアニメーションを流してから処理を開始する
+        /// </summary>
+        /// <param name="onCompleted">閉じるアニメーションを流した後の処理</param>
+        private void Preend(System.Action onCompleted = null)
+        {
+            // onCompleted may be null, as it is when used as a menu-button handler.
+            var task = new SyncTaskList(onCompleted);
+            task.AddTask(mSlideAnimator.StartOut);
+            task.Start();
+        }
+
         void AddTransitEvent()
         {
             // Menu buttons in the player top bar go through Preend while this screen is active.

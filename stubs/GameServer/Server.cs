@@ -1,0 +1,461 @@
+// Stand-in of the game's server, on 127.0.0.1 only: answers each rpc with the client's own reply class (no game logic).
+//
+// What the client's code says of the wire (LordaNia/GameClientProtocol*.cs, CWWWNetworkGameEngine.cs):
+// - Every rpc is one HTTP POST to the entry point (GameClientProtocol.getEntryPoint() = GlobalSettings.DebugEntryPoint).
+//   The body is the WWWForm's url-encoded fields act, rpc, seq, ct, req, ver, rver, param, packed by the engine's
+//   private Packer (GZipCompressor then RijndaelCryptor); param is Base64 of the JSON of CJsonSendParam<Name>.
+// - The answer body is packed the same way; unpacked it is one or more frames "<rpc id>;<Base64 JSON>#", each read
+//   by GameClientProtocol.dispatch into RecvParam<Name>R. Reply ids are the request id + 1 (RPC.X -> RPC.X_R);
+//   NOTIFY_*_R frames carry the data the client keeps (user data, player data, group, decks, lists ...).
+// - The session id is the "connect.sid=..." piece of the Set-Cookie header (onCookieProcess); the client sends it
+//   back as its Cookie header.
+// - Besides rpcs the title GETs <entry point>/?gver=<version> (TitleUIRoot.JsonApplyData: entry points) and
+//   /?tips=1 (a list of tip ids); the first loading GETs resource lists from the resource entry point.
+// Title sequence: GET ?gver -> GET ?tips -> GET_VERSION -> (tap) -> FirstLoading downloads -> SESSION_CREATE ->
+//   new user: CHECK_USER_NAME -> USER_CREATE (+ DEVICE_INFO) -> PING -> Tutorial (ACTION_TUTORIAL_MODIFY ...) or Home;
+//   known user: LOGIN -> GET_PLAYER_DATA -> PING -> Tutorial or Home (LOAD_HOME ...).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using LordaNia;
+using SydeRel;
+
+namespace GameServer
+{
+	/// <summary>
+	/// The server stand-in: an HTTP listener on 127.0.0.1 that answers the client's protocol.
+	/// </summary>
+	public class Server
+	{
+		private const string SESSION_KEY = "connect.sid";
+
+		private HttpListener mListener;
+		private Thread mThread;
+		private int mPort;
+		private readonly object mLock = new object();
+		private readonly Dictionary<string, Session> mSessions = new Dictionary<string, Session>();
+		private readonly Dictionary<string, UserRecord> mUsers = new Dictionary<string, UserRecord>();
+		private uint mNextUserId = 1;
+		private int mNextSessionId = 1;
+
+		/// <summary>The bound port (after Start).</summary>
+		public int Port { get { return mPort; } }
+
+		/// <summary>The entry point the client is to use.</summary>
+		public string Url { get { return "http://127.0.0.1:" + mPort; } }
+
+		/// <summary>
+		/// Starts listening on 127.0.0.1:port (0 = a free port) and returns the bound port.
+		/// </summary>
+		public int Start(int port)
+		{
+			if (port == 0)
+			{
+				TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+				probe.Start();
+				port = ((IPEndPoint)probe.LocalEndpoint).Port;
+				probe.Stop();
+			}
+			mPort = port;
+			mListener = new HttpListener();
+			mListener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			mListener.Start();
+			mThread = new Thread(Listen);
+			mThread.IsBackground = true;
+			mThread.Name = "GameServer";
+			mThread.Start();
+			return port;
+		}
+
+		/// <summary>
+		/// Stops listening.
+		/// </summary>
+		public void Stop()
+		{
+			if (mListener == null)
+			{
+				return;
+			}
+			HttpListener listener = mListener;
+			mListener = null;
+			try
+			{
+				listener.Stop();
+				listener.Close();
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void Listen()
+		{
+			while (true)
+			{
+				HttpListener listener = mListener;
+				if (listener == null || !listener.IsListening)
+				{
+					return;
+				}
+				HttpListenerContext context;
+				try
+				{
+					context = listener.GetContext();
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				try
+				{
+					Handle(context);
+				}
+				catch (Exception e)
+				{
+					Console.Error.WriteLine("GameServer: " + e);
+					try
+					{
+						context.Response.StatusCode = 500;
+						context.Response.Close();
+					}
+					catch (Exception)
+					{
+					}
+				}
+			}
+		}
+
+		private void Handle(HttpListenerContext context)
+		{
+			HttpListenerRequest request = context.Request;
+			HttpListenerResponse response = context.Response;
+			byte[] body;
+			using (MemoryStream stream = new MemoryStream())
+			{
+				request.InputStream.CopyTo(stream);
+				body = stream.ToArray();
+			}
+			string setCookie;
+			string contentType;
+			byte[] answer = Answer(request.HttpMethod, request.Url.PathAndQuery, request.Headers["Cookie"], body, out setCookie, out contentType);
+			if (setCookie != null)
+			{
+				response.Headers.Add("Set-Cookie", setCookie);
+			}
+			response.StatusCode = 200;
+			response.ContentType = contentType;
+			response.ContentLength64 = answer.Length;
+			response.OutputStream.Write(answer, 0, answer.Length);
+			response.Close();
+		}
+
+		/// <summary>
+		/// Answers one HTTP request (what the listener does for each; callable directly by a test).
+		/// </summary>
+		public byte[] Answer(string method, string pathAndQuery, string cookie, byte[] body, out string setCookie, out string contentType)
+		{
+			lock (mLock)
+			{
+				setCookie = null;
+				if (method != "POST" || body == null || body.Length == 0)
+				{
+					contentType = "text/plain; charset=utf-8";
+					return Encoding.UTF8.GetBytes(AnswerGet(pathAndQuery));
+				}
+				contentType = "application/octet-stream";
+				Dictionary<string, string> form = ParseForm(Encoding.UTF8.GetString(Wire.Unpack(body)));
+				Session session = FindSession(cookie);
+				string frames = AnswerRpc(form, ref session);
+				if (session != null && session.IsNew)
+				{
+					session.IsNew = false;
+					setCookie = SESSION_KEY + "=" + session.Id + "; Path=/";
+				}
+				Console.Error.WriteLine("GameServer: rpc " + Get(form, "rpc") + " -> " + frames.Length + " chars");
+				return Wire.Pack(Encoding.UTF8.GetBytes(frames));
+			}
+		}
+
+		/// <summary>
+		/// GETs the client makes on its entry points: the apply data, the tips list, resource lists (none held).
+		/// </summary>
+		private string AnswerGet(string pathAndQuery)
+		{
+			if (pathAndQuery.Contains("gver="))
+			{
+				UI.Startup.TitleUIRoot.JsonApplyData data = new UI.Startup.TitleUIRoot.JsonApplyData();
+				data.entry_point = Url;
+				data.resources_entry_point = Url;
+				data.cdn_entry_point = Url;
+				data.is_apply = 0;
+				return CJSONDataManager.toJSONData<UI.Startup.TitleUIRoot.JsonApplyData>(data);
+			}
+			if (pathAndQuery.Contains("tips="))
+			{
+				return "[]";
+			}
+			return string.Empty;
+		}
+
+		private static Dictionary<string, string> ParseForm(string text)
+		{
+			Dictionary<string, string> form = new Dictionary<string, string>();
+			foreach (string pair in text.Split('&'))
+			{
+				if (pair.Length == 0)
+				{
+					continue;
+				}
+				int eq = pair.IndexOf('=');
+				string key = eq < 0 ? pair : pair.Substring(0, eq);
+				string value = eq < 0 ? string.Empty : pair.Substring(eq + 1);
+				form[WebUtility.UrlDecode(key)] = WebUtility.UrlDecode(value);
+			}
+			return form;
+		}
+
+		private static string Get(Dictionary<string, string> form, string key)
+		{
+			string value;
+			return form.TryGetValue(key, out value) ? value : string.Empty;
+		}
+
+		private Session FindSession(string cookie)
+		{
+			if (string.IsNullOrEmpty(cookie))
+			{
+				return null;
+			}
+			foreach (string piece in cookie.Split(';'))
+			{
+				string trimmed = piece.Trim();
+				if (trimmed.StartsWith(SESSION_KEY + "=", StringComparison.OrdinalIgnoreCase))
+				{
+					Session session;
+					if (mSessions.TryGetValue(trimmed.Substring(SESSION_KEY.Length + 1), out session))
+					{
+						return session;
+					}
+				}
+			}
+			return null;
+		}
+
+		private Session NewSession()
+		{
+			Session session = new Session();
+			session.Id = "s" + (mNextSessionId++) + "." + Guid.NewGuid().ToString("N");
+			session.IsNew = true;
+			mSessions[session.Id] = session;
+			return session;
+		}
+
+		private string AnswerRpc(Dictionary<string, string> form, ref Session session)
+		{
+			int rpc;
+			int.TryParse(Get(form, "rpc"), out rpc);
+			string json = string.Empty;
+			string param = Get(form, "param");
+			if (param.Length > 0)
+			{
+				json = Base64Encoder.Decode(param);
+			}
+			string name = Enum.IsDefined(typeof(RPC), rpc) ? ((RPC)rpc).ToString() : null;
+			if (name == null || !Enum.IsDefined(typeof(RPC), name + "_R"))
+			{
+				return Replies.Frame(RPC.UNDEFINED_NOTIFY, Replies.Result(RESULT_CODE.ERROR_GENERIC, "UndefinedNotify"));
+			}
+			// A session begins with SESSION_CREATE (a client that skipped it gets one at its first rpc).
+			if (session == null || name == "SESSION_CREATE")
+			{
+				session = NewSession();
+			}
+			object requestParam = Replies.ParseRequest(name, json);
+			RESULT_CODE result = Apply(name, requestParam, session);
+			UserRecord user = session.User;
+
+			StringBuilder frames = new StringBuilder();
+			// Notifies first: the reply's handler goes on with the data already set.
+			if (result == RESULT_CODE.SUCCESS)
+			{
+				foreach (string notify in Replies.NotifiesOf(name))
+				{
+					RPC notifyRpc;
+					if (Enum.TryParse<RPC>(notify, out notifyRpc))
+					{
+						object notifyParam = Replies.Build(notify, requestParam, user);
+						if (notifyParam != null)
+						{
+							frames.Append(Replies.Frame(notifyRpc, notifyParam));
+						}
+					}
+				}
+			}
+			object reply = Replies.Build(name + "_R", requestParam, user);
+			if (reply == null)
+			{
+				return frames.Append(Replies.Frame(RPC.UNDEFINED_NOTIFY, Replies.Result(RESULT_CODE.ERROR_GENERIC, "UndefinedNotify"))).ToString();
+			}
+			Replies.SetResult(reply, result);
+			if (name == "GET_VERSION")
+			{
+				// The latest version is the one the client carried ("ver": the version's digits), so it is up to date.
+				string version = string.Join(".", Get(form, "ver").ToCharArray());
+				Replies.Set(reply, "android_version", version);
+				Replies.Set(reply, "ios_version", version);
+			}
+			frames.Append(Replies.Frame((RPC)Enum.Parse(typeof(RPC), name + "_R"), reply));
+			return frames.ToString();
+		}
+
+		/// <summary>
+		/// Keeps what the request sets in the record; answers the result code.
+		/// </summary>
+		private RESULT_CODE Apply(string name, object requestParam, Session session)
+		{
+			UserRecord user = session.User;
+			switch (name)
+			{
+			case "USER_CREATE":
+				{
+					JsonAuthentication auth = Replies.Field(requestParam, "auth") as JsonAuthentication;
+					if (auth == null || string.IsNullOrEmpty(auth.u))
+					{
+						return RESULT_CODE.ERROR_USER_CREATE;
+					}
+					session.User = CreateUser(auth.u, auth.n, auth.a, auth.i);
+					return RESULT_CODE.SUCCESS;
+				}
+			case "LOGIN":
+			case "DEBUG_LOGIN":
+			case "LOGIN_CHECK":
+				{
+					JsonLogin login = Replies.Field(requestParam, "login") as JsonLogin;
+					if (login == null || string.IsNullOrEmpty(login.u))
+					{
+						return RESULT_CODE.ERROR_USER_NOT_FOUND;
+					}
+					UserRecord found;
+					if (!mUsers.TryGetValue(login.u, out found))
+					{
+						if (name == "LOGIN_CHECK")
+						{
+							return RESULT_CODE.ERROR_OAUTH_NATIVE_USER_ID_CREATE;
+						}
+						// A device that kept its uuid over a server restart gets a fresh record.
+						found = CreateUser(login.u, string.Empty, 0, string.Empty);
+					}
+					session.User = found;
+					return RESULT_CODE.SUCCESS;
+				}
+			}
+			if (name == "DEPOSIT_BILLING_IOS" || name == "DEPOSIT_BILLING_ANDROID")
+			{
+				// No store stands behind this server: no payment is ever accepted.
+				return RESULT_CODE.ERROR_GENERIC;
+			}
+			if (user == null)
+			{
+				return RESULT_CODE.SUCCESS;
+			}
+			user.Keep(requestParam);
+			switch (name)
+			{
+			case "SET_USER_NAME":
+				user.Player.user_name = Replies.Field(requestParam, "user_name") as string ?? user.Player.user_name;
+				break;
+			case "SET_USER_COMMENT":
+				user.Player.user_comment = Replies.Field(requestParam, "user_comment") as string ?? user.Player.user_comment;
+				break;
+			case "SET_USER_ADDRESS":
+				user.Player.address_id = Replies.UInt(requestParam, "address_id");
+				break;
+			case "SET_CENTER_CHAR":
+				user.Group.center_char_id = Replies.UInt(requestParam, "char_id");
+				break;
+			case "SET_GROUP_NAME":
+				user.Group.group_name = Replies.Field(requestParam, "name") as string ?? user.Group.group_name;
+				break;
+			case "SET_MAIN_DECK":
+				user.Group.deck_id = Replies.UInt(requestParam, "deck_id");
+				break;
+			case "SET_COSTUME_DECK_ACCENT":
+				user.Deck(Replies.UInt(requestParam, "deck_id")).a = Replies.UInt(requestParam, "accent_costume_id");
+				break;
+			case "SET_COSTUME_DECK_COSTUME":
+				user.SetDeckCostumes(Replies.Field(requestParam, "deck_costume_list") as JsonDeckCostumeData[], Replies.Field(requestParam, "deck_accent_list") as JsonDeckAccentData[]);
+				break;
+			case "SET_COSTUME_DECK_UNIT":
+				user.SetDeckUnits(Replies.Field(requestParam, "deck_unit_list") as JsonDeckUnitData[]);
+				break;
+			case "ACTION_SET_SCHEDULES":
+				user.Schedules = Replies.Field(requestParam, "schedule_list") as JsonSetScheduleData[] ?? new JsonSetScheduleData[0];
+				break;
+			case "ACTION_TUTORIAL_MODIFY":
+				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
+				break;
+			}
+			return RESULT_CODE.SUCCESS;
+		}
+
+		private UserRecord CreateUser(string uuid, string userName, uint addressId, string inviteCode)
+		{
+			UserRecord user = new UserRecord();
+			uint id = mNextUserId++;
+			user.Uuid = uuid;
+			user.User.native_user_id = id;
+			user.User.invite_code = "I" + id.ToString("D8");
+			user.Player.user_id = id;
+			user.Player.user_name = userName ?? string.Empty;
+			user.Player.address_id = addressId;
+			user.Player.search_id = id.ToString("D9");
+			user.Player.level = 1;
+			user.Group.group_name = string.Empty;
+			mUsers[uuid] = user;
+			return user;
+		}
+
+		/// <summary>One client session (the Cookie).</summary>
+		private sealed class Session
+		{
+			public string Id;
+			public bool IsNew;
+			public UserRecord User;
+		}
+	}
+
+	/// <summary>
+	/// The client's own packer (CWWWNetworkGameEngine's private Packer), called by reflection.
+	/// </summary>
+	public static class Wire
+	{
+		private static readonly Type mPacker = typeof(CWWWNetworkGameEngine).GetNestedType("Packer", BindingFlags.NonPublic | BindingFlags.Public);
+
+		public static byte[] Pack(byte[] buff)
+		{
+			return (byte[])Call("Pack", buff);
+		}
+
+		public static byte[] Unpack(byte[] buff)
+		{
+			return (byte[])Call("Unpack", buff);
+		}
+
+		private static object Call(string method, byte[] buff)
+		{
+			try
+			{
+				return mPacker.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { buff });
+			}
+			catch (TargetInvocationException e)
+			{
+				throw e.InnerException;
+			}
+		}
+	}
+}

@@ -1,0 +1,292 @@
+// Stand-in of the Unity player's screen and touch input: typed commands drive the engine stand-in's player loop.
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	/// <summary>
+	/// Boots the first scene and runs the commands of the player's console, one a line:
+	/// frames N, wait SECONDS, tap PATH, type PATH TEXT, show, load SCENE, quit.
+	/// </summary>
+	public class Host
+	{
+		private readonly Stopwatch mClock = Stopwatch.StartNew();
+		private double mNextFrameAt;
+
+		/// <summary>Seconds of one frame (1 / Application.targetFrameRate, 30 fps when unset).</summary>
+		public static double FrameSeconds
+		{
+			get
+			{
+				int rate = Application.targetFrameRate;
+				return 1.0 / (rate > 0 ? rate : 30);
+			}
+		}
+
+		/// <summary>
+		/// Points the code's own server and resource entry points at <paramref name="server"/> (when given), then
+		/// loads the first scene (LogoUI by default).
+		/// </summary>
+		public void Start(string server, string scene)
+		{
+			if (!string.IsNullOrEmpty(server))
+			{
+				string url = server.TrimEnd('/');
+				Common.Settings.GlobalSettings.DebugEntryPoint = url;
+				Common.Settings.GlobalSettings.DebugResourcesEntryPoint = url;
+			}
+			EngineLoop.Boot(string.IsNullOrEmpty(scene) ? "LogoUI" : scene);
+			mNextFrameAt = mClock.Elapsed.TotalSeconds + FrameSeconds;
+		}
+
+		/// <summary>
+		/// Runs one frame when its time has come (real-time pacing); returns at once otherwise.
+		/// </summary>
+		public void Idle()
+		{
+			double now = mClock.Elapsed.TotalSeconds;
+			if (now < mNextFrameAt)
+			{
+				return;
+			}
+			RunPacedFrame();
+		}
+
+		/// <summary>Seconds until the next paced frame is due.</summary>
+		public double UntilNextFrame
+		{
+			get { return Math.Max(0.0, mNextFrameAt - mClock.Elapsed.TotalSeconds); }
+		}
+
+		private void RunPacedFrame()
+		{
+			double wait = mNextFrameAt - mClock.Elapsed.TotalSeconds;
+			if (wait > 0)
+			{
+				Thread.Sleep(TimeSpan.FromSeconds(wait));
+			}
+			EngineLoop.RunFrame();
+			double now = mClock.Elapsed.TotalSeconds;
+			mNextFrameAt += FrameSeconds;
+			// Far behind (a slow frame): start pacing again from now instead of rushing.
+			if (mNextFrameAt < now - 1.0)
+			{
+				mNextFrameAt = now + FrameSeconds;
+			}
+		}
+
+		/// <summary>
+		/// Runs one command line and writes its answer to <paramref name="output"/>; false when the line is quit.
+		/// </summary>
+		public bool Execute(string line, TextWriter output)
+		{
+			string text = (line ?? string.Empty).Trim();
+			if (text.Length == 0)
+			{
+				return true;
+			}
+			int space = text.IndexOf(' ');
+			string command = space < 0 ? text : text.Substring(0, space);
+			string rest = space < 0 ? string.Empty : text.Substring(space + 1).Trim();
+			try
+			{
+				switch (command)
+				{
+				case "quit":
+					return false;
+				case "frames":
+					{
+						int count;
+						if (!int.TryParse(rest, out count) || count < 0)
+						{
+							output.WriteLine("frames: give a number of frames");
+							break;
+						}
+						EngineLoop.RunFrames(count);
+						mNextFrameAt = mClock.Elapsed.TotalSeconds + FrameSeconds;
+						output.WriteLine("ran {0} frames, time {1:0.000}", count, Time.time);
+						break;
+					}
+				case "wait":
+					{
+						double seconds;
+						if (!double.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) || seconds < 0)
+						{
+							output.WriteLine("wait: give a number of seconds");
+							break;
+						}
+						int count = (int)Math.Round(seconds / FrameSeconds);
+						for (int i = 0; i < count; i++)
+						{
+							RunPacedFrame();
+						}
+						output.WriteLine("waited {0} frames, time {1:0.000}", count, Time.time);
+						break;
+					}
+				case "tap":
+					{
+						GameObject target = Find(rest);
+						if (target == null)
+						{
+							output.WriteLine("no such object: {0}", rest);
+							break;
+						}
+						UICamera.Tap(target);
+						output.WriteLine("tapped {0}", rest);
+						break;
+					}
+				case "type":
+					TypeInto(rest, output);
+					break;
+				case "show":
+					Show(output);
+					break;
+				case "load":
+					if (rest.Length == 0)
+					{
+						output.WriteLine("load: give a scene name");
+						break;
+					}
+					Application.LoadLevel(rest);
+					output.WriteLine("loading {0}", rest);
+					break;
+				default:
+					output.WriteLine("unknown command: {0}", command);
+					break;
+				}
+			}
+			catch (Exception e)
+			{
+				output.WriteLine("{0} failed: {1}", command, e.Message);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// type PATH TEXT: sets the UIInput's value on that object and submits it. The text is what follows the
+		/// first space after the path (a path holds no spaces).
+		/// </summary>
+		private void TypeInto(string rest, TextWriter output)
+		{
+			int space = rest.IndexOf(' ');
+			string path = space < 0 ? rest : rest.Substring(0, space);
+			string value = space < 0 ? string.Empty : rest.Substring(space + 1);
+			GameObject target = Find(path);
+			if (target == null)
+			{
+				output.WriteLine("no such object: {0}", path);
+				return;
+			}
+			UIInput input = null;
+			foreach (Component component in target.GetComponents<Component>())
+			{
+				if (component is UIInput)
+				{
+					input = (UIInput)component;
+					break;
+				}
+			}
+			if (input == null)
+			{
+				output.WriteLine("no input field on {0}", path);
+				return;
+			}
+			input.value = value;
+			input.Submit();
+			output.WriteLine("typed into {0}", path);
+		}
+
+		/// <summary>
+		/// The active GameObject at a hierarchy path ("Root/Child/Child"), among the active roots; null if none.
+		/// </summary>
+		public GameObject Find(string path)
+		{
+			if (string.IsNullOrEmpty(path))
+			{
+				return null;
+			}
+			string[] names = path.Split('/');
+			foreach (GameObject root in EngineLoop.Roots)
+			{
+				if (root == null || !root.activeInHierarchy || root.name != names[0])
+				{
+					continue;
+				}
+				GameObject found = Descend(root.transform, names, 1);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		private static GameObject Descend(Transform node, string[] names, int index)
+		{
+			if (index == names.Length)
+			{
+				return node.gameObject;
+			}
+			for (int i = 0; i < node.childCount; i++)
+			{
+				Transform child = node.GetChild(i);
+				if (child.name == names[index] && child.gameObject.activeInHierarchy)
+				{
+					GameObject found = Descend(child, names, index + 1);
+					if (found != null)
+					{
+						return found;
+					}
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// show: the active hierarchy, one GameObject a line, indented, with each UILabel's text and each UISprite's
+		/// sprite name.
+		/// </summary>
+		public void Show(TextWriter output)
+		{
+			foreach (GameObject root in EngineLoop.Roots)
+			{
+				if (root != null && root.activeInHierarchy)
+				{
+					ShowNode(root.transform, 0, output);
+				}
+			}
+		}
+
+		private static void ShowNode(Transform node, int depth, TextWriter output)
+		{
+			StringBuilder line = new StringBuilder();
+			line.Append(' ', depth * 2);
+			line.Append(node.name);
+			foreach (Component component in node.gameObject.GetComponents<Component>())
+			{
+				if (component is UILabel)
+				{
+					line.Append(" [label \"").Append(((UILabel)component).text).Append("\"]");
+				}
+				else if (component is UISprite)
+				{
+					line.Append(" [sprite ").Append(((UISprite)component).spriteName).Append(']');
+				}
+			}
+			output.WriteLine(line.ToString().Replace("\n", "\\n"));
+			for (int i = 0; i < node.childCount; i++)
+			{
+				Transform child = node.GetChild(i);
+				if (child.gameObject.activeInHierarchy)
+				{
+					ShowNode(child, depth + 1, output);
+				}
+			}
+		}
+	}
+}
