@@ -251,7 +251,8 @@ namespace UnityEngine
 					}
 				}
 			}
-			return default(T);
+			// A placeholder prefab holds what its code looks for: the missing T is built on it.
+			return mIsPlaceholder && activeInHierarchy ? GetComponent<T>() : default(T);
 		}
 
 		public T[] GetComponentsInChildren<T>()
@@ -401,7 +402,13 @@ namespace UnityEngine
 					}
 				}
 			}
-			return null;
+			// Scene content is not written: a loaded level's missing object is built on demand, as a placeholder root.
+			if (string.IsNullOrEmpty(Application.loadedLevelName))
+			{
+				return null;
+			}
+			GameObject built = new GameObject(first, false, true);
+			return rest == null ? built : built.mTransform.Find(rest).gameObject;
 		}
 	}
 }

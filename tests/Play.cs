@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in's player loop is one per process: tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>
+	/// Runs the game as the host program does: a first scene booted on a fresh engine, frames, and the host's
+	/// typed commands.
+	/// </summary>
+	internal sealed class Play
+	{
+		public readonly UnityPlayer.Host mHost = new UnityPlayer.Host();
+
+		public Play(string scene, string server = null)
+		{
+			EngineLoop.Reset();
+			mHost.Start(server, scene);
+		}
+
+		/// <summary>Runs frames until the condition holds; false when it still does not after maxFrames.</summary>
+		public bool Until(Func<bool> condition, int maxFrames = 3000)
+		{
+			for (int i = 0; i < maxFrames; i++)
+			{
+				if (condition())
+				{
+					return true;
+				}
+				EngineLoop.RunFrame();
+			}
+			return condition();
+		}
+
+		/// <summary>One of the host's commands (tap PATH, type PATH TEXT, frames N ...); returns what it printed.</summary>
+		public string Do(string command)
+		{
+			var output = new StringWriter();
+			mHost.Execute(command, output);
+			return output.ToString();
+		}
+
+		/// <summary>The host's `show`: the screen as text.</summary>
+		public string Screen()
+		{
+			return Do("show");
+		}
+	}
+}
