@@ -12,7 +12,21 @@ public class UISprite : UIBasicSprite
 
 	public UIAtlas atlas
 	{
-		get { return mAtlas; }
+		get
+		{
+			// A placeholder prefab's sprite is one of its atlas: a placeholder atlas that holds the sprite.
+			if (mAtlas == null && gameObject.isPlaceholder)
+			{
+				mAtlas = Resources.Load<UIAtlas>("Atlas");
+			}
+			if (mAtlas != null && gameObject.isPlaceholder && mAtlas.spriteList.Find(s => s.name == mSpriteName) == null)
+			{
+				UISpriteData sprite = new UISpriteData();
+				sprite.name = mSpriteName;
+				mAtlas.spriteList.Add(sprite);
+			}
+			return mAtlas;
+		}
 		set
 		{
 			if (mAtlas != value)

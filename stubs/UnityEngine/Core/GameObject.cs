@@ -17,6 +17,12 @@ namespace UnityEngine
 		internal bool mDontDestroyOnLoad;
 		/// <summary>A blank stand-in of a loaded prefab: Find makes missing children and GetComponent adds missing components.</summary>
 		internal bool mIsPlaceholder;
+
+		/// <summary>The stand-in's own: a placeholder prefab's object (built on demand), not one the code made.</summary>
+		public bool isPlaceholder
+		{
+			get { return mIsPlaceholder; }
+		}
 		/// <summary>A loaded asset (prefab), not part of the scene: it gets no lifecycle calls.</summary>
 		internal bool mIsAsset;
 		private int mLayer;

@@ -102,6 +102,43 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>
+		/// A loaded asset's serialized fields as Unity's serializer gives them: a [Serializable] class is an instance,
+		/// text is "", an array or list is empty (never null).
+		/// </summary>
+		internal static void FillSerialized(object target, int depth)
+		{
+			for (Type t = target.GetType(); t != null && !IsEngineBase(t) && t != typeof(ScriptableObject); t = t.BaseType)
+			{
+				foreach (FieldInfo field in t.GetFields(kFields))
+				{
+					Type type = field.FieldType;
+					if (field.IsInitOnly || field.IsLiteral || field.IsNotSerialized || (!field.IsPublic && !field.IsDefined(typeof(SerializeField), false))
+						|| field.GetValue(target) != null || typeof(Object).IsAssignableFrom(type) || !IsCopyable(type) || type.IsValueType)
+					{
+						continue;
+					}
+					if (type == typeof(string))
+					{
+						field.SetValue(target, string.Empty);
+					}
+					else if (type.IsArray)
+					{
+						field.SetValue(target, Array.CreateInstance(type.GetElementType(), 0));
+					}
+					else if (depth < 7)
+					{
+						object value = Activator.CreateInstance(type, true);
+						if (!(value is IList))
+						{
+							FillSerialized(value, depth + 1);
+						}
+						field.SetValue(target, value);
+					}
+				}
+			}
+		}
+
 		private static bool IsCopyable(Type type)
 		{
 			if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type.IsValueType)

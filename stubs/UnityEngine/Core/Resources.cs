@@ -88,6 +88,7 @@ namespace UnityEngine
 			else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
 			{
 				asset = ScriptableObject.CreateInstance(type);
+				ObjectCloner.FillSerialized(asset, 0);
 			}
 			else if (type.IsAssignableFrom(typeof(Texture2D)))
 			{
