@@ -45,6 +45,11 @@ namespace SydeRel
 		public static GameObject FindDeep(this GameObject self, string name, bool includeInactive = true)
 		{
 			var found = FindDeep(self.transform, name, includeInactive);
+			if (found == null && self.isPlaceholder)
+			{
+				// A placeholder prefab holds what its code looks for: the missing object is built as a child.
+				found = self.transform.Find(name);
+			}
 			return found != null ? found.gameObject : null;
 		}
 
