@@ -126,16 +126,22 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Destroys every object, drops all pending work and puts the clock back to 0 (for tests).
+		/// Back to a state where no level is loaded, as before the first scene (for tests): destroys every
+		/// object not kept by DontDestroyOnLoad, stops every coroutine, drops pending loads, requests and
+		/// destroys. Objects kept by DontDestroyOnLoad live on, as they do across loads, since the game's
+		/// statics hold them.
 		/// </summary>
 		public static void Reset()
 		{
 			foreach (GameObject root in sRoots.ToArray())
 			{
-				DestroyGameObject(root);
+				if (!root.mDontDestroyOnLoad)
+				{
+					DestroyGameObject(root);
+				}
 			}
-			sRoots.Clear();
-			sBehaviours.Clear();
+			sRoots.RemoveAll(r => r.mDestroyed);
+			sBehaviours.RemoveAll(b => b.mDestroyed);
 			sCoroutines.Clear();
 			sDestroyQueue.Clear();
 			sPendingLoads.Clear();
@@ -145,14 +151,9 @@ namespace UnityEngine
 			}
 			sRequests.Clear();
 			sMainThreadQueue.Clear();
-			sFrameCount = 0;
-			sTime = 0;
-			sRealtime = 0;
 			sInEndOfFrame = false;
 			Time.timeScale = 1f;
 			Application.sLoadedLevelName = string.Empty;
-			Resources.ClearCache();
-			Caching.CleanCache();
 		}
 
 		/// <summary>
