@@ -32,10 +32,7 @@ namespace Tests
 			return condition();
 		}
 
-		// Passes run alone; after another test in the same process it does not: EngineLoop.Reset destroys the
-		// game's static coroutine host (Common.CoroutineUtils, made once by its static constructor), so LogoUI never
-		// hands on to the title. The test base needs a fresh process per boot (or that host remade) first.
-		[Fact(Skip = "needs a fresh process per boot: Common.CoroutineUtils' host is destroyed by EngineLoop.Reset")]
+		[Fact]
 		public void TheScheduleShowsTheServersWorkListWithNoLessonToChoose()
 		{
 			var server = new GameServer.Server();
