@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,8 @@ namespace Tests
 	internal sealed class Play
 	{
 		public readonly UnityPlayer.Host mHost = new UnityPlayer.Host();
+		/// <summary>The server stand-in the play runs against (LoginToHome), or null.</summary>
+		public GameServer.Server mServer;
 
 		public Play(string scene, string server = null)
 		{
@@ -31,6 +34,11 @@ namespace Tests
 				{
 					return true;
 				}
+				// While the network is on its way, frames go at the player's real-time pace, as on a device.
+				if (EngineLoop.RequestsPending)
+				{
+					Thread.Sleep(TimeSpan.FromSeconds(UnityPlayer.Host.FrameSeconds));
+				}
 				EngineLoop.RunFrame();
 			}
 			return condition();
@@ -42,6 +50,56 @@ namespace Tests
 			var output = new StringWriter();
 			mHost.Execute(command, output);
 			return output.ToString();
+		}
+
+		/// <summary>Taps the object at that path once it is shown (see <see cref="Shown"/>).</summary>
+		public void TapWhenShown(string path, int maxFrames = 3000)
+		{
+			Shown(path, maxFrames);
+			Do("tap " + path);
+		}
+
+		/// <summary>
+		/// Runs a frame (a player never acts in the frame of the last action), then waits until the object at that
+		/// path is on the screen (active, not scaled to nothing) and no window is opening or closing; fails the test
+		/// with the screen when it does not show.
+		/// </summary>
+		public void Shown(string path, int maxFrames = 3000)
+		{
+			EngineLoop.RunFrame();
+			Assert.True(Until(() => mHost.Find(path) != null && UI.WindowOpenCloseBehaviour.AllIdle, maxFrames), "not shown: " + path + "\n" + Screen());
+		}
+
+		/// <summary>
+		/// A new user from the Title screen to Home: starts the server stand-in on a free port, boots TitleUI against
+		/// it on a fresh data folder, and goes through the title's flow as a player does (tap the screen, accept the
+		/// terms, no voice download, new user, type the name, pick an area, no invite code) until HomeUI runs.
+		/// </summary>
+		public static Play LoginToHome(string playerName = "Tester")
+		{
+			string data = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
+			GameServer.Server server = new GameServer.Server();
+			server.Start(0);
+			Play play = new Play("TitleUI", server.Url + "/");
+			play.mServer = server;
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			play.TapWhenShown("TitleUIRoot/Front/Base/AgreementDialogUI/Base/OKButton");
+			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Right");
+			play.TapWhenShown("TitleUIRoot/Front/Base/CheckLoginUI/Base/LoginButton");
+			string nameInput = "TitleUIRoot/Front/Base/PlayerNameInputUI/Base/";
+			play.Shown(nameInput + "TextArea");
+			play.Do("type " + nameInput + "TextArea " + playerName);
+			play.TapWhenShown(nameInput + "SelectAreaButton");
+			play.Shown(nameInput + "SelectAreaList/ScrollView/13");
+			play.Do("drag " + nameInput + "SelectAreaList/ScrollView/13");
+			play.TapWhenShown(nameInput + "SelectAreaList/DecisionButton");
+			play.TapWhenShown(nameInput + "OkButton");
+			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left");
+			play.TapWhenShown("TitleUIRoot/Front/Base/InviteCodeInputUI/Base/OkButton");
+			Assert.True(play.Until(() => Application.loadedLevelName == "HomeUI", 6000), "not at Home: " + Application.loadedLevelName + "\n" + play.Screen());
+			return play;
 		}
 
 		/// <summary>The host's `show`: the screen as text.</summary>

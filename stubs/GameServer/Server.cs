@@ -10,7 +10,8 @@
 // - The session id is the "connect.sid=..." piece of the Set-Cookie header (onCookieProcess); the client sends it
 //   back as its Cookie header.
 // - Besides rpcs the title GETs <entry point>/?gver=<version> (TitleUIRoot.JsonApplyData: entry points) and
-//   /?tips=1 (a list of tip ids); the first loading GETs resource lists from the resource entry point.
+//   /?tips=1 (a list of tip ids); the first loading GETs resource lists from the resource entry point
+//   (<platform>/AssetBundle/AssetBundleVersionList.csv, SoundData/SoundVersionList.csv).
 // Title sequence: GET ?gver -> GET ?tips -> GET_VERSION -> (tap) -> FirstLoading downloads -> SESSION_CREATE ->
 //   new user: CHECK_USER_NAME -> USER_CREATE (+ DEVICE_INFO) -> PING -> Tutorial (ACTION_TUTORIAL_MODIFY ...) or Home;
 //   known user: LOGIN -> GET_PLAYER_DATA -> PING -> Tutorial or Home (LOAD_HOME ...).
@@ -198,6 +199,13 @@ namespace GameServer
 			if (pathAndQuery.Contains("tips="))
 			{
 				return "[]";
+			}
+			if (pathAndQuery.EndsWith("/AssetBundle/AssetBundleVersionList.csv"))
+			{
+				// The CDN's bundle list (path,version,group): it holds one bundle, the first loading's list of
+				// bundles for that platform (no other bundle is held).
+				string platform = pathAndQuery.TrimStart('/').Split('/')[0];
+				return "AssetBundleList_" + platform + ",1," + UI.Startup.FirstLoadingUIRoot.FIRST_LOADING_DATA_GROUP_STRING + "\n";
 			}
 			return string.Empty;
 		}

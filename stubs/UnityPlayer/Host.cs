@@ -11,7 +11,7 @@ namespace UnityPlayer
 {
 	/// <summary>
 	/// Boots the first scene and runs the commands of the player's console, one a line:
-	/// frames N, wait SECONDS, tap PATH, type PATH TEXT, show, load SCENE, quit.
+	/// frames N, wait SECONDS, tap PATH, drag PATH, type PATH TEXT, show, load SCENE, quit.
 	/// </summary>
 	public class Host
 	{
@@ -140,6 +140,9 @@ namespace UnityPlayer
 						output.WriteLine("tapped {0}", rest);
 						break;
 					}
+				case "drag":
+					DragToCentre(rest, output);
+					break;
 				case "type":
 					TypeInto(rest, output);
 					break;
@@ -165,6 +168,33 @@ namespace UnityPlayer
 				output.WriteLine("{0} failed: {1}", command, e.Message);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// drag PATH: drags the scroll view that holds that item and lets go with the item nearest the centre; the
+		/// view's UICenterOnChild centres on it (as NGUI does at the drag's end).
+		/// </summary>
+		private void DragToCentre(string path, TextWriter output)
+		{
+			GameObject target = Find(path);
+			if (target == null)
+			{
+				output.WriteLine("no such object: {0}", path);
+				return;
+			}
+			Transform item = target.transform;
+			// GetComponents: a placeholder would build a missing component on GetComponent.
+			while (item.parent != null && item.parent.GetComponents<UICenterOnChild>().Length == 0)
+			{
+				item = item.parent;
+			}
+			if (item.parent == null)
+			{
+				output.WriteLine("not in a centring scroll view: {0}", path);
+				return;
+			}
+			item.parent.GetComponents<UICenterOnChild>()[0].CenterOn(item);
+			output.WriteLine("dragged {0} to the centre", path);
 		}
 
 		/// <summary>
@@ -235,7 +265,7 @@ namespace UnityPlayer
 			for (int i = 0; i < node.childCount; i++)
 			{
 				Transform child = node.GetChild(i);
-				if (child.name == names[index] && child.gameObject.activeInHierarchy)
+				if (child.name == names[index] && Visible(child))
 				{
 					GameObject found = Descend(child, names, index + 1);
 					if (found != null)
@@ -248,7 +278,16 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// show: the active hierarchy, one GameObject a line, indented, with each UILabel's text and each UISprite's
+		/// Active and not scaled to nothing (a closed window is scaled to 0: not on the screen, not touchable).
+		/// </summary>
+		private static bool Visible(Transform node)
+		{
+			Vector3 scale = node.localScale;
+			return node.gameObject.activeInHierarchy && scale.x != 0f && scale.y != 0f;
+		}
+
+		/// <summary>
+		/// show: the active hierarchy (less what is scaled to nothing), one GameObject a line, indented, with each UILabel's text and each UISprite's
 		/// sprite name.
 		/// </summary>
 		public void Show(TextWriter output)
@@ -282,7 +321,7 @@ namespace UnityPlayer
 			for (int i = 0; i < node.childCount; i++)
 			{
 				Transform child = node.GetChild(i);
-				if (child.gameObject.activeInHierarchy)
+				if (Visible(child))
 				{
 					ShowNode(child, depth + 1, output);
 				}

@@ -5,6 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Scrolls the content of the panel it sits on: moving the content moves the panel's clip offset the other way.
 /// </summary>
+[RequireComponent(typeof(UIPanel))]
 public class UIScrollView : MonoBehaviour
 {
 	public enum Movement

@@ -12,7 +12,21 @@ public class UISprite : UIBasicSprite
 
 	public UIAtlas atlas
 	{
-		get { return mAtlas; }
+		get
+		{
+			// A placeholder prefab's sprite was drawn from an atlas holding it: a placeholder atlas with its sprite.
+			if (mAtlas == null && EngineLoop.IsPlaceholder(gameObject))
+			{
+				mAtlas = Resources.Load<UIAtlas>("UIAtlas");
+				if (mAtlas.spriteList.Find(s => s.name == mSpriteName) == null)
+				{
+					UISpriteData sprite = new UISpriteData();
+					sprite.name = mSpriteName;
+					mAtlas.spriteList.Add(sprite);
+				}
+			}
+			return mAtlas;
+		}
 		set
 		{
 			if (mAtlas != value)

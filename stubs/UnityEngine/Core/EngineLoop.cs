@@ -156,6 +156,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// True for a placeholder prefab's object (or a clone or child of one): its content is built on demand.
+		/// </summary>
+		public static bool IsPlaceholder(GameObject go)
+		{
+			return go != null && go.mIsPlaceholder;
+		}
+
+		/// <summary>
 		/// The root objects of the scene (those kept by DontDestroyOnLoad too).
 		/// </summary>
 		public static IEnumerable<GameObject> Roots
@@ -741,6 +749,12 @@ namespace UnityEngine
 		}
 
 		//--- web requests ---
+
+		/// <summary>True while a web request is on its way (its answer comes in real time).</summary>
+		public static bool RequestsPending
+		{
+			get { return sRequests.Count > 0; }
+		}
 
 		internal static void TrackRequest(WWW request)
 		{
