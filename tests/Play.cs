@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -22,6 +23,8 @@ namespace Tests
 		public Play(string scene, string server = null)
 		{
 			EngineLoop.Reset();
+			// A fresh start has no device cache object yet (the last run's one was destroyed with its objects).
+			typeof(Talvorix.Application.Cache.ApplicationCache).GetField("mAppCache", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			mHost.Start(server, scene);
 		}
 
@@ -73,14 +76,38 @@ namespace Tests
 		/// <summary>
 		/// A new user from the Title screen to Home: starts the server stand-in on a free port, boots TitleUI against
 		/// it on a fresh data folder, and goes through the title's flow as a player does (tap the screen, accept the
-		/// terms, no voice download, new user, type the name, pick an area, no invite code) until HomeUI runs.
+		/// terms, no voice download, new user, type the name, pick an area, no invite code) into the tutorial.
+		/// The tutorial's own scenes (live, story, work) are other jobs': its steps are reported done through the
+		/// game's TutorialManager, as each step does at its end, and Home is loaded as the tutorial's end does
+		/// (LevelLoader.LoadHomeUI). Runs until HomeUI runs.
 		/// </summary>
 		public static Play LoginToHome(string playerName = "Tester")
 		{
-			string data = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-			Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
 			GameServer.Server server = new GameServer.Server();
 			server.Start(0);
+			Play play = NewUser(server, playerName);
+			Assert.True(play.Until(() => Application.loadedLevelName == "TutorialUI"), "not in the tutorial: " + Application.loadedLevelName + "\n" + play.Screen());
+			int reported = 0;
+			foreach (TUTORIAL_FLAG flag in new[] { TUTORIAL_FLAG.START, TUTORIAL_FLAG.LIVE, TUTORIAL_FLAG.STORY_0001, TUTORIAL_FLAG.STORY_0002, TUTORIAL_FLAG.CENTER_CHARACTER_SELECT, TUTORIAL_FLAG.STORY_0003, TUTORIAL_FLAG.MINIGAME, TUTORIAL_FLAG.END })
+			{
+				int before = reported;
+				LordaNia.TutorialManager.SendActionTutorialModify(flag, () => reported = before + 1);
+				Assert.True(play.Until(() => reported > before), "tutorial step not reported: " + flag);
+			}
+			UI.Startup.TutorialUIRoot.IsCheckData = true;
+			Common.LevelLoader.LoadHomeUI();
+			Assert.True(play.Until(() => UnityEngine.Object.FindObjectOfType<UI.HomeUIRoot>() != null), "not at Home: " + Application.loadedLevelName + "\n" + play.Screen());
+			return play;
+		}
+
+		/// <summary>
+		/// The title's new-user flow on a fresh data folder against the server: tap the screen, accept the terms, no
+		/// voice download, new user, type the name, pick an area (Tokyo), confirm, no invite code.
+		/// </summary>
+		public static Play NewUser(GameServer.Server server, string playerName)
+		{
+			string data = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
 			Play play = new Play("TitleUI", server.Url + "/");
 			play.mServer = server;
 			play.Shown("TitleUIRoot/Back/Base/GameStart");
@@ -98,7 +125,6 @@ namespace Tests
 			play.TapWhenShown(nameInput + "OkButton");
 			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left");
 			play.TapWhenShown("TitleUIRoot/Front/Base/InviteCodeInputUI/Base/OkButton");
-			Assert.True(play.Until(() => Application.loadedLevelName == "HomeUI", 6000), "not at Home: " + Application.loadedLevelName + "\n" + play.Screen());
 			return play;
 		}
 

@@ -1,3 +1,4 @@
+using LordaNia;
 using UnityEngine;
 using Xunit;
 
@@ -8,8 +9,11 @@ namespace Tests
 		[Fact]
 		public void ANewUserTypesANameAndReachesHome()
 		{
-			var log = new System.IO.StreamWriter("/tmp/jobA-test.log") { AutoFlush = true }; System.Console.SetError(log);
 			var play = Play.LoginToHome("Tester");
+
+			Assert.NotNull(Object.FindObjectOfType<UI.HomeUIRoot>());
+			Assert.Equal("Tester", PlayerDataManager.UserName);
+			Assert.True(TutorialManager.IsCompleted(TUTORIAL_FLAG.END));
 		}
 	}
 }

@@ -38,6 +38,12 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Forgets the Java side's state (a new run reads the preferences of the data folder again).</summary>
+		internal static void Reset()
+		{
+			SharedPreferences.Reset();
+		}
+
 		/// <summary>UnitySendMessage: the message reaches the named object on the next frame.</summary>
 		internal static void SendMessageToObject(string objectName, string methodName, string message)
 		{
@@ -61,6 +67,12 @@ namespace UnityEngine
 			private const string kFileName = "SharedPreferences.txt";
 			private static Dictionary<string, string> sValues;
 			private static string sObjectName;
+
+			public static void Reset()
+			{
+				sValues = null;
+				sObjectName = null;
+			}
 
 			public static void Call(string methodName, object[] args)
 			{

@@ -130,11 +130,19 @@ namespace UnityEngine
 		/// </summary>
 		public static void Reset()
 		{
+			// A bare coroutine host kept over loads (only a plain MonoBehaviour on it, made once by a static
+			// constructor) lives as long as the program's statics do: it is kept, its coroutines dropped.
+			List<GameObject> kept = sRoots.Where(r => r.mDontDestroyOnLoad && !r.mDestroyed && r.transform.childCount == 0
+				&& r.mComponents.All(c => c is Transform || c.GetType() == typeof(MonoBehaviour))).ToList();
 			foreach (GameObject root in sRoots.ToArray())
 			{
-				DestroyGameObject(root);
+				if (!kept.Contains(root))
+				{
+					DestroyGameObject(root);
+				}
 			}
 			sRoots.Clear();
+			sRoots.AddRange(kept);
 			sBehaviours.Clear();
 			sCoroutines.Clear();
 			sDestroyQueue.Clear();
@@ -153,6 +161,7 @@ namespace UnityEngine
 			Application.sLoadedLevelName = string.Empty;
 			Resources.ClearCache();
 			Caching.CleanCache();
+			AndroidJavaObject.Reset();
 		}
 
 		/// <summary>
@@ -666,11 +675,35 @@ namespace UnityEngine
 				}
 			}
 			Application.sLoadedLevelName = name;
+			if (!additive)
+			{
+				AddGlobalObject();
+			}
 			GameObject sceneRoot = new GameObject(name.EndsWith("UI") ? name + "Root" : name, false, true);
 			Type type = FindSceneType(name);
 			if (type != null)
 			{
 				sceneRoot.AddComponent(type);
+			}
+		}
+
+		/// <summary>
+		/// Scene content the game's scenes share: its persistent object "Global" (a MonoBehaviour class of that
+		/// name, which keeps itself over loads) when none is alive; made before the scene's root, so a screen that
+		/// drives things itself destroys it in its Awake.
+		/// </summary>
+		private static void AddGlobalObject()
+		{
+			if (RootsSnapshot().Any(r => r.name == "Global" && !r.mDestroyed))
+			{
+				return;
+			}
+			IndexTypes();
+			List<Type> types;
+			Type global = sTypesByName.TryGetValue("Global", out types) ? types.FirstOrDefault(t => typeof(MonoBehaviour).IsAssignableFrom(t)) : null;
+			if (global != null)
+			{
+				new GameObject("Global", false, true).AddComponent(global);
 			}
 		}
 
