@@ -23,9 +23,18 @@ namespace Tests
 		public Play(string scene, string server = null)
 		{
 			EngineLoop.Reset();
-			// A fresh start has no device cache object yet (the last run's one was destroyed with its objects).
-			typeof(Talvorix.Application.Cache.ApplicationCache).GetField("mAppCache", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			ForgetDestroyedStatics();
 			mHost.Start(server, scene);
+		}
+
+		/// <summary>
+		/// A fresh start of the program has none of the last run's objects: the lazy singletons made with `??` (the
+		/// device cache, the billing object), which a destroyed object does not renew, are cleared.
+		/// </summary>
+		private static void ForgetDestroyedStatics()
+		{
+			typeof(Talvorix.Application.Cache.ApplicationCache).GetField("mAppCache", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			typeof(BillingLibrary.BillingManager).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		/// <summary>Runs frames until the condition holds; false when it still does not after maxFrames.</summary>
@@ -78,8 +87,9 @@ namespace Tests
 		/// it on a fresh data folder, and goes through the title's flow as a player does (tap the screen, accept the
 		/// terms, no voice download, new user, type the name, pick an area, no invite code) into the tutorial.
 		/// The tutorial's own scenes (live, story, work) are other jobs': its steps are reported done through the
-		/// game's TutorialManager, as each step does at its end, and Home is loaded as the tutorial's end does
-		/// (LevelLoader.LoadHomeUI). Runs until HomeUI runs.
+		/// game's TutorialManager, as each step does at its end. Then the app is started again on the same data:
+		/// the title's returning-user path (tap, download check, session, login, player data, ping) goes to Home.
+		/// Runs until HomeUIRoot runs.
 		/// </summary>
 		public static Play LoginToHome(string playerName = "Tester")
 		{
@@ -94,8 +104,11 @@ namespace Tests
 				LordaNia.TutorialManager.SendActionTutorialModify(flag, () => reported = before + 1);
 				Assert.True(play.Until(() => reported > before), "tutorial step not reported: " + flag);
 			}
-			UI.Startup.TutorialUIRoot.IsCheckData = true;
-			Common.LevelLoader.LoadHomeUI();
+
+			play = new Play("TitleUI", server.Url + "/");
+			play.mServer = server;
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
 			Assert.True(play.Until(() => UnityEngine.Object.FindObjectOfType<UI.HomeUIRoot>() != null), "not at Home: " + Application.loadedLevelName + "\n" + play.Screen());
 			return play;
 		}

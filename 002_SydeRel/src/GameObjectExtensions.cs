@@ -44,7 +44,8 @@ namespace SydeRel
 		/// </summary>
 		public static GameObject FindDeep(this GameObject self, string name, bool includeInactive = true)
 		{
-			var found = FindDeep(self.transform, name, includeInactive);
+			// Last, the direct child by Transform.Find (null when absent; a prefab stand-in builds it there).
+			var found = FindDeep(self.transform, name, includeInactive) ?? self.transform.Find(name);
 			return found != null ? found.gameObject : null;
 		}
 

@@ -35,6 +35,13 @@ namespace GameServer
 	{
 		private const string SESSION_KEY = "connect.sid";
 
+		/// <summary>
+		/// The time a device waits for an answer over the network (a game server is not on the device): the client's
+		/// flows count on answers not coming back within the same few frames (e.g. the title's login runs while the
+		/// screen's fade-in ends).
+		/// </summary>
+		private static readonly TimeSpan LATENCY = TimeSpan.FromMilliseconds(100);
+
 		private HttpListener mListener;
 		private Thread mThread;
 		private int mPort;
@@ -144,6 +151,7 @@ namespace GameServer
 			string setCookie;
 			string contentType;
 			byte[] answer = Answer(request.HttpMethod, request.Url.PathAndQuery, request.Headers["Cookie"], body, out setCookie, out contentType);
+			Thread.Sleep(LATENCY);
 			if (setCookie != null)
 			{
 				response.Headers.Add("Set-Cookie", setCookie);
