@@ -115,9 +115,23 @@ namespace Tests
 
 		/// <summary>
 		/// The title's new-user flow on a fresh data folder against the server: tap the screen, accept the terms, no
-		/// voice download, new user, type the name, pick an area (Tokyo), confirm, no invite code.
+		/// voice download, new user, pick an area (Tokyo), type the name, confirm it, no invite code.
 		/// </summary>
 		public static Play NewUser(GameServer.Server server, string playerName)
+		{
+			Play play = ToNameInput(server);
+			string nameInput = "TitleUIRoot/Front/Base/PlayerNameInputUI/Base/";
+			play.Do("type " + nameInput + "TextArea " + playerName);
+			play.TapWhenShown(nameInput + "OkButton");
+			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left");
+			play.TapWhenShown("TitleUIRoot/Front/Base/InviteCodeInputUI/Base/OkButton");
+			return play;
+		}
+
+		/// <summary>
+		/// The title's new-user flow on a fresh data folder up to the name input, with an area (Tokyo) picked.
+		/// </summary>
+		public static Play ToNameInput(GameServer.Server server)
 		{
 			string data = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
 			Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
@@ -129,15 +143,11 @@ namespace Tests
 			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Right");
 			play.TapWhenShown("TitleUIRoot/Front/Base/CheckLoginUI/Base/LoginButton");
 			string nameInput = "TitleUIRoot/Front/Base/PlayerNameInputUI/Base/";
-			play.Shown(nameInput + "TextArea");
-			play.Do("type " + nameInput + "TextArea " + playerName);
 			play.TapWhenShown(nameInput + "SelectAreaButton");
 			play.Shown(nameInput + "SelectAreaList/ScrollView/13");
 			play.Do("drag " + nameInput + "SelectAreaList/ScrollView/13");
 			play.TapWhenShown(nameInput + "SelectAreaList/DecisionButton");
-			play.TapWhenShown(nameInput + "OkButton");
-			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left");
-			play.TapWhenShown("TitleUIRoot/Front/Base/InviteCodeInputUI/Base/OkButton");
+			play.Shown(nameInput + "TextArea");
 			return play;
 		}
 

@@ -15,5 +15,20 @@ namespace Tests
 			Assert.Equal("Tester", PlayerDataManager.UserName);
 			Assert.True(TutorialManager.IsCompleted(TUTORIAL_FLAG.END));
 		}
+
+		[Fact]
+		public void AnEmptyNameIsRefusedBeforeTheServerIsAsked()
+		{
+			var server = new GameServer.Server();
+			server.Start(0);
+			var play = Play.ToNameInput(server);
+
+			play.TapWhenShown("TitleUIRoot/Front/Base/PlayerNameInputUI/Base/OkButton");
+
+			// An OK-only message instead of the name's OK/cancel confirmation; the name input stays open.
+			play.Shown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Center");
+			Assert.Null(play.mHost.Find("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left"));
+			Assert.NotNull(play.mHost.Find("TitleUIRoot/Front/Base/PlayerNameInputUI/Base/TextArea"));
+		}
 	}
 }
