@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -20,6 +22,33 @@ namespace Tests
 		/// <summary>The server stand-in the play runs against (LoginToHome), or null.</summary>
 		public GameServer.Server mServer;
 
+		/// <summary>
+		/// The game keeps its state in statics, as on a device that runs one game: a test that plays a job runs in a
+		/// process of its own. Called first in such a test: in the test run it runs this test alone in a new process
+		/// and returns true (the test is over: it passed when that process did); in that process it returns false.
+		/// </summary>
+		public static bool RunsInOwnProcess([CallerMemberName] string test = null, [CallerFilePath] string file = null)
+		{
+			if (Environment.GetEnvironmentVariable("GAME_TEST_PROCESS") == "1")
+			{
+				return false;
+			}
+			var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
+			foreach (string arg in new[] { "test", typeof(Play).Assembly.Location, "--filter", "FullyQualifiedName=Tests." + Path.GetFileNameWithoutExtension(file) + "." + test })
+			{
+				start.ArgumentList.Add(arg);
+			}
+			start.Environment["GAME_TEST_PROCESS"] = "1";
+			using (Process process = Process.Start(start))
+			{
+				var error = process.StandardError.ReadToEndAsync();
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				Assert.True(process.ExitCode == 0 && output.Contains("Passed!"), output + error.Result);
+			}
+			return true;
+		}
+
 		public Play(string scene, string server = null)
 		{
 			EngineLoop.Reset();
@@ -28,13 +57,16 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// A fresh start of the program has none of the last run's objects: the lazy singletons made with `??` (the
-		/// device cache, the billing object), which a destroyed object does not renew, are cleared.
+		/// A fresh start of the program has none of the last run's state: the lazy singletons made with `??` (the
+		/// device cache, the billing object), which a destroyed object does not renew, are cleared, and the title
+		/// fetches its entry points again.
 		/// </summary>
 		private static void ForgetDestroyedStatics()
 		{
 			typeof(Talvorix.Application.Cache.ApplicationCache).GetField("mAppCache", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(BillingLibrary.BillingManager).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			// Nor has its title fetched the entry points yet (a run on another server would keep the last run's).
+			typeof(UI.Startup.TitleUIRoot).GetField("mIsStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		/// <summary>Runs frames until the condition holds; false when it still does not after maxFrames.</summary>

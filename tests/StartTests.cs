@@ -8,6 +8,10 @@ namespace Tests
 		[Fact]
 		public void TheLogoPlaysAndHandsOnToTheTitleWithItsVersion()
 		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
 			var play = new Play("LogoUI");
 
 			Assert.True(play.Until(() => Application.loadedLevelName == "TitleUI"));

@@ -44,8 +44,12 @@ namespace SydeRel
 		/// </summary>
 		public static GameObject FindDeep(this GameObject self, string name, bool includeInactive = true)
 		{
-			// Last, the direct child by Transform.Find (null when absent; a prefab stand-in builds it there).
-			var found = FindDeep(self.transform, name, includeInactive) ?? self.transform.Find(name);
+			var found = FindDeep(self.transform, name, includeInactive);
+			if (found == null && self.isPlaceholder)
+			{
+				// A placeholder prefab holds what its code looks for: the missing object is built as a child.
+				found = self.transform.Find(name);
+			}
 			return found != null ? found.gameObject : null;
 		}
 

@@ -14,16 +14,16 @@ public class UISprite : UIBasicSprite
 	{
 		get
 		{
-			// A placeholder prefab's sprite was drawn from an atlas holding it: a placeholder atlas with its sprite.
-			if (mAtlas == null && EngineLoop.IsPlaceholder(gameObject))
+			// A placeholder prefab's sprite is one of its atlas: a placeholder atlas that holds the sprite.
+			if (mAtlas == null && gameObject.isPlaceholder)
 			{
-				mAtlas = Resources.Load<UIAtlas>("UIAtlas");
-				if (mAtlas.spriteList.Find(s => s.name == mSpriteName) == null)
-				{
-					UISpriteData sprite = new UISpriteData();
-					sprite.name = mSpriteName;
-					mAtlas.spriteList.Add(sprite);
-				}
+				mAtlas = Resources.Load<UIAtlas>("Atlas");
+			}
+			if (mAtlas != null && gameObject.isPlaceholder && mAtlas.spriteList.Find(s => s.name == mSpriteName) == null)
+			{
+				UISpriteData sprite = new UISpriteData();
+				sprite.name = mSpriteName;
+				mAtlas.spriteList.Add(sprite);
 			}
 			return mAtlas;
 		}

@@ -126,7 +126,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Destroys every object, drops all pending work and puts the clock back to 0 (for tests).
+		/// Back to a fresh device before the first scene (for tests): destroys every object, stops every
+		/// coroutine, drops pending loads, requests, destroys, cached assets and the Java plugins' saved data.
 		/// </summary>
 		public static void Reset()
 		{
@@ -153,23 +154,12 @@ namespace UnityEngine
 			}
 			sRequests.Clear();
 			sMainThreadQueue.Clear();
-			sFrameCount = 0;
-			sTime = 0;
-			sRealtime = 0;
 			sInEndOfFrame = false;
 			Time.timeScale = 1f;
 			Application.sLoadedLevelName = string.Empty;
 			Resources.ClearCache();
 			Caching.CleanCache();
 			AndroidJavaObject.Reset();
-		}
-
-		/// <summary>
-		/// True for a placeholder prefab's object (or a clone or child of one): its content is built on demand.
-		/// </summary>
-		public static bool IsPlaceholder(GameObject go)
-		{
-			return go != null && go.mIsPlaceholder;
 		}
 
 		/// <summary>
