@@ -57,13 +57,16 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// A fresh start of the program has none of the last run's objects: the lazy singletons made with `??` (the
-		/// device cache, the billing object), which a destroyed object does not renew, are cleared.
+		/// A fresh start of the program has none of the last run's state: the lazy singletons made with `??` (the
+		/// device cache, the billing object), which a destroyed object does not renew, are cleared, and the title
+		/// fetches its entry points again.
 		/// </summary>
 		private static void ForgetDestroyedStatics()
 		{
 			typeof(Talvorix.Application.Cache.ApplicationCache).GetField("mAppCache", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(BillingLibrary.BillingManager).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			// Nor has its title fetched the entry points yet (a run on another server would keep the last run's).
+			typeof(UI.Startup.TitleUIRoot).GetField("mIsStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		/// <summary>Runs frames until the condition holds; false when it still does not after maxFrames.</summary>

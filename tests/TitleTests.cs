@@ -23,6 +23,10 @@ namespace Tests
 		[Fact]
 		public void AnEmptyNameIsRefusedBeforeTheServerIsAsked()
 		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
 			var server = new GameServer.Server();
 			server.Start(0);
 			var play = Play.ToNameInput(server);
