@@ -146,6 +146,10 @@ namespace UnityEngine
 				}
 			}
 			Component component = CreateComponentInstance(componentType, this);
+			if (mIsPlaceholder)
+			{
+				SerializedFields.Fill(component);
+			}
 			mComponents.Add(component);
 			EngineLoop.Register(component);
 			MonoBehaviour behaviour = component as MonoBehaviour;

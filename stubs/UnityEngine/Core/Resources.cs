@@ -88,6 +88,7 @@ namespace UnityEngine
 			else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
 			{
 				asset = ScriptableObject.CreateInstance(type);
+				SerializedFields.Fill(asset);
 			}
 			else if (type.IsAssignableFrom(typeof(Texture2D)))
 			{
