@@ -218,6 +218,11 @@ namespace GameServer
 				{
 					return user.Decks.Values.ToArray();
 				}
+				if (type == typeof(JsonPictureDeckData[]))
+				{
+					// One empty picture deck beside each deck (the player's deck slots).
+					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
+				}
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b }).ToArray();

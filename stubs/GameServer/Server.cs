@@ -416,6 +416,11 @@ namespace GameServer
 			user.Player.search_id = id.ToString("D9");
 			user.Player.level = 1;
 			user.Group.group_name = string.Empty;
+			// The player's deck slots, empty (the costume screen pages through seven: CostumeUIRoot.DECK_MAX).
+			for (uint deckId = 1; deckId <= 7; deckId++)
+			{
+				user.Deck(deckId);
+			}
 			mUsers[uuid] = user;
 			return user;
 		}
