@@ -100,20 +100,19 @@ public class LWFBase : IDisposable
 			Debug.LogError("LWF load failed: " + path);
 			return;
 		}
-		CoroutineUtils.CallWaitForOneFrame(() =>
+		// The movie is loaded at once, so the caller goes on in the same call (LiveScene.InitAppeal uses the
+		// loaded appeal movie in the task after the load).
+		if (mIsDisposed)
 		{
-			if (mIsDisposed)
-			{
-				return;
-			}
-			mIsLoaded = true;
-			if (mIsWaitingPlay)
-			{
-				mIsWaitingPlay = false;
-				mLwfUI.LwfObject.Play(mWaitingLabel);
-			}
-			act.Call();
-		});
+			return;
+		}
+		mIsLoaded = true;
+		if (mIsWaitingPlay)
+		{
+			mIsWaitingPlay = false;
+			mLwfUI.LwfObject.Play(mWaitingLabel);
+		}
+		act.Call();
 	}
 
 	/// <summary>

@@ -45,6 +45,12 @@ namespace SydeRel
 		public static GameObject FindDeep(this GameObject self, string name, bool includeInactive = true)
 		{
 			var found = FindDeep(self.transform, name, includeInactive);
+			if (found == null)
+			{
+				// Not in the hierarchy: the first placeholder prefab in it (depth first) builds it on demand
+				// (Transform.Find); objects the code made give null.
+				found = BuildDeep(self.transform, name, includeInactive);
+			}
 			return found != null ? found.gameObject : null;
 		}
 
@@ -57,6 +63,29 @@ namespace SydeRel
 				Debug.LogError("FindDeepWithLog: \"" + name + "\" is not found under \"" + self.name + "\"");
 			}
 			return found;
+		}
+
+		private static Transform BuildDeep(Transform parent, string name, bool includeInactive)
+		{
+			var built = parent.Find(name);
+			if (built != null && (includeInactive || built.gameObject.activeSelf))
+			{
+				return built;
+			}
+			for (int i = 0; i < parent.childCount; i++)
+			{
+				var child = parent.GetChild(i);
+				if (!includeInactive && !child.gameObject.activeSelf)
+				{
+					continue;
+				}
+				built = BuildDeep(child, name, includeInactive);
+				if (built != null)
+				{
+					return built;
+				}
+			}
+			return null;
 		}
 
 		private static Transform FindDeep(Transform parent, string name, bool includeInactive)

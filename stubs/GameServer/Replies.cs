@@ -218,6 +218,14 @@ namespace GameServer
 				{
 					return user.Decks.Values.ToArray();
 				}
+				if (type == typeof(JsonCharacterData[]))
+				{
+					return user.Chars.Select(Serializer.push_character_data).ToArray();
+				}
+				if (type == typeof(JsonCostumeData[]))
+				{
+					return user.Costumes.Select(Serializer.push_costume_data).ToArray();
+				}
 				if (type == typeof(JsonPictureDeckData[]))
 				{
 					// One empty picture deck beside each deck (the player's deck slots).
@@ -334,6 +342,9 @@ namespace GameServer
 		public readonly PlayerData Player = new PlayerData();
 		public readonly GroupData Group = new GroupData();
 		public readonly SortedDictionary<uint, JsonDeckData> Decks = new SortedDictionary<uint, JsonDeckData>();
+		/// <summary>The characters and costumes the user has (none at creation; what the player was given).</summary>
+		public readonly List<CharacterData> Chars = new List<CharacterData>();
+		public readonly List<CostumeData> Costumes = new List<CostumeData>();
 		public JsonSetScheduleData[] Schedules;
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 

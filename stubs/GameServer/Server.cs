@@ -46,6 +46,22 @@ namespace GameServer
 		/// <summary>The bound port (after Start).</summary>
 		public int Port { get { return mPort; } }
 
+		/// <summary>The user records (what each player has), by user id.</summary>
+		public UserRecord User(uint userId)
+		{
+			lock (mLock)
+			{
+				foreach (UserRecord user in mUsers.Values)
+				{
+					if (user.Player.user_id == userId)
+					{
+						return user;
+					}
+				}
+				return null;
+			}
+		}
+
 		/// <summary>The entry point the client is to use.</summary>
 		public string Url { get { return "http://127.0.0.1:" + mPort; } }
 

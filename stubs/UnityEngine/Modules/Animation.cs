@@ -121,8 +121,21 @@ namespace UnityEngine
 		private WrapMode mWrapMode;
 		private List<AnimationState> mStates = new List<AnimationState>();
 
-		/// <summary>The default clip.</summary>
-		public AnimationClip clip { get { return mClip; } set { mClip = value; } }
+		/// <summary>The default clip. On a placeholder model it is the model's own take: a blank clip named after it.</summary>
+		public AnimationClip clip
+		{
+			get
+			{
+				if (mClip == null && mGameObject != null && mGameObject.mIsPlaceholder)
+				{
+					mClip = new AnimationClip();
+					mClip.name = mGameObject.name;
+					AddClip(mClip, mClip.name);
+				}
+				return mClip;
+			}
+			set { mClip = value; }
+		}
 		public bool playAutomatically { get { return mPlayAutomatically; } set { mPlayAutomatically = value; } }
 		public WrapMode wrapMode { get { return mWrapMode; } set { mWrapMode = value; } }
 

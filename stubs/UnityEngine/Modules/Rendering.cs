@@ -328,9 +328,24 @@ namespace UnityEngine
 		public bool castShadows { get { return mCastShadows; } set { mCastShadows = value; } }
 		public bool receiveShadows { get { return mReceiveShadows; } set { mReceiveShadows = value; } }
 
+		/// <summary>A placeholder model's renderer holds its material asset: a blank one named after the model.</summary>
+		private Material[] SharedMaterials
+		{
+			get
+			{
+				if (mSharedMaterials.Length == 0 && mGameObject != null && mGameObject.mIsPlaceholder)
+				{
+					Material blank = (Material)Resources.CreateBlank(typeof(Material));
+					blank.name = mGameObject.name;
+					mSharedMaterials = new Material[] { blank };
+				}
+				return mSharedMaterials;
+			}
+		}
+
 		public Material sharedMaterial
 		{
-			get { return mSharedMaterials.Length > 0 ? mSharedMaterials[0] : null; }
+			get { return SharedMaterials.Length > 0 ? mSharedMaterials[0] : null; }
 			set
 			{
 				mSharedMaterials = new Material[] { value };
@@ -355,7 +370,7 @@ namespace UnityEngine
 			{
 				if (!mMaterialsInstanced)
 				{
-					for (int i = 0; i < mSharedMaterials.Length; i++)
+					for (int i = 0; i < SharedMaterials.Length; i++)
 					{
 						if (mSharedMaterials[i] != null)
 						{
