@@ -37,7 +37,8 @@ namespace Tests
 
 			// GachaScene is in the build's list, so the UI name is swapped for it.
 			Assert.Equal("GachaScene", Application.loadedLevelName);
-			Assert.Equal("LogCheckerUI", LevelLoader.BeforeLevelName);
+			// The title's additive LogCheckerUI load leaves the loaded level as it was.
+			Assert.Equal("TitleUI", LevelLoader.BeforeLevelName);
 			Assert.True(title == null);
 		}
 

@@ -658,7 +658,11 @@ namespace UnityEngine
 					}
 				}
 			}
-			Application.sLoadedLevelName = name;
+			// An additive load keeps the loaded level (LiveScene goes on only while it is still "Live").
+			if (!additive)
+			{
+				Application.sLoadedLevelName = name;
+			}
 			GameObject sceneRoot = new GameObject(name.EndsWith("UI") ? name + "Root" : name, false, true);
 			Type type = FindSceneType(name);
 			if (type != null)

@@ -17,6 +17,8 @@ namespace UnityEngine
 		internal bool mDontDestroyOnLoad;
 		/// <summary>A blank stand-in of a loaded prefab: Find makes missing children and GetComponent adds missing components.</summary>
 		internal bool mIsPlaceholder;
+		/// <summary>Scene content built on demand by Find: where the scene has it is unknown until the code asks.</summary>
+		internal bool mIsSceneContent;
 		/// <summary>A loaded asset (prefab), not part of the scene: it gets no lifecycle calls.</summary>
 		internal bool mIsAsset;
 		private int mLayer;
@@ -78,7 +80,7 @@ namespace UnityEngine
 				{
 					return false;
 				}
-				Transform parent = mTransform.parent;
+				Transform parent = mTransform.mParent;
 				return parent == null || parent.gameObject.activeInHierarchy;
 			}
 		}
@@ -412,6 +414,7 @@ namespace UnityEngine
 				return null;
 			}
 			GameObject built = new GameObject(first, false, true);
+			built.mIsSceneContent = true;
 			return rest == null ? built : built.mTransform.Find(rest).gameObject;
 		}
 	}

@@ -1,4 +1,4 @@
-// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty.
+// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty; a ScriptableObject takes the field values of a shipped JSON file (the asset's data).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,6 +89,11 @@ namespace UnityEngine
 			{
 				asset = ScriptableObject.CreateInstance(type);
 				SerializedFields.Fill(asset);
+				string file = FindTextFile(path);
+				if (file != null)
+				{
+					SerializedFields.Overwrite(asset, File.ReadAllText(file));
+				}
 			}
 			else if (type.IsAssignableFrom(typeof(Texture2D)))
 			{

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -17,6 +18,22 @@ namespace UnityEngine
 		public static void Fill(object target)
 		{
 			Fill(target, 0);
+		}
+
+		/// <summary>Sets the fields named in a JSON object (a shipped asset's data) on target.</summary>
+		public static void Overwrite(object target, string json)
+		{
+			using (JsonDocument document = JsonDocument.Parse(json))
+			{
+				foreach (JsonProperty property in document.RootElement.EnumerateObject())
+				{
+					FieldInfo field = target.GetType().GetField(property.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (field != null)
+					{
+						field.SetValue(target, property.Value.Deserialize(field.FieldType, new JsonSerializerOptions { IncludeFields = true }));
+					}
+				}
+			}
 		}
 
 		private static void Fill(object target, int depth)

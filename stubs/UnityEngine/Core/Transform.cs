@@ -13,7 +13,7 @@ namespace UnityEngine
 		private Vector3 mLocalPosition = Vector3.zero;
 		private Quaternion mLocalRotation = Quaternion.identity;
 		private Vector3 mLocalScale = Vector3.one;
-		private Transform mParent;
+		internal Transform mParent;
 		internal readonly List<Transform> mChildren = new List<Transform>();
 
 		internal Transform()
@@ -162,7 +162,17 @@ namespace UnityEngine
 		/// </summary>
 		public Transform parent
 		{
-			get { return mParent; }
+			get
+			{
+				// Scene content built on demand sits under the parent its code looks for: a placeholder built now.
+				if (mParent == null && mGameObject.mIsSceneContent)
+				{
+					GameObject holder = new GameObject(mGameObject.name + "Parent", false, true);
+					holder.mIsSceneContent = true;
+					SetParent(holder.mTransform, false);
+				}
+				return mParent;
+			}
 			set { SetParent(value, true); }
 		}
 
