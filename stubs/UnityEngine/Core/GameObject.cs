@@ -19,6 +19,12 @@ namespace UnityEngine
 		internal bool mIsPlaceholder;
 		/// <summary>Scene content built on demand by Find: where the scene has it is unknown until the code asks.</summary>
 		internal bool mIsSceneContent;
+
+		/// <summary>The stand-in's own: a placeholder prefab's object (built on demand), not one the code made.</summary>
+		public bool isPlaceholder
+		{
+			get { return mIsPlaceholder; }
+		}
 		/// <summary>A loaded asset (prefab), not part of the scene: it gets no lifecycle calls.</summary>
 		internal bool mIsAsset;
 		private int mLayer;
@@ -150,7 +156,7 @@ namespace UnityEngine
 			Component component = CreateComponentInstance(componentType, this);
 			if (mIsPlaceholder)
 			{
-				SerializedFields.Fill(component);
+				ObjectCloner.FillSerialized(component, 0);
 			}
 			mComponents.Add(component);
 			EngineLoop.Register(component);

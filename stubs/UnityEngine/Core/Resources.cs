@@ -88,7 +88,7 @@ namespace UnityEngine
 			else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
 			{
 				asset = ScriptableObject.CreateInstance(type);
-				SerializedFields.Fill(asset);
+				ObjectCloner.FillSerialized(asset, 0);
 				string file = FindTextFile(path);
 				if (file != null)
 				{
