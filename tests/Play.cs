@@ -123,6 +123,7 @@ namespace Tests
 				LordaNia.TutorialManager.SendActionTutorialModify(flag, () => reported = before + 1);
 				Assert.True(play.Until(() => reported > before), "tutorial step not reported: " + flag);
 			}
+			Common.Settings.GlobalSettings.IsDebugTutorialMode = false;
 			UI.Startup.TutorialUIRoot.IsCheckData = true;
 			Common.LevelLoader.LoadHomeUI();
 			Assert.True(play.Until(() => UnityEngine.Object.FindObjectOfType<UI.HomeUIRoot>() != null), "not at Home: " + Application.loadedLevelName + "\n" + play.Screen());

@@ -226,6 +226,10 @@ namespace GameServer
 				{
 					return user.Costumes.Select(Serializer.push_costume_data).ToArray();
 				}
+				if (type == typeof(JsonMusicData[]))
+				{
+					return user.Musics.Select(Serializer.push_music_data).ToArray();
+				}
 				if (type == typeof(JsonPictureDeckData[]))
 				{
 					// One empty picture deck beside each deck (the player's deck slots).
@@ -345,6 +349,8 @@ namespace GameServer
 		/// <summary>The characters and costumes the user has (none at creation; what the player was given).</summary>
 		public readonly List<CharacterData> Chars = new List<CharacterData>();
 		public readonly List<CostumeData> Costumes = new List<CostumeData>();
+		/// <summary>The songs the user can play, one per character (none at creation).</summary>
+		public readonly List<MusicData> Musics = new List<MusicData>();
 		public JsonSetScheduleData[] Schedules;
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
