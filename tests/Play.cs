@@ -136,6 +136,8 @@ namespace Tests
 				LordaNia.TutorialManager.SendActionTutorialModify(flag, () => reported = before + 1);
 				Assert.True(play.Until(() => reported > before), "tutorial step not reported: " + flag);
 			}
+			// The tutorial's own end leaves its debug tutorial mode.
+			Common.Settings.GlobalSettings.IsDebugTutorialMode = false;
 
 			play = new Play("TitleUI", server.Url + "/");
 			play.mServer = server;

@@ -218,6 +218,23 @@ namespace GameServer
 				{
 					return user.Decks.Values.ToArray();
 				}
+				if (type == typeof(JsonCharacterData[]))
+				{
+					return user.Chars.Select(Serializer.push_character_data).ToArray();
+				}
+				if (type == typeof(JsonCostumeData[]))
+				{
+					return user.Costumes.Select(Serializer.push_costume_data).ToArray();
+				}
+				if (type == typeof(JsonMusicData[]))
+				{
+					return user.Musics.Select(Serializer.push_music_data).ToArray();
+				}
+				if (type == typeof(JsonPictureDeckData[]))
+				{
+					// One empty picture deck beside each deck (the player's deck slots).
+					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
+				}
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b }).ToArray();
@@ -329,6 +346,11 @@ namespace GameServer
 		public readonly PlayerData Player = new PlayerData();
 		public readonly GroupData Group = new GroupData();
 		public readonly SortedDictionary<uint, JsonDeckData> Decks = new SortedDictionary<uint, JsonDeckData>();
+		/// <summary>The characters and costumes the user has (none at creation; what the player was given).</summary>
+		public readonly List<CharacterData> Chars = new List<CharacterData>();
+		public readonly List<CostumeData> Costumes = new List<CostumeData>();
+		/// <summary>The songs the user can play, one per character (none at creation).</summary>
+		public readonly List<MusicData> Musics = new List<MusicData>();
 		public JsonSetScheduleData[] Schedules;
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 

@@ -54,6 +54,22 @@ namespace GameServer
 		/// <summary>The bound port (after Start).</summary>
 		public int Port { get { return mPort; } }
 
+		/// <summary>The user records (what each player has), by user id.</summary>
+		public UserRecord User(uint userId)
+		{
+			lock (mLock)
+			{
+				foreach (UserRecord user in mUsers.Values)
+				{
+					if (user.Player.user_id == userId)
+					{
+						return user;
+					}
+				}
+				return null;
+			}
+		}
+
 		/// <summary>The entry point the client is to use.</summary>
 		public string Url { get { return "http://127.0.0.1:" + mPort; } }
 
@@ -432,6 +448,11 @@ namespace GameServer
 			user.Player.search_id = id.ToString("D9");
 			user.Player.level = 1;
 			user.Group.group_name = string.Empty;
+			// The player's deck slots, empty (the costume screen pages through seven: CostumeUIRoot.DECK_MAX).
+			for (uint deckId = 1; deckId <= 7; deckId++)
+			{
+				user.Deck(deckId);
+			}
 			mUsers[uuid] = user;
 			return user;
 		}

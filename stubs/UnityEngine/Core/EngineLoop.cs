@@ -664,9 +664,10 @@ namespace UnityEngine
 					}
 				}
 			}
-			Application.sLoadedLevelName = name;
+			// An additive load keeps the loaded level (LiveScene goes on only while it is still "Live").
 			if (!additive)
 			{
+				Application.sLoadedLevelName = name;
 				AddGlobalObject();
 			}
 			GameObject sceneRoot = new GameObject(name.EndsWith("UI") ? name + "Root" : name, false, true);

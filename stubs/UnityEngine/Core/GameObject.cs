@@ -17,6 +17,8 @@ namespace UnityEngine
 		internal bool mDontDestroyOnLoad;
 		/// <summary>A blank stand-in of a loaded prefab: Find makes missing children and GetComponent adds missing components.</summary>
 		internal bool mIsPlaceholder;
+		/// <summary>Scene content built on demand by Find: where the scene has it is unknown until the code asks.</summary>
+		internal bool mIsSceneContent;
 
 		/// <summary>The stand-in's own: a placeholder prefab's object (built on demand), not one the code made.</summary>
 		public bool isPlaceholder
@@ -84,7 +86,7 @@ namespace UnityEngine
 				{
 					return false;
 				}
-				Transform parent = mTransform.parent;
+				Transform parent = mTransform.mParent;
 				return parent == null || parent.gameObject.activeInHierarchy;
 			}
 		}
@@ -152,6 +154,10 @@ namespace UnityEngine
 				}
 			}
 			Component component = CreateComponentInstance(componentType, this);
+			if (mIsPlaceholder)
+			{
+				ObjectCloner.FillSerialized(component, 0);
+			}
 			mComponents.Add(component);
 			EngineLoop.Register(component);
 			MonoBehaviour behaviour = component as MonoBehaviour;
@@ -414,6 +420,7 @@ namespace UnityEngine
 				return null;
 			}
 			GameObject built = new GameObject(first, false, true);
+			built.mIsSceneContent = true;
 			return rest == null ? built : built.mTransform.Find(rest).gameObject;
 		}
 	}
