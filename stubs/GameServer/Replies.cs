@@ -218,6 +218,11 @@ namespace GameServer
 				{
 					return user.Decks.Values.ToArray();
 				}
+				if (type == typeof(JsonStoryData[]) && field.Name == "main_story_log_list")
+				{
+					// The stories the player has read through (ACTION_END_STORY), shown as seen.
+					return user.Stories.Select(id => new JsonStoryData { a = id, b = 1 }).ToArray();
+				}
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b }).ToArray();
@@ -330,6 +335,7 @@ namespace GameServer
 		public readonly GroupData Group = new GroupData();
 		public readonly SortedDictionary<uint, JsonDeckData> Decks = new SortedDictionary<uint, JsonDeckData>();
 		public JsonSetScheduleData[] Schedules;
+		public readonly List<uint> Stories = new List<uint>();
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
 		/// <summary>Keeps every field the request carried, by name.</summary>

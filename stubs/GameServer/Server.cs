@@ -399,6 +399,12 @@ namespace GameServer
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;
+			case "ACTION_END_STORY":
+				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
+				{
+					user.Stories.Add(Replies.UInt(requestParam, "story_id"));
+				}
+				break;
 			}
 			return RESULT_CODE.SUCCESS;
 		}
