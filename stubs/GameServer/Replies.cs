@@ -235,6 +235,11 @@ namespace GameServer
 					// One empty picture deck beside each deck (the player's deck slots).
 					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
 				}
+				if (type == typeof(JsonStoryData[]) && field.Name == "main_story_log_list")
+				{
+					// The stories the player has read through (ACTION_END_STORY), shown as seen.
+					return user.Stories.Select(id => new JsonStoryData { a = id, b = 1 }).ToArray();
+				}
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b }).ToArray();
@@ -352,6 +357,7 @@ namespace GameServer
 		/// <summary>The songs the user can play, one per character (none at creation).</summary>
 		public readonly List<MusicData> Musics = new List<MusicData>();
 		public JsonSetScheduleData[] Schedules;
+		public readonly List<uint> Stories = new List<uint>();
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
 		/// <summary>Keeps every field the request carried, by name.</summary>
