@@ -1,7 +1,9 @@
-// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty.
+// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject, with the saved values of one that ships as JSON); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Text.Json;
 using System.Runtime.CompilerServices;
 
 namespace UnityEngine
@@ -92,6 +94,12 @@ namespace UnityEngine
 			else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
 			{
 				asset = ScriptableObject.CreateInstance(type);
+				string file = FindTextFile(path);
+				if (file != null)
+				{
+					// A shipped asset's saved values (JSON, field name: value) overwrite the field initializers.
+					OverwriteFields(asset, File.ReadAllText(file));
+				}
 			}
 			else if (type.IsAssignableFrom(typeof(Texture2D)))
 			{
@@ -126,6 +134,21 @@ namespace UnityEngine
 		}
 
 		/// <summary>The shipped file for path under 001_UI/Resources (path plus .txt, .json, .bytes or .csv, or path itself), or null.</summary>
+		private static void OverwriteFields(Object asset, string json)
+		{
+			using (JsonDocument document = JsonDocument.Parse(json))
+			{
+				foreach (JsonProperty property in document.RootElement.EnumerateObject())
+				{
+					FieldInfo field = asset.GetType().GetField(property.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+					if (field != null)
+					{
+						field.SetValue(asset, property.Value.Deserialize(field.FieldType));
+					}
+				}
+			}
+		}
+
 		private static string FindTextFile(string path)
 		{
 			if (string.IsNullOrEmpty(path))
