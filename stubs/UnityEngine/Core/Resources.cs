@@ -94,6 +94,7 @@ namespace UnityEngine
 			else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
 			{
 				asset = ScriptableObject.CreateInstance(type);
+				FillSerialized(asset, 0);
 				string file = FindTextFile(path);
 				if (file != null)
 				{
@@ -134,6 +135,41 @@ namespace UnityEngine
 		}
 
 		/// <summary>The shipped file for path under 001_UI/Resources (path plus .txt, .json, .bytes or .csv, or path itself), or null.</summary>
+		/// <summary>
+		/// As Unity's serializer reads an asset: a serialized field of a [Serializable] class is never
+		/// null, an array or list field is empty (nested to a depth of 7).
+		/// </summary>
+		private static void FillSerialized(object obj, int depth)
+		{
+			if (depth > 7)
+			{
+				return;
+			}
+			foreach (FieldInfo field in obj.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+			{
+				Type type = field.FieldType;
+				bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
+				if (!serialized || field.IsInitOnly || field.IsNotSerialized || field.GetValue(obj) != null)
+				{
+					continue;
+				}
+				if (type.IsArray)
+				{
+					field.SetValue(obj, Array.CreateInstance(type.GetElementType(), 0));
+				}
+				else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+				{
+					field.SetValue(obj, Activator.CreateInstance(type));
+				}
+				else if (type.IsClass && type.IsSerializable && !typeof(Object).IsAssignableFrom(type) && type.Assembly != typeof(object).Assembly && type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null) != null)
+				{
+					object value = Activator.CreateInstance(type, true);
+					FillSerialized(value, depth + 1);
+					field.SetValue(obj, value);
+				}
+			}
+		}
+
 		private static void OverwriteFields(Object asset, string json)
 		{
 			using (JsonDocument document = JsonDocument.Parse(json))
