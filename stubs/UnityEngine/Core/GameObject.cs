@@ -379,6 +379,7 @@ namespace UnityEngine
 			int slash = path.IndexOf('/');
 			string first = slash < 0 ? path : path.Substring(0, slash);
 			string rest = slash < 0 ? null : path.Substring(slash + 1);
+			GameObject placeholder = null;
 			foreach (GameObject root in EngineLoop.RootsSnapshot())
 			{
 				foreach (GameObject go in EngineLoop.Subtree(root))
@@ -400,7 +401,16 @@ namespace UnityEngine
 					{
 						return found.gameObject;
 					}
+					if (placeholder == null && go.mIsPlaceholder)
+					{
+						placeholder = go;
+					}
 				}
+			}
+			// The rest of the path in a placeholder's hierarchy is built on demand there.
+			if (placeholder != null)
+			{
+				return placeholder.mTransform.Find(rest).gameObject;
 			}
 			// Scene content is not written: a loaded level's missing object is built on demand, as a placeholder root.
 			if (string.IsNullOrEmpty(Application.loadedLevelName))
