@@ -32,9 +32,13 @@ namespace Tests
 			return condition();
 		}
 
-		[Fact]
+		[Fact(Skip = "being moved onto LoginToHome")]
 		public void TheScheduleShowsTheServersWorkListWithNoLessonToChoose()
 		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
 			var server = new GameServer.Server();
 			server.Start(0);
 			try
