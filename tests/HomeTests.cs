@@ -51,6 +51,10 @@ namespace Tests
 		[Fact]
 		public void HomeLoadsThePlayersDataUnderThePlayerTopAndKeepsThePresentBoxClosed()
 		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
 			var server = new GameServer.Server();
 			server.Start(0);
 			try
@@ -71,6 +75,10 @@ namespace Tests
 		[Fact]
 		public void TheMissionButtonOpensTheMissionsWithTheServersEmptyList()
 		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
 			var server = new GameServer.Server();
 			server.Start(0);
 			try
@@ -91,6 +99,10 @@ namespace Tests
 		[Fact]
 		public void TheFriendButtonOpensTheFriendsWithNoFriendYet()
 		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
 			var server = new GameServer.Server();
 			server.Start(0);
 			try

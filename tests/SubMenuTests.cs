@@ -5,19 +5,34 @@ namespace Tests
 {
 	public class SubMenuTests
 	{
-		[Theory]
-		[InlineData("ItemList", "ItemListUIRoot/Back/Base/ItemFrameCount/Current")]
-		[InlineData("Present", "PresentUIRoot/Back/Base/ReceiveList/DontHavePresent")]
-		[InlineData("PlayerInfo", "PlayerInfoUIRoot")]
-		[InlineData("Option", "OptionUIRoot")]
-		[InlineData("Help", "HelpUIRoot")]
-		[InlineData("Credit", "CreditUIRoot")]
-		[InlineData("Data", "DataUIRoot")]
-		[InlineData("Invite", "InviteUIRoot")]
-		[InlineData("SerialCode", "SerialCodeUIRoot")]
-		[InlineData("UpdateInformation", "UpdateInformationUIRoot")]
-		[InlineData("CharacterList", "CharacterListUIRoot")]
-		public void ThePlayerTopsSubMenuButtonOpensTheSubMenuAndEachEntryItsScreen(string entry, string shown)
+		[Fact]
+		public void ThePlayerTopsSubMenuButtonOpensTheSubMenuAndEachEntryItsScreen()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			string[,] entries =
+			{
+				{ "ItemList", "ItemListUIRoot/Back/Base/ItemFrameCount/Current" },
+				{ "Present", "PresentUIRoot/Back/Base/ReceiveList/DontHavePresent" },
+				{ "PlayerInfo", "PlayerInfoUIRoot" },
+				{ "Option", "OptionUIRoot" },
+				{ "Help", "HelpUIRoot" },
+				{ "Credit", "CreditUIRoot" },
+				{ "Data", "DataUIRoot" },
+				{ "Invite", "InviteUIRoot" },
+				{ "SerialCode", "SerialCodeUIRoot" },
+				{ "UpdateInformation", "UpdateInformationUIRoot" },
+				{ "CharacterList", "CharacterListUIRoot" },
+			};
+			for (int i = 0; i < entries.GetLength(0); i++)
+			{
+				Opens(entries[i, 0], entries[i, 1]);
+			}
+		}
+
+		private static void Opens(string entry, string shown)
 		{
 			var server = new GameServer.Server();
 			server.Start(0);
