@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Text.Json;
 using System.Runtime.CompilerServices;
 
 namespace UnityEngine
@@ -78,7 +80,11 @@ namespace UnityEngine
 			}
 			else if (type.IsAssignableFrom(typeof(GameObject)))
 			{
-				asset = new GameObject(name, true, true);
+				GameObject prefab = new GameObject(name, true, true);
+				// The screens' root prefabs are saved inactive: every loader of one turns it on
+				// (SetActive(true), or ChangeActive when the screen opens).
+				prefab.mActiveSelf = !name.EndsWith("UIRoot");
+				asset = prefab;
 			}
 			else if (typeof(Component).IsAssignableFrom(type))
 			{
