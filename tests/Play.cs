@@ -44,6 +44,22 @@ namespace Tests
 			return output.ToString();
 		}
 
+		/// <summary>
+		/// Until the login flow reaches Home: the title's login (GameClientProtocol.Prestart), then the scenes a
+		/// menu screen runs with (Global, SystemScene) and the screen's own scene.
+		/// </summary>
+		public void Enter(string scene)
+		{
+			Assert.True(Until(() => Application.loadedLevelName == "TitleUI"), Application.loadedLevelName + Screen());
+			Do("frames 60");
+			LordaNia.GameClientProtocol.Prestart();
+			Do("wait 3");
+			Application.LoadLevel("Global");
+			Application.LoadLevelAdditive("SystemScene");
+			Do("frames 3");
+			Application.LoadLevel(scene);
+		}
+
 		/// <summary>The host's `show`: the screen as text.</summary>
 		public string Screen()
 		{

@@ -7,22 +7,6 @@ namespace Tests
 {
 	public class ScheduleTests
 	{
-		/// <summary>
-		/// Until the login flow reaches Home: the title's login (GameClientProtocol.Prestart), then the scenes a
-		/// menu screen runs with (Global, SystemScene) and the screen's own scene.
-		/// </summary>
-		private static void Enter(Play play, string scene)
-		{
-			Assert.True(play.Until(() => Application.loadedLevelName == "TitleUI"), Application.loadedLevelName + play.Screen());
-			play.Do("frames 60");
-			GameClientProtocol.Prestart();
-			play.Do("wait 3");
-			Application.LoadLevel("Global");
-			Application.LoadLevelAdditive("SystemScene");
-			play.Do("frames 3");
-			Application.LoadLevel(scene);
-		}
-
 		private static bool Waiting(Play play, Func<bool> condition, int seconds)
 		{
 			for (int i = 0; i < seconds * 10 && !condition(); i++)
@@ -40,7 +24,7 @@ namespace Tests
 			try
 			{
 				var play = new Play("LogoUI", server.Url);
-				Enter(play, "ScheduleScene");
+				play.Enter("ScheduleScene");
 
 				const string WARNING = "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/Warning";
 				Assert.True(Waiting(play, () => play.mHost.Find(WARNING) != null && play.mHost.Find(WARNING).GetComponent<UILabel>().text != string.Empty, 20));
