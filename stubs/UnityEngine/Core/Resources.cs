@@ -78,7 +78,11 @@ namespace UnityEngine
 			}
 			else if (type.IsAssignableFrom(typeof(GameObject)))
 			{
-				asset = new GameObject(name, true, true);
+				GameObject prefab = new GameObject(name, true, true);
+				// The screens' root prefabs are saved inactive: every loader of one turns it on
+				// (SetActive(true), or ChangeActive when the screen opens).
+				prefab.mActiveSelf = !name.EndsWith("UIRoot");
+				asset = prefab;
 			}
 			else if (typeof(Component).IsAssignableFrom(type))
 			{
