@@ -45,7 +45,7 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Until the login flow reaches Home: the title's login (GameClientProtocol.Prestart), then the scenes a
+		/// Until the login flow reaches Home: the title's login (GameClientProtocol.Prestart, PaymentManager.Init), then the scenes a
 		/// menu screen runs with (Global, SystemScene) and the screen's own scene.
 		/// </summary>
 		public void Enter(string scene)
@@ -57,6 +57,8 @@ namespace Tests
 			Application.LoadLevel("Global");
 			Application.LoadLevelAdditive("SystemScene");
 			Do("frames 3");
+			Assert.True(Until(() => LordaNia.ShopLineupBillingTable.Items != null, 300));
+			LordaNia.PaymentManager.Init();
 			Application.LoadLevel(scene);
 		}
 
