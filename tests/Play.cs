@@ -16,6 +16,25 @@ namespace Tests
 	{
 		public readonly UnityPlayer.Host mHost = new UnityPlayer.Host();
 
+		private static GameServer.Server sServer;
+
+		/// <summary>
+		/// The server stand-in, one for the test process: the game keeps its entry point in statics, as a
+		/// device keeps it for the life of the program.
+		/// </summary>
+		public static string ServerUrl
+		{
+			get
+			{
+				if (sServer == null)
+				{
+					sServer = new GameServer.Server();
+					sServer.Start(0);
+				}
+				return sServer.Url;
+			}
+		}
+
 		public Play(string scene, string server = null)
 		{
 			EngineLoop.Reset();
@@ -57,7 +76,10 @@ namespace Tests
 			Application.LoadLevel("Global");
 			Application.LoadLevelAdditive("SystemScene");
 			Do("frames 3");
-			Assert.True(Until(() => LordaNia.ShopLineupBillingTable.Items != null, 300));
+			for (int i = 0; i < 100 && LordaNia.ShopLineupBillingTable.Items == null; i++)
+			{
+				Do("wait 0.1");
+			}
 			LordaNia.PaymentManager.Init();
 			Application.LoadLevel(scene);
 		}

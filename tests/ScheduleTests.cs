@@ -19,23 +19,14 @@ namespace Tests
 		[Fact]
 		public void TheScheduleShowsTheServersWorkListWithNoLessonToChoose()
 		{
-			var server = new GameServer.Server();
-			server.Start(0);
-			try
-			{
-				var play = new Play("LogoUI", server.Url);
-				play.Enter("ScheduleScene");
+			var play = new Play("LogoUI", Play.ServerUrl);
+			play.Enter("ScheduleScene");
 
-				const string WARNING = "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/Warning";
-				Assert.True(Waiting(play, () => play.mHost.Find(WARNING) != null && play.mHost.Find(WARNING).GetComponent<UILabel>().text != string.Empty, 20));
-				// The server holds no works: the list has only the client's own EX entry, which is no lesson.
-				Assert.Equal("選択可能なレッスンはありません", play.mHost.Find(WARNING).GetComponent<UILabel>().text);
-				Assert.Equal(WORK_TYPE.LARGE_LIVE, WorkTable.Find(50001).WorkType);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			const string WARNING = "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/Warning";
+			Assert.True(Waiting(play, () => play.mHost.Find(WARNING) != null && play.mHost.Find(WARNING).GetComponent<UILabel>().text != string.Empty, 20));
+			// The server holds no works: the list has only the client's own EX entry, which is no lesson.
+			Assert.Equal("選択可能なレッスンはありません", play.mHost.Find(WARNING).GetComponent<UILabel>().text);
+			Assert.Equal(WORK_TYPE.LARGE_LIVE, WorkTable.Find(50001).WorkType);
 		}
 	}
 }

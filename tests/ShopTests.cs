@@ -9,36 +9,27 @@ namespace Tests
 		[Fact]
 		public void BuyingPayMoneyEndsInTheStoresFailureDialogAndAddsNothing()
 		{
-			var server = new GameServer.Server();
-			server.Start(0);
-			try
-			{
-				var play = new Play("LogoUI", server.Url);
-				play.Enter("ShopScene");
-				play.Do("wait 3");
-				play.Do("tap ShopUIRoot/Back/Base/PayButton");
-				play.Do("wait 4");
-				// The pay list's scroll root is found by a scene-wide path (built as its own root here).
-				play.Do("tap Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
-				play.Do("wait 2");
-				// No birth month on record: the registration windows come first.
-				const string FRONT = "ShopPayUIRoot/Front/";
-				play.Do("tap " + FRONT + "BirthRegistration/Base/ScrollView/Widget/RegistrationButton");
-				play.Do("wait 2");
-				play.Do("tap " + FRONT + "BirthRegistrationAgree/Base/ScrollView/Widget/RegistrationButton");
-				play.Do("wait 3");
-				int payMoney = PlayerDataManager.PayMoney;
-				play.Do("tap " + FRONT + "PurchaseConfirmationWindow/Base/YesButton");
-				play.Do("wait 3");
+			var play = new Play("LogoUI", Play.ServerUrl);
+			play.Enter("ShopScene");
+			play.Do("wait 3");
+			play.Do("tap ShopUIRoot/Back/Base/PayButton");
+			play.Do("wait 4");
+			// The pay list's scroll root is found by a scene-wide path (built as its own root here).
+			play.Do("tap Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
+			play.Do("wait 2");
+			// No birth month on record: the registration windows come first.
+			const string FRONT = "ShopPayUIRoot/Front/";
+			play.Do("tap " + FRONT + "BirthRegistration/Base/ScrollView/Widget/RegistrationButton");
+			play.Do("wait 2");
+			play.Do("tap " + FRONT + "BirthRegistrationAgree/Base/ScrollView/Widget/RegistrationButton");
+			play.Do("wait 3");
+			int payMoney = PlayerDataManager.PayMoney;
+			play.Do("tap " + FRONT + "PurchaseConfirmationWindow/Base/YesButton");
+			play.Do("wait 3");
 
-				// The store answers unpaid: the purchase ends in a dialog, nothing is added.
-				Assert.Contains("MessageBox", play.Screen());
-				Assert.Equal(payMoney, PlayerDataManager.PayMoney);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			// The store answers unpaid: the purchase ends in a dialog, nothing is added.
+			Assert.Contains("MessageBox", play.Screen());
+			Assert.Equal(payMoney, PlayerDataManager.PayMoney);
 		}
 	}
 }

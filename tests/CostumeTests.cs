@@ -1,0 +1,22 @@
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class CostumeTests
+	{
+		[Fact]
+		public void TheCostumeTopOpensTheCostumeListOverItself()
+		{
+			var play = new Play("LogoUI", Play.ServerUrl);
+			play.Enter("CostumeTopScene");
+			play.Do("wait 3");
+			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/CostumeListButton");
+			play.Do("wait 5");
+
+			// The top hides behind the list; the list shows the player's (empty) costume count.
+			Assert.Null(play.mHost.Find("CostumeTopUIRoot"));
+			Assert.Equal("0", play.mHost.Find("CostumeListUIRoot/Back/Base/ListNumber/Current").GetComponent<UILabel>().text);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class GachaTests
+	{
+		[Fact]
+		public void TheGachaScreenFetchesItsOrdersWithTheEffectScreenReadyAndHidden()
+		{
+			var play = new Play("LogoUI", Play.ServerUrl);
+			play.Enter("GachaScene");
+			play.Do("wait 5");
+
+			// The orders arrived (the server holds none) and the first visit's gacha tutorial opened.
+			Assert.NotNull(play.mHost.Find("SystemUIRoot/TutorialDialog"));
+			Assert.NotNull(play.mHost.Find("GachaUIRoot/Back/Base/Info"));
+			// The draw effect's screen is made at once, and waits hidden for a draw's data.
+			GameObject effect = EngineLoop.Roots.Single(go => go.name == "GachaEffectUIRoot");
+			Assert.False(effect.activeSelf);
+		}
+	}
+}
