@@ -7,6 +7,32 @@ namespace Tests
 	public class ShopTests
 	{
 		[Fact]
+		public void TheShopTopOpensTheLineupInItsPlace()
+		{
+			var play = new Play("LogoUI", Play.ServerUrl);
+			play.Enter("ShopScene");
+			play.Do("wait 3");
+			play.Do("tap ShopUIRoot/Back/Base/LineUpButton");
+			play.Do("wait 4");
+
+			Assert.Null(play.mHost.Find("ShopUIRoot"));
+			Assert.NotNull(play.mHost.Find("ShopLineUpUIRoot/Back/Base/ScrollView"));
+		}
+
+		[Fact]
+		public void TheTicketLineupShowsTheTicketsTheServerCounts()
+		{
+			var play = new Play("LogoUI", Play.ServerUrl);
+			play.Enter("ShopScene");
+			play.Do("wait 3");
+			play.Do("tap ShopUIRoot/Back/Base/TicketLineUpButton");
+			play.Do("wait 4");
+
+			Assert.Null(play.mHost.Find("ShopUIRoot"));
+			Assert.Equal("0", play.mHost.Find("ShopTicketLineUpUIRoot/Back/Base/TicketCount/Count").GetComponent<UILabel>().text);
+		}
+
+		[Fact]
 		public void BuyingPayMoneyEndsInTheStoresFailureDialogAndAddsNothing()
 		{
 			var play = new Play("LogoUI", Play.ServerUrl);
