@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -15,29 +19,41 @@ namespace Tests
 	internal sealed class Play
 	{
 		public readonly UnityPlayer.Host mHost = new UnityPlayer.Host();
-
-		private static GameServer.Server sServer;
+		/// <summary>The server stand-in the play runs against (LoginToHome), or null.</summary>
+		public GameServer.Server mServer;
 
 		/// <summary>
-		/// The server stand-in, one for the test process: the game keeps its entry point in statics, as a
-		/// device keeps it for the life of the program.
+		/// The game keeps its state in statics, as on a device that runs one game: a test that plays a job runs in a
+		/// process of its own. Called first in such a test: in the test run it runs this test alone in a new process
+		/// and returns true (the test is over: it passed when that process did); in that process it returns false.
 		/// </summary>
-		public static string ServerUrl
+		public static bool RunsInOwnProcess([CallerMemberName] string test = null, [CallerFilePath] string file = null)
 		{
-			get
+			if (Environment.GetEnvironmentVariable("GAME_TEST_PROCESS") == "1")
 			{
-				if (sServer == null)
-				{
-					sServer = new GameServer.Server();
-					sServer.Start(0);
-				}
-				return sServer.Url;
+				return false;
 			}
+			var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
+			foreach (string arg in new[] { "test", typeof(Play).Assembly.Location, "--filter", "FullyQualifiedName=Tests." + Path.GetFileNameWithoutExtension(file) + "." + test })
+			{
+				start.ArgumentList.Add(arg);
+			}
+			start.Environment["GAME_TEST_PROCESS"] = "1";
+			using (Process process = Process.Start(start))
+			{
+				var error = process.StandardError.ReadToEndAsync();
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				Assert.True(process.ExitCode == 0 && output.Contains("Passed!"), output + error.Result);
+			}
+			return true;
 		}
 
 		public Play(string scene, string server = null)
 		{
 			EngineLoop.Reset();
+			// A fresh start has no device cache object yet (the last run's one was destroyed with its objects).
+			typeof(Talvorix.Application.Cache.ApplicationCache).GetField("mAppCache", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			mHost.Start(server, scene);
 		}
 
@@ -49,6 +65,11 @@ namespace Tests
 				if (condition())
 				{
 					return true;
+				}
+				// While the network is on its way, frames go at the player's real-time pace, as on a device.
+				if (EngineLoop.RequestsPending)
+				{
+					Thread.Sleep(TimeSpan.FromSeconds(UnityPlayer.Host.FrameSeconds));
 				}
 				EngineLoop.RunFrame();
 			}
@@ -63,25 +84,77 @@ namespace Tests
 			return output.ToString();
 		}
 
-		/// <summary>
-		/// Until the login flow reaches Home: the title's login (GameClientProtocol.Prestart, PaymentManager.Init), then the scenes a
-		/// menu screen runs with (Global, SystemScene) and the screen's own scene.
-		/// </summary>
-		public void Enter(string scene)
+		/// <summary>Taps the object at that path once it is shown (see <see cref="Shown"/>).</summary>
+		public void TapWhenShown(string path, int maxFrames = 3000)
 		{
-			Assert.True(Until(() => Application.loadedLevelName == "TitleUI"), Application.loadedLevelName + Screen());
-			Do("frames 60");
-			LordaNia.GameClientProtocol.Prestart();
-			Do("wait 3");
-			Application.LoadLevel("Global");
-			Application.LoadLevelAdditive("SystemScene");
-			Do("frames 3");
-			for (int i = 0; i < 100 && LordaNia.ShopLineupBillingTable.Items == null; i++)
+			Shown(path, maxFrames);
+			Do("tap " + path);
+		}
+
+		/// <summary>
+		/// Runs a frame (a player never acts in the frame of the last action), then waits until the object at that
+		/// path is on the screen (active, not scaled to nothing) and no window is opening or closing; fails the test
+		/// with the screen when it does not show.
+		/// </summary>
+		public void Shown(string path, int maxFrames = 3000)
+		{
+			EngineLoop.RunFrame();
+			Assert.True(Until(() => mHost.Find(path) != null && UI.WindowOpenCloseBehaviour.AllIdle, maxFrames), "not shown: " + path + "\n" + Screen());
+		}
+
+		/// <summary>
+		/// A new user from the Title screen to Home: starts the server stand-in on a free port, boots TitleUI against
+		/// it on a fresh data folder, and goes through the title's flow as a player does (tap the screen, accept the
+		/// terms, no voice download, new user, type the name, pick an area, no invite code) into the tutorial.
+		/// The tutorial's own scenes (live, story, work) are other jobs': its steps are reported done through the
+		/// game's TutorialManager, as each step does at its end, and Home is loaded as the tutorial's end does
+		/// (LevelLoader.LoadHomeUI). Runs until HomeUI runs.
+		/// </summary>
+		public static Play LoginToHome(string playerName = "Tester")
+		{
+			GameServer.Server server = new GameServer.Server();
+			server.Start(0);
+			Play play = NewUser(server, playerName);
+			Assert.True(play.Until(() => Application.loadedLevelName == "TutorialUI"), "not in the tutorial: " + Application.loadedLevelName + "\n" + play.Screen());
+			int reported = 0;
+			foreach (TUTORIAL_FLAG flag in new[] { TUTORIAL_FLAG.START, TUTORIAL_FLAG.LIVE, TUTORIAL_FLAG.STORY_0001, TUTORIAL_FLAG.STORY_0002, TUTORIAL_FLAG.CENTER_CHARACTER_SELECT, TUTORIAL_FLAG.STORY_0003, TUTORIAL_FLAG.MINIGAME, TUTORIAL_FLAG.END })
 			{
-				Do("wait 0.1");
+				int before = reported;
+				LordaNia.TutorialManager.SendActionTutorialModify(flag, () => reported = before + 1);
+				Assert.True(play.Until(() => reported > before), "tutorial step not reported: " + flag);
 			}
-			LordaNia.PaymentManager.Init();
-			Application.LoadLevel(scene);
+			UI.Startup.TutorialUIRoot.IsCheckData = true;
+			Common.LevelLoader.LoadHomeUI();
+			Assert.True(play.Until(() => UnityEngine.Object.FindObjectOfType<UI.HomeUIRoot>() != null), "not at Home: " + Application.loadedLevelName + "\n" + play.Screen());
+			return play;
+		}
+
+		/// <summary>
+		/// The title's new-user flow on a fresh data folder against the server: tap the screen, accept the terms, no
+		/// voice download, new user, type the name, pick an area (Tokyo), confirm, no invite code.
+		/// </summary>
+		public static Play NewUser(GameServer.Server server, string playerName)
+		{
+			string data = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
+			Play play = new Play("TitleUI", server.Url + "/");
+			play.mServer = server;
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			play.TapWhenShown("TitleUIRoot/Front/Base/AgreementDialogUI/Base/OKButton");
+			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Right");
+			play.TapWhenShown("TitleUIRoot/Front/Base/CheckLoginUI/Base/LoginButton");
+			string nameInput = "TitleUIRoot/Front/Base/PlayerNameInputUI/Base/";
+			play.Shown(nameInput + "TextArea");
+			play.Do("type " + nameInput + "TextArea " + playerName);
+			play.TapWhenShown(nameInput + "SelectAreaButton");
+			play.Shown(nameInput + "SelectAreaList/ScrollView/13");
+			play.Do("drag " + nameInput + "SelectAreaList/ScrollView/13");
+			play.TapWhenShown(nameInput + "SelectAreaList/DecisionButton");
+			play.TapWhenShown(nameInput + "OkButton");
+			play.TapWhenShown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left");
+			play.TapWhenShown("TitleUIRoot/Front/Base/InviteCodeInputUI/Base/OkButton");
+			return play;
 		}
 
 		/// <summary>The host's `show`: the screen as text.</summary>

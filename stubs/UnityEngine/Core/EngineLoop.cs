@@ -126,22 +126,25 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Back to a state where no level is loaded, as before the first scene (for tests): destroys every
-		/// object not kept by DontDestroyOnLoad, stops every coroutine, drops pending loads, requests and
-		/// destroys. Objects kept by DontDestroyOnLoad live on, as they do across loads, since the game's
-		/// statics hold them.
+		/// Back to a fresh device before the first scene (for tests): destroys every object, stops every
+		/// coroutine, drops pending loads, requests, destroys, cached assets and the Java plugins' saved data.
 		/// </summary>
 		public static void Reset()
 		{
+			// A bare coroutine host kept over loads (only a plain MonoBehaviour on it, made once by a static
+			// constructor) lives as long as the program's statics do: it is kept, its coroutines dropped.
+			List<GameObject> kept = sRoots.Where(r => r.mDontDestroyOnLoad && !r.mDestroyed && r.transform.childCount == 0
+				&& r.mComponents.All(c => c is Transform || c.GetType() == typeof(MonoBehaviour))).ToList();
 			foreach (GameObject root in sRoots.ToArray())
 			{
-				if (!root.mDontDestroyOnLoad)
+				if (!kept.Contains(root))
 				{
 					DestroyGameObject(root);
 				}
 			}
-			sRoots.RemoveAll(r => r.mDestroyed);
-			sBehaviours.RemoveAll(b => b.mDestroyed);
+			sRoots.Clear();
+			sRoots.AddRange(kept);
+			sBehaviours.Clear();
 			sCoroutines.Clear();
 			sDestroyQueue.Clear();
 			sPendingLoads.Clear();
@@ -154,6 +157,9 @@ namespace UnityEngine
 			sInEndOfFrame = false;
 			Time.timeScale = 1f;
 			Application.sLoadedLevelName = string.Empty;
+			Resources.ClearCache();
+			Caching.CleanCache();
+			AndroidJavaObject.Reset();
 		}
 
 		/// <summary>
@@ -659,11 +665,35 @@ namespace UnityEngine
 				}
 			}
 			Application.sLoadedLevelName = name;
+			if (!additive)
+			{
+				AddGlobalObject();
+			}
 			GameObject sceneRoot = new GameObject(name.EndsWith("UI") ? name + "Root" : name, false, true);
 			Type type = FindSceneType(name);
 			if (type != null)
 			{
 				sceneRoot.AddComponent(type);
+			}
+		}
+
+		/// <summary>
+		/// Scene content the game's scenes share: its persistent object "Global" (a MonoBehaviour class of that
+		/// name, which keeps itself over loads) when none is alive; made before the scene's root, so a screen that
+		/// drives things itself destroys it in its Awake.
+		/// </summary>
+		private static void AddGlobalObject()
+		{
+			if (RootsSnapshot().Any(r => r.name == "Global" && !r.mDestroyed))
+			{
+				return;
+			}
+			IndexTypes();
+			List<Type> types;
+			Type global = sTypesByName.TryGetValue("Global", out types) ? types.FirstOrDefault(t => typeof(MonoBehaviour).IsAssignableFrom(t)) : null;
+			if (global != null)
+			{
+				new GameObject("Global", false, true).AddComponent(global);
 			}
 		}
 
@@ -742,6 +772,12 @@ namespace UnityEngine
 		}
 
 		//--- web requests ---
+
+		/// <summary>True while a web request is on its way (its answer comes in real time).</summary>
+		public static bool RequestsPending
+		{
+			get { return sRequests.Count > 0; }
+		}
 
 		internal static void TrackRequest(WWW request)
 		{
