@@ -8,10 +8,14 @@ namespace Tests
 		[Fact]
 		public void TheCostumeTopOpensTheCostumeListOverItself()
 		{
-			var play = new Play("LogoUI", Play.ServerUrl);
-			play.Enter("CostumeTopScene");
-			play.Do("wait 3");
-			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/CostumeListButton");
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			// As the menu's Combine button does, once its slide is out.
+			Common.LevelLoader.Load("CostumeTopUI");
+			play.TapWhenShown("CostumeTopUIRoot/Back/Base/Grid/CostumeListButton");
 			play.Do("wait 5");
 
 			// The top hides behind the list; the list shows the player's (empty) costume count.

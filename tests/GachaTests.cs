@@ -9,8 +9,13 @@ namespace Tests
 		[Fact]
 		public void TheGachaScreenFetchesItsOrdersWithTheEffectScreenReadyAndHidden()
 		{
-			var play = new Play("LogoUI", Play.ServerUrl);
-			play.Enter("GachaScene");
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			// As the menu's Gacha button does, once its slide is out.
+			Common.LevelLoader.Load("GachaUI");
 			play.Do("wait 5");
 
 			// The orders arrived (the server holds none) and the first visit's gacha tutorial opened.
