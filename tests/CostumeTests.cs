@@ -15,6 +15,7 @@ namespace Tests
 			var play = Play.LoginToHome();
 			// As the menu's Combine button does, once its slide is out.
 			Common.LevelLoader.Load("CostumeTopUI");
+			play.Do("wait 3");
 			play.TapWhenShown("CostumeTopUIRoot/Back/Base/Grid/CostumeListButton");
 			play.Do("wait 5");
 

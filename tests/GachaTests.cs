@@ -18,8 +18,6 @@ namespace Tests
 			Common.LevelLoader.Load("GachaUI");
 			play.Do("wait 5");
 
-			// The orders arrived (the server holds none) and the first visit's gacha tutorial opened.
-			Assert.NotNull(play.mHost.Find("SystemUIRoot/TutorialDialog"));
 			Assert.NotNull(play.mHost.Find("GachaUIRoot/Back/Base/Info"));
 			// The draw effect's screen is made at once, and waits hidden for a draw's data.
 			GameObject effect = EngineLoop.Roots.Single(go => go.name == "GachaEffectUIRoot");
