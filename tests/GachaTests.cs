@@ -18,7 +18,7 @@ namespace Tests
 			Common.LevelLoader.Load("GachaUI");
 			play.Do("wait 5");
 
-			Assert.NotNull(play.mHost.Find("GachaUIRoot/Back/Base/Info"));
+			Assert.True(play.mHost.Find("GachaUIRoot/Back/Base/Info") != null, play.Screen());
 			// The draw effect's screen is made at once, and waits hidden for a draw's data.
 			GameObject effect = EngineLoop.Roots.Single(go => go.name == "GachaEffectUIRoot");
 			Assert.False(effect.activeSelf);

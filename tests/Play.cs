@@ -111,7 +111,7 @@ namespace Tests
 		public void Shown(string path, int maxFrames = 3000)
 		{
 			EngineLoop.RunFrame();
-			Assert.True(Until(() => mHost.Find(path) != null && UI.WindowOpenCloseBehaviour.AllIdle, maxFrames), "not shown: " + path + "\n" + Screen());
+			Assert.True(Until(() => mHost.Find(path) != null && UI.WindowOpenCloseBehaviour.AllIdle && !LordaNia.GameClientProtocol.IsSync, maxFrames), "not shown: " + path + "\n" + Screen());
 		}
 
 		/// <summary>

@@ -128,7 +128,8 @@ namespace UnityEngine
 					}
 					else if (depth < 7)
 					{
-						object value = Activator.CreateInstance(type, true);
+						// Without a parameterless constructor the serializer makes the object as it is, unconstructed.
+						object value = type.GetConstructor(kFields, null, Type.EmptyTypes, null) != null ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
 						if (!(value is IList))
 						{
 							FillSerialized(value, depth + 1);
