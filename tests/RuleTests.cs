@@ -135,4 +135,19 @@ namespace Tests
 			Assert.Equal(1, clicks);
 		}
 	}
+
+	/// <summary>The enums the master tables carry by name.</summary>
+	public class MasterEnumTests
+	{
+		[Fact]
+		public void ACostumeRowsSlotAndAttributeNamesReadBackAsTheSlotListsOrder()
+		{
+			CostumeTable.LoadFromCsv("1,1,Hat,NON,HEADACC,N,0,0,0,1,COOL,100,0,0,0,1,10,0,0,0,1,0,,1,0,1,1\n");
+
+			CostumeMst hat = CostumeTable.FindAtCostumeId(1);
+			Assert.Equal(COSTUME_TYPE.HEADACC, hat.CostumeType);
+			Assert.Equal(System.Array.IndexOf(CostumeTypeUtils.List, COSTUME_TYPE.HEADACC), (int)hat.CostumeType);
+			Assert.Equal("headacc", hat.CostumeType.ToLower());
+		}
+	}
 }
