@@ -6,6 +6,16 @@ namespace Tests
 {
 	public class ArcadeFlowTests
 	{
+		private const string BASE = "ArcadeTopUIRoot/Back/Base/";
+
+		/// <summary>What Home's arcade button runs, until the arcade top has drawn the deck (its buttons act on that).</summary>
+		private static void ToArcadeTop(Play play)
+		{
+			LiveScene.MoveToArcadeTop();
+			const string CENTER = BASE + "CostumeSetting/CharacterList/Center/Icon";
+			Assert.True(play.Until(() => Application.loadedLevelName == "ArcadeTopScene" && play.mHost.Find(CENTER) != null && play.mHost.Find(CENTER).GetComponent<UISprite>().spriteName == "chara_icon_chara02"), play.Screen());
+		}
+
 		/// <summary>
 		/// A player who has done the arcade tutorial goes from the arcade top through its change buttons to the
 		/// costume, stage, item and monitor set screens, and from a monitor set to its camera adjust screen.
@@ -23,21 +33,20 @@ namespace Tests
 			TutorialManager.SendActionTutorialModify(TUTORIAL_FLAG.ARCAVE, () => done = true);
 			Assert.True(play.Until(() => done));
 
-			const string BASE = "ArcadeTopUIRoot/Back/Base/";
-			LiveScene.MoveToArcadeTop();
+			ToArcadeTop(play);
 			play.TapWhenShown(BASE + "CostumeSetting/ChangeButton");
 			const string ICON = "ArcadeCostumeUIRoot/Costume2DRoot/Back/Base/CostumeUI/CharacterIcon/Center/Base/Icon";
 			Assert.True(play.Until(() => play.mHost.Find(ICON) != null && play.mHost.Find(ICON).GetComponent<UISprite>().spriteName == "character_chara02"), play.Screen());
 
-			LiveScene.MoveToArcadeTop();
+			ToArcadeTop(play);
 			play.TapWhenShown(BASE + "StageSetting/ChangeButton");
 			play.Shown("ArcadeStageSelectUIRoot/Back/Base/PrevWindow/Submit");
 
-			LiveScene.MoveToArcadeTop();
+			ToArcadeTop(play);
 			play.TapWhenShown(BASE + "LiveItemSetting/ChangeButton");
 			play.Shown("ArcadeItemSelectUIRoot/Back/Base/LiveItemBase/LiveItemList/0004/Empty");
 
-			LiveScene.MoveToArcadeTop();
+			ToArcadeTop(play);
 			play.TapWhenShown(BASE + "MonitorSetSetting/ChangeButton");
 			const string SET = "ArcadeCameraBackgroundSetUIRoot/Back/Base/Window/PictureList/ScrollView/0000/";
 			play.Shown(SET + "MonitorSetCardUI/CutIn");
