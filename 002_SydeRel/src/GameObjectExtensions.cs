@@ -603,11 +603,6 @@ namespace SydeRel
 			return self.gameObject.FindGameObject(path);
 		}
 
-		public static GameObject FindGameObjectWithLog(this Component self, string path)
-		{
-			return self.gameObject.FindGameObjectWithLog(path);
-		}
-
 		public static GameObject FindDeep(this Component self, string name, bool includeInactive = true)
 		{
 			return self.gameObject.FindDeep(name, includeInactive);
@@ -616,11 +611,6 @@ namespace SydeRel
 		public static GameObject FindDeepWithLog(this Component self, string name, bool includeInactive = true)
 		{
 			return self.gameObject.FindDeepWithLog(name, includeInactive);
-		}
-
-		public static T FindComponentWithLog<T>(this Component self, string path) where T : Component
-		{
-			return self.gameObject.FindComponentWithLog<T>(path);
 		}
 
 		public static T GetComponentWithLog<T>(this Component self) where T : Component
@@ -655,14 +645,6 @@ namespace SydeRel
 		}
 
 		public static void SafeSetParent(this Component self, GameObject parent)
-		{
-			if (self != null)
-			{
-				self.gameObject.SafeSetParent(parent);
-			}
-		}
-
-		public static void SafeSetParent(this Component self, Component parent)
 		{
 			if (self != null)
 			{
@@ -725,17 +707,6 @@ namespace SydeRel
 			self.transform.localPosition = position;
 		}
 
-		public static void SetLocalPosition(this Component self, float x, float y, float z)
-		{
-			self.transform.localPosition = new Vector3(x, y, z);
-		}
-
-		/// <summary>Sets the local X and Y; Z stays.</summary>
-		public static void SetLocalPosition(this Component self, float x, float y)
-		{
-			self.gameObject.SetLocalPosition(x, y);
-		}
-
 		public static void SetLocalPositionX(this Component self, float x)
 		{
 			self.gameObject.SetLocalPositionX(x);
@@ -764,11 +735,6 @@ namespace SydeRel
 		public static void SetLocalScale(this Component self, Vector3 scale)
 		{
 			self.transform.localScale = scale;
-		}
-
-		public static void ResetLocalScale(this Component self)
-		{
-			self.transform.localScale = Vector3.one;
 		}
 
 		public static float GetLocalScaleY(this Component self)

@@ -51,9 +51,6 @@ namespace GameServer
 		private uint mNextUserId = 1;
 		private int mNextSessionId = 1;
 
-		/// <summary>The bound port (after Start).</summary>
-		public int Port { get { return mPort; } }
-
 		/// <summary>The user records (what each player has), by user id.</summary>
 		public UserRecord User(uint userId)
 		{

@@ -17,12 +17,6 @@ namespace SydeRel.EventScript
 			mArguments = arguments ?? new string[0];
 		}
 
-		/// <summary>Number of cells, the command name included.</summary>
-		public int Count
-		{
-			get { return mArguments.Length; }
-		}
-
 		/// <summary>The cell at <paramref name="index"/>, or empty text when there is none.</summary>
 		public string this[int index]
 		{

@@ -14,11 +14,6 @@ public class UILWFObject : MonoBehaviour
 
 	private readonly LWF.LWF mLwf = new LWF.LWF();
 
-	public bool IsPlaying
-	{
-		get { return mLwf.isPlaying; }
-	}
-
 	/// <summary>
 	/// Loads the movie at path (e.g. "2D/LWF/Work/Work_Start.lwfdata/Work_Start").
 	/// </summary>
@@ -53,11 +48,6 @@ public class UILWFObject : MonoBehaviour
 	public void SetEvent(string eventName, Action handler)
 	{
 		mLwf.SetEventHandler(eventName, handler);
-	}
-
-	public void RemoveEvent(string eventName)
-	{
-		mLwf.RemoveEventHandler(eventName);
 	}
 
 	private void Update()

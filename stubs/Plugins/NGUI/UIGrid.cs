@@ -46,21 +46,6 @@ public class UIGrid : UIWidgetContainer
 	/// </summary>
 	public OnReposition onReposition;
 
-	/// <summary>
-	/// Set to lay the children out on the next Update.
-	/// </summary>
-	public bool repositionNow
-	{
-		set
-		{
-			if (value)
-			{
-				mReposition = true;
-				enabled = true;
-			}
-		}
-	}
-
 	bool mReposition = false;
 
 	void Start()

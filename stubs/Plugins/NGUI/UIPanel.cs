@@ -40,21 +40,6 @@ public class UIPanel : UIRect
 		set { mAlpha = Mathf.Clamp01(value); }
 	}
 
-	public int depth
-	{
-		get { return mDepth; }
-		set { mDepth = value; }
-	}
-
-	/// <summary>
-	/// Clipping rectangle before the offset: centre x, centre y, width, height.
-	/// </summary>
-	public Vector4 baseClipRegion
-	{
-		get { return mClipRange; }
-		set { mClipRange = value; }
-	}
-
 	/// <summary>
 	/// How far the clipping rectangle has moved from its base (scrolling moves it).
 	/// </summary>

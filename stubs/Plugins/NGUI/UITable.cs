@@ -35,21 +35,6 @@ public class UITable : UIWidgetContainer
 	public Vector2 padding = Vector2.zero;
 	public OnReposition onReposition;
 
-	/// <summary>
-	/// Set to lay the children out on the next Update.
-	/// </summary>
-	public bool repositionNow
-	{
-		set
-		{
-			if (value)
-			{
-				mReposition = true;
-				enabled = true;
-			}
-		}
-	}
-
 	bool mReposition = false;
 
 	void Start()

@@ -23,28 +23,6 @@ public class UITexture : UIBasicSprite
 		}
 	}
 
-	public Material material
-	{
-		get { return mMat; }
-		set
-		{
-			if (mMat != value)
-			{
-				mMat = value;
-				MarkAsChanged();
-			}
-		}
-	}
-
-	/// <summary>
-	/// Part of the texture that is shown, in uv units.
-	/// </summary>
-	public Rect uvRect
-	{
-		get { return mRect; }
-		set { mRect = value; }
-	}
-
 	/// <summary>
 	/// Takes the size of the shown part of the texture.
 	/// </summary>

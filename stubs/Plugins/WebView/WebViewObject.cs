@@ -12,21 +12,6 @@ namespace WebViewLibrary
 		private Rect mMargins;
 		private bool mIsVisible;
 
-		public string Url
-		{
-			get { return mUrl; }
-		}
-
-		public Rect Margins
-		{
-			get { return mMargins; }
-		}
-
-		public bool IsVisible
-		{
-			get { return mIsVisible; }
-		}
-
 		public void LoadURL(string url)
 		{
 			mUrl = url ?? string.Empty;

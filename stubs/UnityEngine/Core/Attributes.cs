@@ -54,11 +54,6 @@ namespace UnityEngine
 		{
 			mComponentMenu = menuName;
 		}
-
-		public string componentMenu
-		{
-			get { return mComponentMenu; }
-		}
 	}
 
 	/// <summary>

@@ -43,16 +43,6 @@ namespace UnityEngine
 			set { mGameObject.tag = value; }
 		}
 
-		public Animation animation
-		{
-			get { return mGameObject.animation; }
-		}
-
-		public Collider collider
-		{
-			get { return mGameObject.collider; }
-		}
-
 		public Renderer renderer
 		{
 			get { return mGameObject.renderer; }
@@ -61,11 +51,6 @@ namespace UnityEngine
 		public Camera camera
 		{
 			get { return mGameObject.camera; }
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return mGameObject.GetComponent(type);
 		}
 
 		public T GetComponent<T>()
@@ -93,29 +78,9 @@ namespace UnityEngine
 			return mGameObject.GetComponentsInChildren<T>(includeInactive);
 		}
 
-		public T GetComponentInParent<T>()
-		{
-			return mGameObject.GetComponentInParent<T>();
-		}
-
-		public void SendMessage(string methodName)
-		{
-			mGameObject.SendMessage(methodName);
-		}
-
 		public void SendMessage(string methodName, object value)
 		{
 			mGameObject.SendMessage(methodName, value);
-		}
-
-		public void BroadcastMessage(string methodName)
-		{
-			mGameObject.BroadcastMessage(methodName);
-		}
-
-		public void BroadcastMessage(string methodName, object value)
-		{
-			mGameObject.BroadcastMessage(methodName, value);
 		}
 	}
 

@@ -3,9 +3,6 @@ namespace UnityEngine.Assertions
 {
 	public class AssertionException : System.Exception
 	{
-		public AssertionException(string message, string userMessage) : base(message)
-		{
-		}
 	}
 }
 

@@ -22,10 +22,5 @@ namespace UnityEngine
 			}
 			return instance;
 		}
-
-		public static T CreateInstance<T>() where T : ScriptableObject
-		{
-			return (T)CreateInstance(typeof(T));
-		}
 	}
 }

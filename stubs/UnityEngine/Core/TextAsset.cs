@@ -28,10 +28,5 @@ namespace UnityEngine
 				return Encoding.UTF8.GetString(mBytes, start, mBytes.Length - start);
 			}
 		}
-
-		public byte[] bytes
-		{
-			get { return mBytes; }
-		}
 	}
 }

@@ -144,19 +144,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void LookAt(Vector3 worldPosition)
-		{
-			LookAt(worldPosition, Vector3.up);
-		}
-
-		public void LookAt(Transform target)
-		{
-			if (target != null)
-			{
-				LookAt(target.position, Vector3.up);
-			}
-		}
-
 		/// <summary>
 		/// The parent; setting it keeps the world position, rotation and scale.
 		/// </summary>
@@ -174,11 +161,6 @@ namespace UnityEngine
 				return mParent;
 			}
 			set { SetParent(value, true); }
-		}
-
-		public void SetParent(Transform parent)
-		{
-			SetParent(parent, true);
 		}
 
 		public void SetParent(Transform parent, bool worldPositionStays)
@@ -249,19 +231,6 @@ namespace UnityEngine
 			mLocalScale = source.mLocalScale;
 		}
 
-		public Transform root
-		{
-			get
-			{
-				Transform t = this;
-				while (t.mParent != null)
-				{
-					t = t.mParent;
-				}
-				return t;
-			}
-		}
-
 		public int childCount
 		{
 			get { return mChildren.Count; }
@@ -309,14 +278,6 @@ namespace UnityEngine
 				current = next;
 			}
 			return current;
-		}
-
-		/// <summary>
-		/// Legacy name of Find.
-		/// </summary>
-		public Transform FindChild(string name)
-		{
-			return Find(name);
 		}
 
 		/// <summary>The child at this path, never making one.</summary>

@@ -134,14 +134,6 @@ namespace UnityEngine
 		}
 
 		public static int globalMaximumLOD { get { return mGlobalMaximumLOD; } set { mGlobalMaximumLOD = value; } }
-
-		/// <summary>A shader of that name (every name is found).</summary>
-		public static Shader Find(string name)
-		{
-			Shader shader = new Shader();
-			shader.name = name;
-			return shader;
-		}
 	}
 
 	/// <summary>
@@ -181,8 +173,6 @@ namespace UnityEngine
 			mVectors = new Dictionary<string, Vector4>(source.mVectors);
 			name = source.name;
 		}
-
-		public Shader shader { get { return mShader; } set { mShader = value; } }
 
 		/// <summary>The queue set on the material, or the geometry queue (2000) by default.</summary>
 		public int renderQueue

@@ -52,11 +52,6 @@ namespace Common.UI
 			mLabelUI.SetColor(color);
 		}
 
-		public void SetOutlineColor(Color color)
-		{
-			mLabelUI.SetOutlineColor(color);
-		}
-
 		public void SetOutlineColor(ButtonLabelRule.ColorType colorType)
 		{
 			mLabelUI.SetOutlineColor(colorType);

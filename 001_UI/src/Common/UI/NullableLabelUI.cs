@@ -51,24 +51,6 @@ namespace Common.UI
 			mLabelUI.SetText(value);
 		}
 
-		public void SetText(uint value)
-		{
-			if (IsNull)
-			{
-				return;
-			}
-			mLabelUI.SetText(value);
-		}
-
-		public void SetText(string format, params object[] args)
-		{
-			if (IsNull)
-			{
-				return;
-			}
-			mLabelUI.SetText(format, args);
-		}
-
 		public void SetFontSize(int fontSize)
 		{
 			if (IsNull)
@@ -85,15 +67,6 @@ namespace Common.UI
 				return;
 			}
 			mLabelUI.SetOutlineColor(color);
-		}
-
-		public void SetOutlineColor(ButtonLabelRule.ColorType colorType)
-		{
-			if (IsNull)
-			{
-				return;
-			}
-			mLabelUI.SetOutlineColor(colorType);
 		}
 	}
 }

@@ -36,18 +36,6 @@ namespace Common.UI
 			mTextureUI.SetTexture(mainTexture);
 		}
 
-		/// <summary>
-		/// onCompleted does not run when the object is absent.
-		/// </summary>
-		public void SetTexture(Texture mainTexture, Action onCompleted)
-		{
-			if (IsNull)
-			{
-				return;
-			}
-			mTextureUI.SetTexture(mainTexture, onCompleted);
-		}
-
 		public void SetTextureAndSnap(Texture mainTexture, Action onCompleted = null)
 		{
 			if (IsNull)

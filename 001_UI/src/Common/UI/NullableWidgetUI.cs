@@ -56,30 +56,6 @@ namespace Common.UI
 			}
 		}
 
-		public Func<bool> mCanClickWithoutLongPress
-		{
-			get { return IsNull ? null : mInstance.mCanClickWithoutLongPress; }
-			set
-			{
-				if (!IsNull)
-				{
-					mInstance.mCanClickWithoutLongPress = value;
-				}
-			}
-		}
-
-		public Func<bool> mCanLongPress
-		{
-			get { return IsNull ? null : mInstance.mCanLongPress; }
-			set
-			{
-				if (!IsNull)
-				{
-					mInstance.mCanLongPress = value;
-				}
-			}
-		}
-
 		public Action mClicked
 		{
 			get { return IsNull ? null : mInstance.mClicked; }
@@ -88,30 +64,6 @@ namespace Common.UI
 				if (!IsNull)
 				{
 					mInstance.mClicked = value;
-				}
-			}
-		}
-
-		public Action mClickedWithoutLongPress
-		{
-			get { return IsNull ? null : mInstance.mClickedWithoutLongPress; }
-			set
-			{
-				if (!IsNull)
-				{
-					mInstance.mClickedWithoutLongPress = value;
-				}
-			}
-		}
-
-		public Action mLongPressed
-		{
-			get { return IsNull ? null : mInstance.mLongPressed; }
-			set
-			{
-				if (!IsNull)
-				{
-					mInstance.mLongPressed = value;
 				}
 			}
 		}
@@ -430,15 +382,6 @@ namespace Common.UI
 				return;
 			}
 			mInstance.SetCanClickAndLongPressWhenSync(canClickAndLongPressWhenSync);
-		}
-
-		public void SetCanClickInArcadeTutorial(bool canClickInArcadeTutorial)
-		{
-			if (IsNull)
-			{
-				return;
-			}
-			mInstance.SetCanClickInArcadeTutorial(canClickInArcadeTutorial);
 		}
 	}
 }

@@ -30,11 +30,6 @@ namespace UI.SubMenu.CostumeBook
 			};
 		}
 
-		public List<CostumeItemUI> List
-		{
-			get { return mScrollListUI.List; }
-		}
-
 		/// <summary>
 		/// Rebuilds the list with itemCount items over dataCount rows.
 		/// </summary>
