@@ -230,6 +230,10 @@ namespace GameServer
 				{
 					return user.Musics.Select(Serializer.push_music_data).ToArray();
 				}
+				if (type == typeof(JsonFriendData[]))
+				{
+					return user.Friends.Select(Serializer.push_friend_data).ToArray();
+				}
 				if (type == typeof(JsonPictureDeckData[]))
 				{
 					// One empty picture deck beside each deck (the player's deck slots).
@@ -356,6 +360,8 @@ namespace GameServer
 		public readonly List<CostumeData> Costumes = new List<CostumeData>();
 		/// <summary>The songs the user can play, one per character (none at creation).</summary>
 		public readonly List<MusicData> Musics = new List<MusicData>();
+		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>
+		public readonly List<FriendData> Friends = new List<FriendData>();
 		public JsonSetScheduleData[] Schedules;
 		public readonly List<uint> Stories = new List<uint>();
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
