@@ -6,28 +6,76 @@ namespace Tests
 {
 	public class LiveMenuTests
 	{
+		/// <summary>
+		/// From Home, with the starter deck and a friend (who lends the centre's top as accent), into the support select
+		/// as a live work of the schedule goes on (ScheduleListManager).
+		/// </summary>
+		private static Play ToSupportSelect()
+		{
+			var play = Play.LoginToHome();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			LiveTests.GiveStarterDeck(user, 100);
+			user.Friends.Add(new FriendData(2, (byte)FRIEND_STATUS.FRIEND, 0, 0, new PlayerSummaryData(2, "Friend", 3, 13, string.Empty, "000000002", "2026/01/01 00:00:00"), new CostumeData(1, 202, 1, 0, 0, 0, 0)));
+			// The client holds the deck the server now has, as after a login.
+			bool fetched = false;
+			CostumeDeckListManager.SendGetCostumeDeckList(() => fetched = true);
+			Assert.True(play.Until(() => fetched));
+			Common.LevelLoader.LoadLiveSupportSelectUI();
+			return play;
+		}
+
+		private static Play ToDeckItemCheck()
+		{
+			var play = ToSupportSelect();
+			play.TapWhenShown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
+			return play;
+		}
+
 		[Fact]
-		public void TheSupportSelectListsTheFriendAndLeadsToTheDeckCheckAndTheMusicSelect()
+		public void TheSupportSelectListsTheServersFriendWithTheFriendPoints()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = Play.LoginToHome();
-			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
-			LiveTests.GiveStarterDeck(user, 100);
-			user.Friends.Add(new FriendData(2, (byte)FRIEND_STATUS.FRIEND, 0, 0, new PlayerSummaryData(2, "Friend", 3, 13, string.Empty, "2", "2026/01/01 00:00:00"), new CostumeData(1, 202, 1, 0, 0, 0, 0)));
-			// As a live work of the schedule goes on (ScheduleListManager).
-			Common.LevelLoader.LoadLiveSupportSelectUI();
-			play.Do("wait 3");
-			string log = play.Screen();
-			play.TapWhenShown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
-			play.Do("wait 3");
-			log += Application.loadedLevelName + play.Screen();
+			var play = ToSupportSelect();
+
+			const string ITEM = "LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/";
+			play.Shown(ITEM + "SelectButton");
+			Assert.Equal("Friend", play.mHost.Find(ITEM + "PlayerNameBase/Label").GetComponent<UILabel>().text);
+			Assert.Equal("東京都", play.mHost.Find(ITEM + "AreaBase/Value").GetComponent<UILabel>().text);
+			Assert.Equal("×100", play.mHost.Find(ITEM + "AquireFriendPtBase/Value").GetComponent<UILabel>().text);
+		}
+
+		[Fact]
+		public void ChoosingTheSupportOpensTheDeckCheckOnTheGroupsDeck()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToDeckItemCheck();
+
+			play.Shown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
+			Assert.Equal(2, LiveScene.StoryModeSettings.SupportUserId);
+			Assert.Equal("400", play.mHost.Find("LiveDeckItemCheckUIRoot/Back/Base/TotalAppealBase/Label").GetComponent<UILabel>().text);
+		}
+
+		[Fact]
+		public void TheDeckCheckLeadsToTheMusicSelectWithTheCentresSong()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToDeckItemCheck();
 			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
-			play.Do("wait 3");
-			log += Application.loadedLevelName + play.Screen();
-			Assert.True(false, log);
+
+			const string BASE = "LiveMusicSelectUIRoot/Back/Base/";
+			play.Shown(BASE + "Grp_MusicList/ScrollView/0000/Bunner");
+			Assert.Null(play.mHost.Find(BASE + "Grp_MusicList/ScrollView/0001"));
+			Assert.Equal(1, LiveScene.StoryModeSettings.SelectDeckID);
+			Assert.Equal("Lv1", play.mHost.Find(BASE + "Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite/LevelLabel").GetComponent<UILabel>().text);
 		}
 	}
 }

@@ -459,6 +459,8 @@ namespace GameServer
 			{
 				user.Deck(deckId);
 			}
+			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
+			user.Group.deck_id = 1;
 			mUsers[uuid] = user;
 			return user;
 		}
