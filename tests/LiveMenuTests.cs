@@ -31,6 +31,15 @@ namespace Tests
 			return play;
 		}
 
+		/// <summary>On to the music select: the deck check's OK, once the centre's song is listed.</summary>
+		private static Play ToMusicSelect()
+		{
+			var play = ToDeckItemCheck();
+			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
+			play.Shown("LiveMusicSelectUIRoot/Back/Base/Grp_MusicList/ScrollView/0000/Bunner");
+			return play;
+		}
+
 		[Fact]
 		public void TheSupportSelectListsTheServersFriendWithTheFriendPoints()
 		{
@@ -68,11 +77,9 @@ namespace Tests
 			{
 				return;
 			}
-			var play = ToDeckItemCheck();
-			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
+			var play = ToMusicSelect();
 
 			const string BASE = "LiveMusicSelectUIRoot/Back/Base/";
-			play.Shown(BASE + "Grp_MusicList/ScrollView/0000/Bunner");
 			Assert.Null(play.mHost.Find(BASE + "Grp_MusicList/ScrollView/0001"));
 			Assert.Equal(1, LiveScene.StoryModeSettings.SelectDeckID);
 			Assert.Equal("Lv1", play.mHost.Find(BASE + "Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite/LevelLabel").GetComponent<UILabel>().text);
