@@ -5,6 +5,40 @@ namespace Tests
 {
 	public class CostumeTests
 	{
+		/// <summary>
+		/// The game reads a top, bottom and shoe on every deck: the player's decks wear the starter costumes (deck 1's,
+		/// as the costume screen's Validate gives the others).
+		/// </summary>
+		static void WearStarterCostumes(Play play)
+		{
+			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
+			LiveTests.GiveStarterDeck(user, 100);
+			for (uint deckId = 2; deckId <= 7; deckId++)
+			{
+				user.Deck(deckId).c = user.Deck(1).c;
+			}
+		}
+
+		[Fact]
+		public void TheCostumeScreenOpensAtTheMainDeckWithWhatItsMemberWears()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			WearStarterCostumes(play);
+			// As the menu's Costume button does, once its slide is out.
+			Common.LevelLoader.Load("CostumeUI");
+			string costume = "CostumeUIRoot/Costume2DRoot/Back/Base/";
+			play.Shown(costume + "CostumeUI/Appeal/Text");
+
+			// Deck 1 of 7; the selected member wears a top, bottom and shoe of appeal 100 each.
+			Assert.Equal("1", play.mHost.Find(costume + "DeckNumber/Current").GetComponent<UILabel>().text);
+			Assert.Equal("7", play.mHost.Find(costume + "DeckNumber/Max").GetComponent<UILabel>().text);
+			Assert.Equal("300", play.mHost.Find(costume + "CostumeUI/Appeal/Text").GetComponent<UILabel>().text);
+		}
+
 		[Fact]
 		public void TheCostumeTopOpensTheCostumeListOverItself()
 		{
@@ -13,14 +47,7 @@ namespace Tests
 				return;
 			}
 			var play = Play.LoginToHome();
-			// The list marks the costumes every deck wears, and the game reads a top, bottom and shoe on each deck:
-			// the player's decks wear the starter costumes (deck 1's, as the costume screen's Validate gives the others).
-			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
-			LiveTests.GiveStarterDeck(user, 100);
-			for (uint deckId = 2; deckId <= 7; deckId++)
-			{
-				user.Deck(deckId).c = user.Deck(1).c;
-			}
+			WearStarterCostumes(play);
 			// As the menu's Combine button does, once its slide is out.
 			Common.LevelLoader.Load("CostumeTopUI");
 			play.Do("wait 3");

@@ -459,6 +459,8 @@ namespace GameServer
 			{
 				user.Deck(deckId);
 			}
+			// The main deck is one of them (the costume screen opens at its page: GroupData.DeckId - 1).
+			user.Group.deck_id = 1;
 			mUsers[uuid] = user;
 			return user;
 		}
