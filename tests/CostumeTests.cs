@@ -58,5 +58,28 @@ namespace Tests
 			Assert.Null(play.mHost.Find("CostumeTopUIRoot"));
 			Assert.Equal("9", play.mHost.Find("CostumeListUIRoot/Back/Base/ListNumber/Current").GetComponent<UILabel>().text);
 		}
+
+		[Fact]
+		public void TheSubMenusCostumeBookListsTheMastersCostumesButTheHairAndCountsThoseGot()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			// As the menu's sub menu button does, once its slide is out.
+			Common.LevelLoader.Load("SubMenuUI");
+			const string BUTTONS = "SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/";
+			play.Shown(BUTTONS + "CostumeBook");
+			play.Do("wait 2");
+			play.Do("tap " + BUTTONS + "CostumeBook");
+			string top = "CostumeBookUIRoot/Back/Base/TopUI/";
+			play.Shown(top + "CostumeList/ScrollView/0008");
+
+			// The shipped master's nine costumes other than hair; a new player has got none of them.
+			Assert.Equal("0", play.mHost.Find(top + "CostumeCountBase/Current").GetComponent<UILabel>().text);
+			Assert.Equal("9", play.mHost.Find(top + "CostumeCountBase/Max").GetComponent<UILabel>().text);
+			Assert.Null(play.mHost.Find("SubMenuUIRoot"));
+		}
 	}
 }
