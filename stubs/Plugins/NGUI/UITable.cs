@@ -3,79 +3,36 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Places the children in rows of <see cref="columns"/> cells, each row as high and each column as wide as
-/// its largest child.
+/// Places the active children in rows of <see cref="columns"/> cells, downwards, each row as high and each
+/// column as wide as its largest child.
 /// </summary>
 public class UITable : UIWidgetContainer
 {
-	public delegate void OnReposition();
-
-	public enum Direction
-	{
-		Down,
-		Up,
-	}
-
-	public enum Sorting
-	{
-		None,
-		Alphabetic,
-		Horizontal,
-		Vertical,
-		Custom,
-	}
-
 	/// <summary>
 	/// Cells per row; 0 puts all in one row.
 	/// </summary>
 	public int columns = 0;
-	public Direction direction = Direction.Down;
-	public Sorting sorting = Sorting.None;
-	public bool hideInactive = true;
 	public Vector2 padding = Vector2.zero;
-	public OnReposition onReposition;
-
-	bool mReposition = false;
 
 	void Start()
 	{
 		Reposition();
 	}
 
-	void Update()
-	{
-		if (mReposition) Reposition();
-	}
-
 	/// <summary>
-	/// The children taking part in the layout, in layout order.
-	/// </summary>
-	public List<Transform> GetChildList()
-	{
-		Transform myTrans = transform;
-		List<Transform> list = new List<Transform>();
-		for (int i = 0; i < myTrans.childCount; ++i)
-		{
-			Transform t = myTrans.GetChild(i);
-			if (!hideInactive || (t != null && t.gameObject.activeSelf)) list.Add(t);
-		}
-		if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-		else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-		else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
-		return list;
-	}
-
-	/// <summary>
-	/// Lays the children out from the table's origin, rightwards and downwards (upwards with Direction.Up).
+	/// Lays the active children out from the table's origin, rightwards and downwards.
 	/// </summary>
 	public void Reposition()
 	{
-		mReposition = false;
-		List<Transform> children = GetChildList();
+		List<Transform> children = new List<Transform>();
+		for (int i = 0; i < transform.childCount; ++i)
+		{
+			Transform child = transform.GetChild(i);
+			if (child.gameObject.activeSelf) children.Add(child);
+		}
 		int count = children.Count;
 		if (count == 0)
 		{
-			if (onReposition != null) onReposition();
 			return;
 		}
 
@@ -108,14 +65,11 @@ public class UITable : UIWidgetContainer
 				Transform t = children[i];
 				Vector3 pos = t.localPosition;
 				pos.x = x + padding.x - mins[i].x;
-				if (direction == Direction.Down) pos.y = -y - padding.y - maxs[i].y;
-				else pos.y = y + padding.y - mins[i].y;
+				pos.y = -y - padding.y - maxs[i].y;
 				t.localPosition = pos;
 				x += colWidth[col] + padding.x * 2f;
 			}
 			y += rowHeight[row] + padding.y * 2f;
 		}
-
-		if (onReposition != null) onReposition();
 	}
 }
