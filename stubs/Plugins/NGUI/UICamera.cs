@@ -118,7 +118,8 @@ public class UICamera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The camera of the UICamera that sees the object's layer, else of any UICamera, else the main camera.
+	/// The camera of the UICamera that sees the object's layer, else of any UICamera, else the main camera,
+	/// else a placeholder camera.
 	/// </summary>
 	static Camera FindEventCamera(GameObject go)
 	{
@@ -132,6 +133,18 @@ public class UICamera : MonoBehaviour
 			if ((cam.cullingMask & (1 << go.layer)) != 0) return cam;
 			if (any == null) any = cam;
 		}
-		return (any != null) ? any : Camera.main;
+		if (any != null) return any;
+		if (Camera.main != null) return Camera.main;
+		// A UI root's prefab holds its event camera; where the scene's content is a placeholder, a plain
+		// camera at the origin stands in for it.
+		if (mPlaceholderCamera == null)
+		{
+			GameObject cam = new GameObject("UICamera");
+			Object.DontDestroyOnLoad(cam);
+			mPlaceholderCamera = cam.AddComponent<Camera>();
+		}
+		return mPlaceholderCamera;
 	}
+
+	static Camera mPlaceholderCamera;
 }

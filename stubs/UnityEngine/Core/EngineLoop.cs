@@ -680,7 +680,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Scene content the game's scenes share: its persistent object "Global" (a MonoBehaviour class of that
-		/// name, which keeps itself over loads) when none is alive; made before the scene's root, so a screen that
+		/// name, which keeps itself over loads) when none is alive, and its system UI and player top scenes; made
+		/// before the scene's root, so a screen that
 		/// drives things itself destroys it in its Awake.
 		/// </summary>
 		private static void AddGlobalObject()
@@ -695,6 +696,22 @@ namespace UnityEngine
 			if (global != null)
 			{
 				new GameObject("Global", false, true).AddComponent(global);
+			}
+			// The game's scenes after its start screens (which bring their own message boxes and destroy these
+			// roots) also hold its system UI and player top scenes, whose roots ("SystemUIRoot",
+			// "PlayerTopUIRoot") keep themselves over loads: loaded again when their root is gone.
+			foreach (string shared in new string[] { "SystemScene", "PlayerTopScene" })
+			{
+				if (Application.sLoadedLevelName == "LogoUI" || Application.sLoadedLevelName == "TitleUI")
+				{
+					break;
+				}
+				string keptRoot = shared.Replace("Scene", "UIRoot");
+				Type type = sTypesByName.TryGetValue(shared, out types) ? types[0] : null;
+				if (type != null && !RootsSnapshot().Any(r => r.name == keptRoot && !r.mDestroyed))
+				{
+					new GameObject(shared, false, true).AddComponent(type);
+				}
 			}
 		}
 
