@@ -140,6 +140,27 @@ namespace UnityPlayer
 						output.WriteLine("tapped {0}", rest);
 						break;
 					}
+				case "press":
+				case "release":
+					{
+						GameObject target = Find(rest);
+						if (target == null)
+						{
+							output.WriteLine("no such object: {0}", rest);
+							break;
+						}
+						if (command == "press")
+						{
+							UICamera.Press(target);
+							output.WriteLine("pressed {0}", rest);
+						}
+						else
+						{
+							UICamera.Release(target);
+							output.WriteLine("released {0}", rest);
+						}
+						break;
+					}
 				case "drag":
 					DragToCentre(rest, output);
 					break;

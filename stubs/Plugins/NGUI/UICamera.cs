@@ -95,25 +95,42 @@ public class UICamera : MonoBehaviour
 	/// </summary>
 	public static void Tap(GameObject go)
 	{
+		Press(go);
+		Release(go);
+	}
+
+	/// <summary>
+	/// A touch put down on the object and held: OnPress(true), with <see cref="currentTouch"/> set to a touch at
+	/// the object's place on the screen while it is sent.
+	/// </summary>
+	public static void Press(GameObject go)
+	{
 		if (go == null) return;
 
 		currentCamera = FindEventCamera(go);
-		Vector2 pos = Vector2.zero;
-		if (currentCamera != null)
-		{
-			Vector3 sp = currentCamera.WorldToScreenPoint(go.transform.position);
-			pos = new Vector2(sp.x, sp.y);
-		}
-
+		Vector3 sp = currentCamera.WorldToScreenPoint(go.transform.position);
 		MouseOrTouch touch = new MouseOrTouch();
-		touch.pos = pos;
+		touch.pos = new Vector2(sp.x, sp.y);
 		currentTouch = touch;
-
 		Notify(go, "OnPress", true);
 		selectedObject = go;
+		currentTouch = null;
+	}
+
+	/// <summary>
+	/// The touch on the object let go: OnPress(false) and OnClick.
+	/// </summary>
+	public static void Release(GameObject go)
+	{
+		if (go == null) return;
+
+		currentCamera = FindEventCamera(go);
+		Vector3 sp = currentCamera.WorldToScreenPoint(go.transform.position);
+		MouseOrTouch touch = new MouseOrTouch();
+		touch.pos = new Vector2(sp.x, sp.y);
+		currentTouch = touch;
 		Notify(go, "OnPress", false);
 		Notify(go, "OnClick", null);
-
 		currentTouch = null;
 	}
 
