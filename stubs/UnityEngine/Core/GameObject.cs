@@ -1,5 +1,6 @@
 // Stand-in of Unity's GameObject: holds components and a Transform, active state, component lookup (built on demand for placeholder prefabs), Find and SendMessage by reflection.
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -157,6 +158,14 @@ namespace UnityEngine
 			if (mIsPlaceholder)
 			{
 				ObjectCloner.FillSerialized(component, 0);
+				// Values that the scene or prefab gave this object's component, where a job needs them, ship as
+				// data: Placeholders/<hierarchy path>/<component class>.json.
+				string path = name;
+				for (Transform parent = mTransform.mParent; parent != null; parent = parent.mParent)
+				{
+					path = parent.name + "/" + path;
+				}
+				Resources.OverwriteFromShipped(component, "Placeholders/" + path + "/" + componentType.Name);
 			}
 			mComponents.Add(component);
 			EngineLoop.Register(component);
@@ -216,6 +225,13 @@ namespace UnityEngine
 		public Component GetComponent(Type type)
 		{
 			Component c = FindComponent(type);
+			if (c == null && mIsPlaceholder && !mDestroyed && type.IsAbstract && typeof(Component).IsAssignableFrom(type))
+			{
+				// An abstract script class: the prefab holds one of its subclasses, the one the object is named after
+				// ("RhythmMarker_HoldBack" holds a RhythmMarker_Hold).
+				type = type.Assembly.GetTypes().Where(t => type.IsAssignableFrom(t) && CanBuildOnDemand(t) && name.StartsWith(t.Name))
+					.OrderByDescending(t => t.Name.Length).FirstOrDefault() ?? type;
+			}
 			if (c == null && mIsPlaceholder && !mDestroyed && CanBuildOnDemand(type))
 			{
 				c = AddComponent(type);

@@ -1,4 +1,4 @@
-// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty; a ScriptableObject takes the field values of a shipped JSON file (the asset's data).
+// Stand-in of Unity's Resources: loads give blank placeholders (a placeholder prefab, a blank texture, a fresh ScriptableObject); a TextAsset is read from a real file under 001_UI/Resources when one ships there, else it is empty; a ScriptableObject takes the field values of a shipped JSON file (the asset's data), and so does a component built on a placeholder where a file ships for it (Placeholders/<path>/<class>).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -95,11 +95,7 @@ namespace UnityEngine
 			{
 				asset = ScriptableObject.CreateInstance(type);
 				ObjectCloner.FillSerialized(asset, 0);
-				string file = FindTextFile(path);
-				if (file != null)
-				{
-					SerializedFields.Overwrite(asset, File.ReadAllText(file));
-				}
+				OverwriteFromShipped(asset, path);
 			}
 			else if (type.IsAssignableFrom(typeof(Texture2D)))
 			{
@@ -118,6 +114,16 @@ namespace UnityEngine
 				asset.name = name;
 			}
 			return asset;
+		}
+
+		/// <summary>Gives target the field values of the JSON file shipped for path, when one ships.</summary>
+		internal static void OverwriteFromShipped(object target, string path)
+		{
+			string file = FindTextFile(path);
+			if (file != null)
+			{
+				SerializedFields.Overwrite(target, File.ReadAllText(file));
+			}
 		}
 
 		/// <summary>A blank instance: its parameterless constructor if it has one, else no constructor run.</summary>
