@@ -248,6 +248,10 @@ namespace GameServer
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b }).ToArray();
 				}
+				if (type == typeof(JsonLoginBonusData[]))
+				{
+					return user.LoginBonuses.Select(Serializer.push_login_bonus_data).ToArray();
+				}
 			}
 			object carried = Field(request, field.Name);
 			if (carried != null && type.IsInstanceOfType(carried))
@@ -363,6 +367,8 @@ namespace GameServer
 		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>
 		public readonly List<FriendData> Friends = new List<FriendData>();
 		public JsonSetScheduleData[] Schedules;
+		/// <summary>The login bonuses the user has not taken yet (none at creation; GET_LOGIN_BONUS takes one).</summary>
+		public readonly List<LoginBonusData> LoginBonuses = new List<LoginBonusData>();
 		public readonly List<uint> Stories = new List<uint>();
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 

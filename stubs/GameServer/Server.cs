@@ -428,6 +428,9 @@ namespace GameServer
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;
+			case "GET_LOGIN_BONUS":
+				user.LoginBonuses.RemoveAll(b => b.login_bonus_id == Replies.UInt(requestParam, "login_bonus_id"));
+				break;
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
