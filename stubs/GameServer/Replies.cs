@@ -252,6 +252,25 @@ namespace GameServer
 				{
 					return user.LoginBonuses.Select(Serializer.push_login_bonus_data).ToArray();
 				}
+				if (type == typeof(JsonEventInfo[]))
+				{
+					return user.Events.Select(Serializer.push_event_info).ToArray();
+				}
+				if (type == typeof(JsonRankingInfo[]))
+				{
+					// The ranking events, each with the user's own place in its ranking (0: not ranked).
+					return user.Events.Where(e => e.is_ranking == 1)
+						.Select(e => Serializer.push_ranking_info(new RankingInfo(e, Of(user.Rankings, e.event_id).Where(r => r.user_id == user.Player.user_id).Select(r => r.rank).FirstOrDefault())))
+						.ToArray();
+				}
+				if (type == typeof(JsonWorkData[]) && field.DeclaringType.Name == "RecvParamNotifyEventWorkListR")
+				{
+					return Of(user.EventWorks, UInt(request, "event_id")).Select(Serializer.push_work_data).ToArray();
+				}
+				if (type == typeof(JsonRankingData[]))
+				{
+					return Of(user.Rankings, UInt(request, "event_id")).Select(Serializer.push_ranking_data).ToArray();
+				}
 			}
 			object carried = Field(request, field.Name);
 			if (carried != null && type.IsInstanceOfType(carried))
@@ -273,6 +292,13 @@ namespace GameServer
 				return user.Player.user_name;
 			}
 			return Blank(type, 0);
+		}
+
+		/// <summary>What the record holds for one event (nothing when it holds none).</summary>
+		private static IEnumerable<T> Of<T>(Dictionary<uint, List<T>> byEvent, uint eventId)
+		{
+			List<T> list;
+			return byEvent.TryGetValue(eventId, out list) ? list : new List<T>();
 		}
 
 		/// <summary>
@@ -369,6 +395,10 @@ namespace GameServer
 		public JsonSetScheduleData[] Schedules;
 		/// <summary>The login bonuses the user has not taken yet (none at creation; GET_LOGIN_BONUS takes one).</summary>
 		public readonly List<LoginBonusData> LoginBonuses = new List<LoginBonusData>();
+		/// <summary>The events running for the user (none at creation), and by event id each one's works and ranking.</summary>
+		public readonly List<LordaNia.EventInfo> Events = new List<LordaNia.EventInfo>();
+		public readonly Dictionary<uint, List<WorkData>> EventWorks = new Dictionary<uint, List<WorkData>>();
+		public readonly Dictionary<uint, List<RankingData>> Rankings = new Dictionary<uint, List<RankingData>>();
 		public readonly List<uint> Stories = new List<uint>();
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
