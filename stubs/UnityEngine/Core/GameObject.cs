@@ -159,6 +159,10 @@ namespace UnityEngine
 				ObjectCloner.FillSerialized(component, 0);
 			}
 			mComponents.Add(component);
+			if (mIsPlaceholder && component is MonoBehaviour)
+			{
+				WireSerialized(component);
+			}
 			EngineLoop.Register(component);
 			MonoBehaviour behaviour = component as MonoBehaviour;
 			if (behaviour != null)
@@ -206,6 +210,27 @@ namespace UnityEngine
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// A placeholder prefab's script has its inspector references wired: each [SerializeField] field of a
+		/// component or GameObject type left unset points at a child named after the field, built on demand.
+		/// </summary>
+		private void WireSerialized(Component component)
+		{
+			for (Type t = component.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+			{
+				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+				{
+					Type type = field.FieldType;
+					if (!field.IsDefined(typeof(SerializeField), false) || field.GetValue(component) != null || (type != typeof(GameObject) && !CanBuildOnDemand(type)))
+					{
+						continue;
+					}
+					GameObject child = mTransform.Find(field.Name).gameObject;
+					field.SetValue(component, type == typeof(GameObject) ? child : child.GetComponent(type));
+				}
+			}
 		}
 
 		private static bool CanBuildOnDemand(Type type)
