@@ -228,6 +228,23 @@ namespace GameServer
 				string platform = pathAndQuery.TrimStart('/').Split('/')[0];
 				return "AssetBundleList_" + platform + ",1," + UI.Startup.FirstLoadingUIRoot.FIRST_LOADING_DATA_GROUP_STRING + "\n";
 			}
+			if (pathAndQuery.EndsWith("/SoundData/SoundVersionList.csv"))
+			{
+				// The CDN's sound list (file,version,group): each song of the shipped music master has its cue sheet
+				// (the song's data name in capitals, .acb and .awb) in the download group of its data name. The files
+				// themselves are blank (any other path answers empty).
+				StringBuilder list = new StringBuilder();
+				HashSet<string> listed = new HashSet<string>();
+				foreach (string row in UnityEngine.Resources.Load<UnityEngine.TextAsset>("Master/music").text.Split('\n'))
+				{
+					string[] values = row.Split(',');
+					if (values.Length > 5 && listed.Add(values[5]))
+					{
+						list.Append(values[5].ToUpper() + ".acb,1," + values[5] + "\n" + values[5].ToUpper() + ".awb,1," + values[5] + "\n");
+					}
+				}
+				return list.ToString();
+			}
 			return string.Empty;
 		}
 
