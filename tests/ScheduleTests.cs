@@ -23,7 +23,7 @@ namespace Tests
 			Assert.True(play.Until(() => play.mHost.Find(WARNING) != null && play.mHost.Find(WARNING).GetComponent<UILabel>().text != string.Empty), play.Screen());
 			// The server holds no works: the list has only the client's own EX entry, which is no lesson.
 			Assert.Equal("選択可能なレッスンはありません", play.mHost.Find(WARNING).GetComponent<UILabel>().text);
-			Assert.Equal(WORK_TYPE.LARGE_LIVE, WorkTable.Find(50001).WorkType);
+			Assert.Equal(WORK_TYPE.REST, WorkTable.Find(50001).WorkType);
 		}
 	}
 }

@@ -254,11 +254,21 @@ public class WorkScene : Common.CachableMonoBehaviour
 	///////////////////////////////////////////////////////////////////////////////
 	private void InitGame(Action onLoadCompleted)
 	{
-		// The markers are made at random on the beats of the business BPM.
+		// The markers are made at random on the beats of the business BPM: one step a beat over the
+		// work's time, each made as early as the longest arrival time of the levels.
 		mMusicData = new RhythmGameMusicData();
 		mMusicData.SetDefaultBPM(mBusinessData.Bpm);
+		int beatCount = mBusinessData.WorkSec * mBusinessData.Bpm / 60;
+		for (int beat = 1; beat <= beatCount; ++beat)
+		{
+			mMusicData.MusicSeqMgr.AddSequence(new MusicSequenceLib.MusicSequenceBase(), beat * (int)MusicSequenceLib.eNoteStepTime.ST_NOTE_4);
+		}
 
 		BusinessLevelMst[] levelTable = BusinessLevelTable.FindHashAllLevelData(mBusinessData.LevelPatternId);
+		foreach (BusinessLevelMst level in levelTable)
+		{
+			mMusicData.DefaultArrivalTime = Mathf.Max(mMusicData.DefaultArrivalTime, level.ArrivalTime);
+		}
 
 		mGameMgr = GameObjectUtils.FindWithLog("GameManager").GetComponent<WorkGameManager>();
 		mGameMgr.Init(mMusicData, mBusinessData.WorkSec, levelTable);

@@ -244,9 +244,13 @@ namespace GameServer
 					// The stories the player has read through (ACTION_END_STORY), shown as seen.
 					return user.Stories.Select(id => new JsonStoryData { a = id, b = 1 }).ToArray();
 				}
+				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyWorkListR))
+				{
+					return user.Works.Select(Serializer.push_work_data).ToArray();
+				}
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
-					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b }).ToArray();
+					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b, c = user.SlotResults.GetValueOrDefault(s.a) }).ToArray();
 				}
 			}
 			object carried = Field(request, field.Name);
@@ -362,7 +366,11 @@ namespace GameServer
 		public readonly List<MusicData> Musics = new List<MusicData>();
 		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>
 		public readonly List<FriendData> Friends = new List<FriendData>();
+		/// <summary>The works open to the user, for its schedule (none at creation).</summary>
+		public readonly List<WorkData> Works = new List<WorkData>();
 		public JsonSetScheduleData[] Schedules;
+		/// <summary>The rank each schedule slot's work ended with (ACTION_END_WORK), by slot.</summary>
+		public readonly Dictionary<byte, int> SlotResults = new Dictionary<byte, int>();
 		public readonly List<uint> Stories = new List<uint>();
 		public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 

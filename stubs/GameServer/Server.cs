@@ -425,6 +425,14 @@ namespace GameServer
 			case "ACTION_SET_SCHEDULES":
 				user.Schedules = Replies.Field(requestParam, "schedule_list") as JsonSetScheduleData[] ?? new JsonSetScheduleData[0];
 				break;
+			case "ACTION_END_WORK":
+				// The work of the slot last started (ACTION_DO_SCHEDULE) ends with the client's rank.
+				object slot;
+				if (user.Values.TryGetValue("slot_id", out slot))
+				{
+					user.SlotResults[Convert.ToByte(slot)] = Replies.Int(requestParam, "work_result_type");
+				}
+				break;
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;

@@ -765,7 +765,7 @@ namespace LordaNia
 	
 			var scheduleWithMst = new ScheduleDataWithMst(mCurrentScheduleData);
 			var workMstData = scheduleWithMst.WorkMst;
-			var workRewardMstData = WorkRewardMstExtensions.Find(WorkRewardTable.Items, workMstData.WorkId, data.ResultType);
+			var workRewardMstData = WorkRewardMstExtensions.Find(WorkRewardTable.Items, workMstData.WorkRewardId, data.ResultType);
 
 			PlayerDataManager.CalcExp( workRewardMstData.AddPlayerExp );
 			PlayerDataManager.CalcFreeMoney( workRewardMstData.AddFreeMoney );

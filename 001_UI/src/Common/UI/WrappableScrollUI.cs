@@ -147,7 +147,10 @@ namespace Common.UI
 					onCreated(item, i);
 				}
 			}
+			// The copies are laid out without mInitializedItem: each was given its row through mCreatedItem.
+			mWrapContent.onInitializeItem = null;
 			mWrapContent.SortAlphabetically();
+			mWrapContent.onInitializeItem = OnInitializeItem;
 			UpdateArrow();
 		}
 

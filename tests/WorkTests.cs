@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using LordaNia;
+using UI.RhythmGame;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class WorkTests
+	{
+		/// <summary>
+		/// From Home to the schedule of a player who has started (the starter deck, room for costumes) and whose
+		/// works (the server's record) are the lesson 10001 of the shipped work master.
+		/// </summary>
+		private static Play ToSchedule()
+		{
+			var play = Play.LoginToHome();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			LiveTests.GiveStarterDeck(user, 100);
+			user.Player.costume_max = 100;
+			user.Works.Add(new WorkData(10001, 0, 0, 1, 0));
+			bool read = false;
+			PlayerDataManager.SetLatestPlayerData(() => read = true);
+			Assert.True(play.Until(() => read));
+			// As the menu's Schedule button does, once its slide is out.
+			Common.LevelLoader.Load("ScheduleUI");
+			return play;
+		}
+
+		/// <summary>The first day's slot opens the work list; the progress button and its OK start the slot's work.</summary>
+		private static void Progress(Play play, string pick)
+		{
+			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			play.TapWhenShown(pick);
+			play.TapWhenShown("ScheduleUIRoot/Front/Base/TopUI/ProgressButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+		}
+
+		/// <summary>
+		/// Plays the work game as a player does: each marker is tapped on the touch areas when it has grown to full
+		/// size at the touch line (its just time). The areas are the work game UI's placeholders; the input each has in
+		/// the game's prefab (WorkGameInputArea, the right and the left side) is given to them as the scene holds it.
+		/// </summary>
+		private static void PlayWorkGame(Play play)
+		{
+			Assert.True(play.Until(() => Object.FindObjectOfType<UI.WorkGame.WorkGameManager>() != null && GameObject.Find("TouchArea_L") != null), play.Screen());
+			GameObject.Find("TouchArea_R").AddComponent<UI.WorkGame.WorkGameInputArea>().DirType = DIR_TYPE.RIGTH;
+			GameObject.Find("TouchArea_L").AddComponent<UI.WorkGame.WorkGameInputArea>().DirType = DIR_TYPE.LEFT;
+			var tapped = new HashSet<RhythmMarker_Normal>();
+			Assert.True(play.Until(() =>
+			{
+				foreach (RhythmMarker_Normal marker in Object.FindObjectsOfType<RhythmMarker_Normal>())
+				{
+					if (!marker.gameObject.activeInHierarchy)
+					{
+						tapped.Remove(marker);
+					}
+					else if (marker.transform.localScale.x == 1f && tapped.Add(marker))
+					{
+						play.Do("tap TouchArea_R");
+						play.Do("tap TouchArea_L");
+					}
+				}
+				return Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null;
+			}, 6000), play.Screen());
+		}
+
+		[Fact]
+		public void TheSchedulesLessonIsPlayedAndItsRankReportedToTheServer()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToSchedule();
+			Progress(play, "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
+			Assert.True(play.Until(() => Application.loadedLevelName == "Work"), play.Screen());
+			PlayWorkGame(play);
+
+			// Markers tapped at their time are judged GREAT; the score's rank is the work's result (ACTION_END_WORK).
+			Assert.True(RhythmGameStatus.JudgeCount.Great > 0, "no marker hit");
+			WORK_RESULT_TYPE rank = RhythmGameStatus.Score.GetWorkClearRank();
+			Assert.Equal((int)rank, play.mServer.User((uint)PlayerDataManager.UserId).SlotResults[1]);
+			// Back on the schedule, the first day is done with that rank.
+			play.Shown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			Assert.Equal(rank, ScheduleListManager.ScheduleList[0].WorkResultType);
+		}
+
+		[Fact]
+		public void RestEndsTheDayWithTheLowestRankAndNoGame()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToSchedule();
+			Progress(play, "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/RestButton");
+			play.Shown("RestUIRoot/Front/RestLWF");
+			// After its pause the rest screen goes back to the schedule, the first day rested.
+			Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
+			Assert.Equal((int)WORK_RESULT_TYPE.D, play.mServer.User((uint)PlayerDataManager.UserId).SlotResults[1]);
+			play.Shown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			Assert.Equal(WORK_RESULT_TYPE.D, ScheduleListManager.ScheduleList[0].WorkResultType);
+		}
+	}
+}
