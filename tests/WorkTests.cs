@@ -41,7 +41,7 @@ namespace Tests
 		/// size at the touch line (its just time). The areas are the work game UI's placeholders; the input each has in
 		/// the game's prefab (WorkGameInputArea, the right and the left side) is given to them as the scene holds it.
 		/// </summary>
-		private static void PlayWorkGame(Play play)
+		private static void PlayWorkGame(Play play, System.Func<bool> ended)
 		{
 			Assert.True(play.Until(() => Object.FindObjectOfType<UI.WorkGame.WorkGameManager>() != null && GameObject.Find("TouchArea_L") != null), play.Screen());
 			GameObject.Find("TouchArea_R").AddComponent<UI.WorkGame.WorkGameInputArea>().DirType = DIR_TYPE.RIGTH;
@@ -61,7 +61,7 @@ namespace Tests
 						play.Do("tap TouchArea_L");
 					}
 				}
-				return Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null;
+				return ended();
 			}, 6000), play.Screen());
 		}
 
@@ -75,10 +75,12 @@ namespace Tests
 			var play = ToSchedule();
 			Progress(play, "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
 			Assert.True(play.Until(() => Application.loadedLevelName == "Work"), play.Screen());
-			PlayWorkGame(play);
+			PlayWorkGame(play, () => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null);
 
-			// Markers tapped at their time are judged GREAT; the score's rank is the work's result (ACTION_END_WORK).
+			// Markers tapped at their time are judged GREAT, each scoring the level's rate; the score's rank is the
+			// work's result (ACTION_END_WORK).
 			Assert.True(RhythmGameStatus.JudgeCount.Great > 0, "no marker hit");
+			Assert.True(RhythmGameStatus.Score.Current >= 100 * RhythmGameStatus.JudgeCount.Great, "score " + RhythmGameStatus.Score.Current);
 			WORK_RESULT_TYPE rank = RhythmGameStatus.Score.GetWorkClearRank();
 			Assert.Equal((int)rank, play.mServer.User((uint)PlayerDataManager.UserId).SlotResults[1]);
 			// Back on the schedule, the first day is done with that rank.
@@ -101,6 +103,65 @@ namespace Tests
 			Assert.Equal((int)WORK_RESULT_TYPE.D, play.mServer.User((uint)PlayerDataManager.UserId).SlotResults[1]);
 			play.Shown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
 			Assert.Equal(WORK_RESULT_TYPE.D, ScheduleListManager.ScheduleList[0].WorkResultType);
+		}
+
+		[Fact]
+		public void TheTutorialsMinigameAndFirstWorkEndInTheMinigameReport()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			GameServer.Server server = new GameServer.Server();
+			server.Start(0);
+			Play play = Play.NewUser(server, "Tester");
+			Assert.True(play.Until(() => Application.loadedLevelName == "TutorialUI"), play.Screen());
+			// The tutorial's steps before the schedule walkthrough are other jobs': reported done as each step does.
+			int reported = 0;
+			foreach (TUTORIAL_FLAG flag in new[] { TUTORIAL_FLAG.START, TUTORIAL_FLAG.LIVE, TUTORIAL_FLAG.STORY_0001, TUTORIAL_FLAG.STORY_0002, TUTORIAL_FLAG.CENTER_CHARACTER_SELECT, TUTORIAL_FLAG.STORY_0003 })
+			{
+				int before = reported;
+				TutorialManager.SendActionTutorialModify(flag, () => reported = before + 1);
+				Assert.True(play.Until(() => reported > before), "tutorial step not reported: " + flag);
+			}
+			GameServer.UserRecord user = server.User((uint)PlayerDataManager.UserId);
+			LiveTests.GiveStarterDeck(user, 100);
+			user.Player.costume_max = 100;
+			user.Works.Add(new WorkData(10001, 0, 0, 1, 0));
+
+			// Started again, the tutorial goes on at its schedule walkthrough, from Home.
+			play = new Play("TitleUI", server.Url + "/");
+			play.mServer = server;
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			Assert.True(play.Until(() => Object.FindObjectOfType<UI.HomeUIRoot>() != null), play.Screen());
+			// Home's tutorial explanation is read (OK); it then points at the schedule.
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			// The walkthrough (the schedule's and its story's) ends having begun the first day's lesson.
+			bool begun = false;
+			ScheduleListManager.SendGetScheduleList(() =>
+			{
+				ScheduleListManager.ScheduleList[0].WorkId = 10001;
+				ScheduleListManager.SetSchedules(() => ScheduleListManager.ActionDoSchedule(result => begun = true));
+			});
+			Assert.True(play.Until(() => begun));
+			((System.Action)typeof(ScheduleListManager).GetProperty("mEndedTutorialStory").GetValue(null))();
+
+			// The minigame tutorial: its explanations, each closed with OK, while its markers are judged for the player.
+			Assert.True(play.Until(() => Application.loadedLevelName == "WorkTutorial"), play.Screen());
+			const string OK = "SystemUIRoot/MessageBox/Background/Buttons/Center";
+			int read = 0;
+			while (play.Until(() => Application.loadedLevelName == "Work" || play.mHost.Find(OK) != null && UI.WindowOpenCloseBehaviour.AllIdle) && Application.loadedLevelName == "WorkTutorial")
+			{
+				play.Do("tap " + OK);
+				read++;
+			}
+			Assert.Equal(7, read);
+			// Then the first work game, played; its result reports the minigame done, and the tutorial ends at Home.
+			PlayWorkGame(play, () => Object.FindObjectOfType<UI.HomeUIRoot>() != null);
+			Assert.True(TutorialManager.IsCompleted(TUTORIAL_FLAG.MINIGAME));
+			Assert.True(TutorialManager.IsCompleted(TUTORIAL_FLAG.END));
+			Assert.Equal((int)RhythmGameStatus.Score.GetWorkClearRank(), user.SlotResults[1]);
 		}
 	}
 }

@@ -9,11 +9,12 @@ public enum JUDGE_TYPE
 	MISS,
 	SIZEOF,
 	/// <summary>
-	/// Other names used by the tutorials and the judge loop: S the best, NICE the second, FAIL a
-	/// miss, NONE the end of the kinds.
+	/// Other names used by the tutorials and the judge loop: S the best, NICE and FAIL the second
+	/// (the work tutorial's score table sets GREAT, GOOD and FAIL, its three slots), NONE the end
+	/// of the kinds.
 	/// </summary>
 	S = GREAT,
 	NICE = COOL,
-	FAIL = MISS,
+	FAIL = COOL,
 	NONE = SIZEOF,
 }

@@ -281,6 +281,16 @@ public class WorkScene : Common.CachableMonoBehaviour
 		mGameMgr.OnPauseEvent += mRendUIRoot.OnPauseEvent;
 		mGameMgr.OnLevelUpEvent += mRendUIRoot.OnLevelUpEvent;
 
+		// Each judged tap scores the score rate of the level reached.
+		mGameMgr.OnLevelUpEvent += level =>
+		{
+			BusinessLevelMst levelMst = Array.Find(levelTable, c => c.Level == level);
+			for (int i = 0; i < RhythmGameStatus.Score.ScoreAddValues.Length; ++i)
+			{
+				RhythmGameStatus.Score.ScoreAddValues[i] = levelMst.ScoreRete;
+			}
+		};
+
 		onLoadCompleted.Call();
 	}
 
