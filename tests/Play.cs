@@ -67,6 +67,8 @@ namespace Tests
 			typeof(BillingLibrary.BillingManager).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			// Nor has its title fetched the entry points yet (a run on another server would keep the last run's).
 			typeof(UI.Startup.TitleUIRoot).GetField("mIsStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+			// Nor has it made its sound sources (the last run's are gone with its objects).
+			typeof(Common.SoundManager).GetField("mIsCreated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		/// <summary>Runs frames until the condition holds; false when it still does not after maxFrames.</summary>
