@@ -126,7 +126,8 @@ namespace Common.UI
 
 		/// <summary>
 		/// Adds count copies of original (no more than the limit), raising mCreatedItem and
-		/// onCreated for each.
+		/// onCreated for each; laying them out raises no mInitializedItem, as each copy was given
+		/// its row there.
 		/// </summary>
 		public void Create(GameObject original, int count, Action<GameObject, int> onCreated)
 		{
@@ -147,7 +148,9 @@ namespace Common.UI
 					onCreated(item, i);
 				}
 			}
+			mWrapContent.onInitializeItem = null;
 			mWrapContent.SortAlphabetically();
+			mWrapContent.onInitializeItem = OnInitializeItem;
 			UpdateArrow();
 		}
 
