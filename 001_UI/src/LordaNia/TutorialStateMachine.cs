@@ -15,13 +15,16 @@ namespace LordaNia {
 
 		/// <summary>
 		/// Advances only when the current state matches, so a stale or repeated call leaves the
-		/// state as is.
+		/// state as is. The wait that the new state ends is taken off before it lets the list go
+		/// on, so the next wait it starts keeps its own.
 		/// </summary>
 		public void NextStateIf(int currentTutorialState) {
 			if (mState.Value.Equals(currentTutorialState)) {
+				Action changed = mState.mChanged;
+				mState.mChanged = null;
 				mState.Value++;
 				mChangedState.Call();
-				mState.mChanged = null;
+				changed.Call();
 			}
 		}
 
