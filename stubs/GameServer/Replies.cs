@@ -226,6 +226,10 @@ namespace GameServer
 				{
 					return user.Costumes.Select(Serializer.push_costume_data).ToArray();
 				}
+				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyWorkListR))
+				{
+					return user.Works.Select(Serializer.push_work_data).ToArray();
+				}
 				if (type == typeof(JsonMusicData[]))
 				{
 					return user.Musics.Select(Serializer.push_music_data).ToArray();
@@ -358,6 +362,8 @@ namespace GameServer
 		/// <summary>The characters and costumes the user has (none at creation; what the player was given).</summary>
 		public readonly List<CharacterData> Chars = new List<CharacterData>();
 		public readonly List<CostumeData> Costumes = new List<CostumeData>();
+		/// <summary>The works open to the user in the schedule (none at creation).</summary>
+		public readonly List<WorkData> Works = new List<WorkData>();
 		/// <summary>The songs the user can play, one per character (none at creation).</summary>
 		public readonly List<MusicData> Musics = new List<MusicData>();
 		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>
