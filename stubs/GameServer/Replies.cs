@@ -248,10 +248,6 @@ namespace GameServer
 					// The stories the player has read through (ACTION_END_STORY), shown as seen.
 					return user.Stories.Select(id => new JsonStoryData { a = id, b = 1 }).ToArray();
 				}
-				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyWorkListR))
-				{
-					return user.Works.Select(Serializer.push_work_data).ToArray();
-				}
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b, c = user.SlotResults.GetValueOrDefault(s.a) }).ToArray();
@@ -402,8 +398,6 @@ namespace GameServer
 		public readonly List<MusicData> Musics = new List<MusicData>();
 		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>
 		public readonly List<FriendData> Friends = new List<FriendData>();
-		/// <summary>The works open to the user, for its schedule (none at creation).</summary>
-		public readonly List<WorkData> Works = new List<WorkData>();
 		public JsonSetScheduleData[] Schedules;
 		/// <summary>The login bonuses the user has not taken yet (none at creation; GET_LOGIN_BONUS takes one).</summary>
 		public readonly List<LoginBonusData> LoginBonuses = new List<LoginBonusData>();
