@@ -159,13 +159,9 @@ namespace UnityEngine
 			{
 				ObjectCloner.FillSerialized(component, 0);
 				// Values that the scene or prefab gave this object's component, where a job needs them, ship as
-				// data: Placeholders/<hierarchy path>/<component class>.json.
-				string path = name;
-				for (Transform parent = mTransform.mParent; parent != null; parent = parent.mParent)
-				{
-					path = parent.name + "/" + path;
-				}
-				Resources.OverwriteFromShipped(component, "Placeholders/" + path + "/" + componentType.Name);
+				// data: Placeholders/<hierarchy path>/<component class>.json (the n-th entry of a list for the n-th
+				// component of the class).
+				Resources.OverwriteFromShipped(component, ShippedPath(componentType), mComponents.FindAll(c => c.GetType() == componentType).Count);
 			}
 			mComponents.Add(component);
 			if (mIsPlaceholder && component is MonoBehaviour)
@@ -242,6 +238,17 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Where the values a placeholder's component of this class takes ship (see AddComponent).</summary>
+		private string ShippedPath(Type type)
+		{
+			string path = name;
+			for (Transform parent = mTransform.mParent; parent != null; parent = parent.mParent)
+			{
+				path = parent.name + "/" + path;
+			}
+			return "Placeholders/" + path + "/" + type.Name;
+		}
+
 		private static bool CanBuildOnDemand(Type type)
 		{
 			return typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface && type != typeof(Transform) && !type.ContainsGenericParameters;
@@ -274,6 +281,14 @@ namespace UnityEngine
 		{
 			List<T> list = new List<T>();
 			CollectComponents(list);
+			// A placeholder prefab holds the several Ts its code reads where their values ship as a list, one each.
+			if (list.Count == 0 && mIsPlaceholder && !mDestroyed && CanBuildOnDemand(typeof(T)))
+			{
+				for (int i = Resources.ShippedCount(ShippedPath(typeof(T))); i > 0; i--)
+				{
+					list.Add((T)(object)AddComponent(typeof(T)));
+				}
+			}
 			return list.ToArray();
 		}
 

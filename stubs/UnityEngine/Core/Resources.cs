@@ -116,13 +116,29 @@ namespace UnityEngine
 			return asset;
 		}
 
-		/// <summary>Gives target the field values of the JSON file shipped for path, when one ships.</summary>
-		internal static void OverwriteFromShipped(object target, string path)
+		/// <summary>
+		/// Gives target the field values of the JSON file shipped for path, when one ships (of a list, its entry at index).
+		/// </summary>
+		internal static void OverwriteFromShipped(object target, string path, int index = 0)
 		{
 			string file = FindTextFile(path);
 			if (file != null)
 			{
-				SerializedFields.Overwrite(target, File.ReadAllText(file));
+				SerializedFields.Overwrite(target, File.ReadAllText(file), index);
+			}
+		}
+
+		/// <summary>The number of entries of the JSON list shipped for path (0 when none ships or it is no list).</summary>
+		internal static int ShippedCount(string path)
+		{
+			string file = FindTextFile(path);
+			if (file == null)
+			{
+				return 0;
+			}
+			using (JsonDocument document = JsonDocument.Parse(File.ReadAllText(file)))
+			{
+				return document.RootElement.ValueKind == JsonValueKind.Array ? document.RootElement.GetArrayLength() : 0;
 			}
 		}
 

@@ -9,12 +9,24 @@ namespace UnityEngine
 	/// </summary>
 	internal static class SerializedFields
 	{
-		/// <summary>Sets the fields named in a JSON object (a shipped asset's data) on target.</summary>
-		public static void Overwrite(object target, string json)
+		/// <summary>
+		/// Sets the fields named in a JSON object (a shipped asset's data) on target; of a list of them, the one at index
+		/// (none past its end).
+		/// </summary>
+		public static void Overwrite(object target, string json, int index = 0)
 		{
 			using (JsonDocument document = JsonDocument.Parse(json))
 			{
-				foreach (JsonProperty property in document.RootElement.EnumerateObject())
+				JsonElement values = document.RootElement;
+				if (values.ValueKind == JsonValueKind.Array)
+				{
+					if (index >= values.GetArrayLength())
+					{
+						return;
+					}
+					values = values[index];
+				}
+				foreach (JsonProperty property in values.EnumerateObject())
 				{
 					FieldInfo field = target.GetType().GetField(property.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 					if (field != null)
