@@ -9,7 +9,7 @@ namespace Tests
 		/// The game reads a top, bottom and shoe on every deck: the player's decks wear the starter costumes (deck 1's,
 		/// as the costume screen's Validate gives the others).
 		/// </summary>
-		static void WearStarterCostumes(Play play)
+		internal static void WearStarterCostumes(Play play)
 		{
 			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
 			LiveTests.GiveStarterDeck(user, 100);

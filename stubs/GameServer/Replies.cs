@@ -230,6 +230,10 @@ namespace GameServer
 				{
 					return user.Works.Select(Serializer.push_work_data).ToArray();
 				}
+				if (type == typeof(JsonPictureData[]))
+				{
+					return user.Pictures.Select(Serializer.push_picture_data).ToArray();
+				}
 				if (type == typeof(JsonMusicData[]))
 				{
 					return user.Musics.Select(Serializer.push_music_data).ToArray();
@@ -394,6 +398,8 @@ namespace GameServer
 		public readonly List<CostumeData> Costumes = new List<CostumeData>();
 		/// <summary>The works open to the user in the schedule (none at creation).</summary>
 		public readonly List<WorkData> Works = new List<WorkData>();
+		/// <summary>The pictures the user has (none at creation).</summary>
+		public readonly List<PictureData> Pictures = new List<PictureData>();
 		/// <summary>The songs the user can play, one per character (none at creation).</summary>
 		public readonly List<MusicData> Musics = new List<MusicData>();
 		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>

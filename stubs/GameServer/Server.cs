@@ -355,6 +355,11 @@ namespace GameServer
 				Replies.Set(reply, "android_version", version);
 				Replies.Set(reply, "ios_version", version);
 			}
+			if (name == "ACTION_COSTUME_ENHANCEMENT")
+			{
+				// The burst skill level the client sent (a byte in the reply); never a big success.
+				Replies.Set(reply, "after_burst_skill_level", (byte)Replies.UInt(requestParam, "after_burst_skill_level"));
+			}
 			frames.Append(Replies.Frame((RPC)Enum.Parse(typeof(RPC), name + "_R"), reply));
 			return frames.ToString();
 		}
@@ -456,6 +461,56 @@ namespace GameServer
 			case "GET_LOGIN_BONUS":
 				user.LoginBonuses.RemoveAll(b => b.login_bonus_id == Replies.UInt(requestParam, "login_bonus_id"));
 				break;
+			case "ACTION_COSTUME_ENHANCEMENT":
+				{
+					// The fabrics are used up; the base takes the experience and burst skill level the client worked out.
+					CostumeData costume = user.Costumes.Find(c => c.costume_uniq_id == Replies.UInt(requestParam, "src_costume_uniq_id"));
+					if (costume == null)
+					{
+						return RESULT_CODE.ERROR_COSTUME_NOT_FOUND;
+					}
+					uint[] fabrics = Replies.Field(requestParam, "dst_costume_uniq_id_list") as uint[] ?? new uint[0];
+					user.Costumes.RemoveAll(c => Array.IndexOf(fabrics, c.costume_uniq_id) >= 0);
+					costume.exp = Replies.UInt(requestParam, "after_exp");
+					costume.burst_skill_level = Replies.UInt(requestParam, "after_burst_skill_level");
+					user.Player.free_money = Replies.UInt(requestParam, "after_money");
+					break;
+				}
+			case "ACTION_COSTUME_EVOLUTION":
+				{
+					// The costume becomes the one its evolution master names, from level 1 with no exp (its burst skill level stays).
+					CostumeData costume = user.Costumes.Find(c => c.costume_uniq_id == Replies.UInt(requestParam, "src_costume_uniq_id"));
+					if (CostumeEvolutionTable.Items == null)
+					{
+						CostumeEvolutionTable.Load();
+					}
+					CostumeEvolutionMst evolution = costume == null ? null : CostumeEvolutionTable.FindAtCostumeId((int)costume.costume_id);
+					if (evolution == null)
+					{
+						return RESULT_CODE.ERROR_COSTUME_NOT_FOUND;
+					}
+					costume.costume_id = (uint)evolution.NextCostumeId;
+					costume.level = 1;
+					costume.exp = 0;
+					user.Player.free_money = Replies.UInt(requestParam, "after_money");
+					break;
+				}
+			case "ACTION_PICTURE_EVOLUTION":
+				{
+					// The picture becomes the one its evolution master names.
+					PictureData picture = user.Pictures.Find(p => p.picture_uniq_id == Replies.UInt(requestParam, "src_picture_uniq_id"));
+					if (PictureEvolutionTable.Items == null)
+					{
+						PictureEvolutionTable.Load();
+					}
+					PictureEvolutionMst evolution = picture == null ? null : PictureEvolutionTable.Find((int)picture.picture_id);
+					if (evolution == null)
+					{
+						return RESULT_CODE.ERROR_GENERIC;
+					}
+					picture.picture_id = (uint)evolution.NextPictureId;
+					break;
+				}
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
