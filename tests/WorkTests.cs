@@ -38,14 +38,11 @@ namespace Tests
 
 		/// <summary>
 		/// Plays the work game as a player does: each marker is tapped on the touch areas when it has grown to full
-		/// size at the touch line (its just time). The areas are the work game UI's placeholders; the input each has in
-		/// the game's prefab (WorkGameInputArea, the right and the left side) is given to them as the scene holds it.
+		/// size at the touch line (its just time), on the touch areas (scene content, with their WorkGameInputArea).
 		/// </summary>
 		private static void PlayWorkGame(Play play, System.Func<bool> ended)
 		{
 			Assert.True(play.Until(() => Object.FindObjectOfType<UI.WorkGame.WorkGameManager>() != null && GameObject.Find("TouchArea_L") != null), play.Screen());
-			GameObject.Find("TouchArea_R").AddComponent<UI.WorkGame.WorkGameInputArea>().DirType = DIR_TYPE.RIGTH;
-			GameObject.Find("TouchArea_L").AddComponent<UI.WorkGame.WorkGameInputArea>().DirType = DIR_TYPE.LEFT;
 			var tapped = new HashSet<RhythmMarker_Normal>();
 			Assert.True(play.Until(() =>
 			{

@@ -715,6 +715,14 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The game's script class of that name, or null.</summary>
+		internal static Type FindType(string name)
+		{
+			IndexTypes();
+			List<Type> types;
+			return sTypesByName.TryGetValue(name, out types) ? types.FirstOrDefault(t => typeof(MonoBehaviour).IsAssignableFrom(t)) : null;
+		}
+
 		private static Type FindSceneType(string name)
 		{
 			IndexTypes();

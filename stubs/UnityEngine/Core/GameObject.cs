@@ -487,6 +487,15 @@ namespace UnityEngine
 			}
 			GameObject built = new GameObject(first, false, true);
 			built.mIsSceneContent = true;
+			// The scripts the scene gave it that no code asks for (its touch handlers) ship as its Placeholders files.
+			foreach (string script in Resources.ShippedNames("Placeholders/" + first))
+			{
+				Type type = EngineLoop.FindType(script);
+				if (type != null && built.FindComponent(type) == null)
+				{
+					built.AddComponent(type);
+				}
+			}
 			return rest == null ? built : built.mTransform.Find(rest).gameObject;
 		}
 	}

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.Json;
 using System.Runtime.CompilerServices;
@@ -140,6 +141,13 @@ namespace UnityEngine
 			{
 				return document.RootElement.ValueKind == JsonValueKind.Array ? document.RootElement.GetArrayLength() : 0;
 			}
+		}
+
+		/// <summary>The names of the JSON files shipped in the folder at path (without .json), or none.</summary>
+		internal static string[] ShippedNames(string path)
+		{
+			string folder = ResourcesFolder == null ? null : Path.Combine(ResourcesFolder, path);
+			return folder != null && Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json").Select(Path.GetFileNameWithoutExtension).ToArray() : new string[0];
 		}
 
 		/// <summary>A blank instance: its parameterless constructor if it has one, else no constructor run.</summary>
