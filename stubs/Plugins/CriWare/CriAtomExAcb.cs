@@ -6,9 +6,10 @@
 public class CriAtomExAcb
 {
 	/// <summary>
-	/// Length in milliseconds given to every cue.
+	/// Length in milliseconds given to every cue: a minute, the scale of a live's song (a live ends when its
+	/// song does, so the song outlasts the score's markers).
 	/// </summary>
-	public const long CUE_LENGTH = 1000L;
+	public const long CUE_LENGTH = 60000L;
 
 	public bool GetCueInfo(string cueName, out CriAtomEx.CueInfo info)
 	{
