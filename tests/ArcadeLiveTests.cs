@@ -8,8 +8,8 @@ namespace Tests
 	{
 		/// <summary>
 		/// A player who has done the arcade tutorial, from the arcade top's ready button through the music select's
-		/// start and the option panel's start; the song's sound data is downloaded first (asked once), then the
-		/// arcade live loads and plays.
+		/// start and the option panel's start (the song's sound data came with the first loading: no download asked);
+		/// the arcade live loads and plays.
 		/// </summary>
 		private static Play ToArcadeLive()
 		{
@@ -27,8 +27,6 @@ namespace Tests
 			play.TapWhenShown("LiveMusicSelectUIRoot/Back/Base/Grp_MusicList/ScrollView/0000/Bunner");
 			play.TapWhenShown("LiveMusicSelectUIRoot/Back/Base/Grp_ArcadeModeInfo/LiveStartButton");
 			play.TapWhenShown("LiveMusicSelectUIRoot/Front/ArcadeOption/OptionWindow/Grid/StartButton");
-			// Asked to download the song and its dance first: OK.
-			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
 			Assert.True(play.Until(() => Object.FindObjectOfType<UI.LiveGame.LiveGameManager>() != null && Object.FindObjectOfType<UI.LiveGame.LiveGameManager>().State == UI.LiveGame.LiveRhythmGame.STATE_TYPE.PLAY), play.Screen());
 			return play;
 		}

@@ -7,31 +7,18 @@ namespace Tests
 	public class LiveTests
 	{
 		/// <summary>
-		/// What a player has once started (the server stand-in gives a new user nothing): characters 1-3 of the shipped
-		/// masters, each wearing a hair, top, bottom and shoe (costume ids c01-c04), in deck 1 left, centre, right; song 99999
-		/// for each of them.
+		/// What a player has once started, beside the idols the server gives a new user (characters 1-3 of the shipped
+		/// masters wearing costumes c01-c04, in deck 1 left, centre, right): the group's cohesion and song 99999 for each
+		/// of them.
 		/// </summary>
 		internal static void GiveStarterDeck(GameServer.UserRecord user, uint cohesion)
 		{
 			// The group's cohesion is the live's life.
 			user.Group.cohesion = cohesion;
-			JsonDeckData deck = user.Deck(1);
-			deck.c = new JsonDeckCharData[3];
-			uint uniq = 1;
 			for (uint c = 1; c <= 3; c++)
 			{
-				user.Chars.Add(new CharacterData { char_id = c });
-				uint[] worn = new uint[4];
-				for (uint k = 1; k <= 4; k++)
-				{
-					user.Costumes.Add(new CostumeData(uniq, c * 100 + k, 1, 0, 0, 0, 0));
-					worn[k - 1] = uniq++;
-				}
-				deck.c[c - 1] = new JsonDeckCharData { c = c, p = (int)c, u = worn };
 				user.Musics.Add(new MusicData(99999, c, 1, 0, new[] { new MusicLevelData((int)MUSIC_RANK.EASY, 0, 0, 0, 1) }));
 			}
-			// The accent costume is named by its costume id (the centre's top).
-			deck.a = 202;
 		}
 
 		/// <summary>From Home, deck 1 into the live of music 99999 (its shipped score: two markers), with the live's settings as the live menu leaves them.</summary>
@@ -44,9 +31,10 @@ namespace Tests
 			LiveScene.CommonSettings.UsableItemIdList = new int[0];
 			LiveScene.StoryModeSettings.LiveUniqID = 99999;
 			LiveScene.StoryModeSettings.SelectDeckID = 1;
-			// The live menu has the server's song list (LiveMusicDataManager) before the live starts.
+			// The live menu has the server's song list (LiveMusicDataManager) before the live starts, and the client the
+			// characters and decks the server has, as the screens before a live fetch them.
 			bool listed = false;
-			LiveMusicDataManager.SendGetLiveList(() => listed = true);
+			LiveMusicDataManager.SendGetLiveList(() => CostumeDeckListManager.SendGetCostumeDeckList(() => CharacterListManager.SendGetCharList(() => listed = true)));
 			Assert.True(play.Until(() => listed));
 			UI.FadeManager.FadeOut(Common.LevelLoader.LoadLive);
 			return play;
@@ -66,6 +54,52 @@ namespace Tests
 			// Each miss takes a damage from the life the group's cohesion gave.
 			Assert.Equal(90, UI.RhythmGame.RhythmGameStatus.Life.Current);
 			Assert.Equal("Live", Application.loadedLevelName);
+		}
+
+		[Fact]
+		public void ALivePlayedToItsEndShowsTheResultAndItsOkTakesTheServersLatestPlayerData()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = StartLive();
+
+			// The live ends when its song does (the song's files came with the first loading); its result follows.
+			const string RESULT = "LiveResultUIRoot/Back/Base/";
+			play.Shown(RESULT + "OkButton", 2400);
+			Assert.Equal("LiveResultScene", Application.loadedLevelName);
+			Assert.Equal("2", play.mHost.Find(RESULT + "ResultUI/MissBase/Value").GetComponent<UILabel>().text);
+			Assert.Equal("100%", play.mHost.Find(RESULT + "ResultUI/MissBase/Rate").GetComponent<UILabel>().text);
+			// What the live earned is on the server: the OK fetches the player's data again.
+			play.mServer.User((uint)PlayerDataManager.UserId).Player.free_money = 500;
+			play.Do("tap " + RESULT + "OkButton");
+			Assert.True(play.Until(() => PlayerDataManager.FreeMoney == 500), play.Screen());
+		}
+
+		[Fact]
+		public void TheTutorialsFirstLivePlaysTheNewUsersDeckToItsEndAndGoesOnWithoutAResult()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			GameServer.Server server = new GameServer.Server();
+			server.Start(0);
+			var play = Play.NewUser(server, "Tester");
+			// The live tutorial (another job's scene) is under way once it explains its first step; it ends as its end
+			// does: time running again (it stops time while it explains), then its end hook.
+			play.Shown("SystemUIRoot/MessageBox/Background/Title");
+			Assert.Equal("LiveTutorial", Application.loadedLevelName);
+			Time.timeScale = 1f;
+			LiveTutorialScene.OnEndTutorial();
+
+			// The tutorial's first live (music 99999, deck 1: the idols the server gave the new user) runs to its song's
+			// end; in the tutorial its end has no result and reports the tutorial's live step.
+			Assert.True(play.Until(() => Application.loadedLevelName == "Live"));
+			Assert.True(play.Until(() => TutorialManager.IsCompleted(TUTORIAL_FLAG.LIVE), 2400), play.Screen());
+			Assert.Equal(2, UI.RhythmGame.RhythmGameStatus.JudgeCount.Miss);
+			Assert.Null(Object.FindObjectOfType<UI.LiveMenu.LiveResultUIRoot>());
 		}
 
 		[Fact]

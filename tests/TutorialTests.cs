@@ -133,7 +133,7 @@ namespace Tests
 					TutorialManager.SendActionTutorialModify(flag, () => reported = true);
 					Assert.True(play.Until(() => reported), "tutorial step not reported: " + flag);
 				}
-				// What the server holds of a started player (it gives a new user nothing): characters, a lesson, room for costumes.
+				// What the server holds of a started player (beside a new user's idols): songs, a lesson, room for costumes.
 				GameServer.UserRecord user = server.User((uint)PlayerDataManager.UserId);
 				LiveTests.GiveStarterDeck(user, 100);
 				user.Works.Add(new WorkData(10001, 0, 0, 1, 0));

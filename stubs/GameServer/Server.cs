@@ -204,7 +204,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// GETs the client makes on its entry points: the apply data, the tips list, resource lists (none held).
+		/// GETs the client makes on its entry points: the apply data, the tips list, resource lists and their files.
 		/// </summary>
 		private string AnswerGet(string pathAndQuery)
 		{
@@ -231,8 +231,9 @@ namespace GameServer
 			if (pathAndQuery.EndsWith("/SoundData/SoundVersionList.csv"))
 			{
 				// The CDN's sound list (file,version,group): each song of the shipped music master has its cue sheet
-				// (the song's data name in capitals, .acb and .awb) in the download group of its data name. The files
-				// themselves are blank (any other path answers empty).
+				// (the song's data name in capitals, .acb and .awb) in the download group of its data name, and in the
+				// first loading's group (the tutorial's first live plays the shipped song right after the first
+				// loading, with no download of its own). The files themselves are blank (any other path answers empty).
 				StringBuilder list = new StringBuilder();
 				HashSet<string> listed = new HashSet<string>();
 				foreach (string row in UnityEngine.Resources.Load<UnityEngine.TextAsset>("Master/music").text.Split('\n'))
@@ -240,7 +241,10 @@ namespace GameServer
 					string[] values = row.Split(',');
 					if (values.Length > 5 && listed.Add(values[5]))
 					{
-						list.Append(values[5].ToUpper() + ".acb,1," + values[5] + "\n" + values[5].ToUpper() + ".awb,1," + values[5] + "\n");
+						foreach (string group in new[] { values[5], UI.Startup.FirstLoadingUIRoot.FIRST_LOADING_DATA_GROUP_STRING })
+						{
+							list.Append(values[5].ToUpper() + ".acb,1," + group + "\n" + values[5].ToUpper() + ".awb,1," + group + "\n");
+						}
 					}
 				}
 				return list.ToString();
@@ -541,8 +545,51 @@ namespace GameServer
 			}
 			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
 			user.Group.deck_id = 1;
+			GiveIdols(user);
 			mUsers[uuid] = user;
 			return user;
+		}
+
+		/// <summary>
+		/// A new player's idols, which the client reads before any screen has set them (the tutorial's first live plays
+		/// deck 1, whose members must wear a top, bottom and shoe; the centre select lists the characters): each
+		/// character of the masters wearing its own first hair, top, bottom and shoe, the first three in deck 1 as left,
+		/// centre and right, the centre's top as the deck's accent.
+		/// </summary>
+		private static void GiveIdols(UserRecord user)
+		{
+			if (CharTable.Items == null || CostumeTable.Items == null)
+			{
+				CharTable.Load();
+				CostumeTable.Load();
+			}
+			JsonDeckData deck = user.Deck(1);
+			List<JsonDeckCharData> members = new List<JsonDeckCharData>();
+			uint uniq = 1;
+			foreach (CharMst chara in CharTable.Items)
+			{
+				user.Chars.Add(new CharacterData { char_id = (uint)chara.CharId });
+				List<uint> worn = new List<uint>();
+				foreach (COSTUME_TYPE type in new[] { COSTUME_TYPE.HAIR, COSTUME_TYPE.TOP, COSTUME_TYPE.BOTTOM, COSTUME_TYPE.SHOE })
+				{
+					CostumeMst costume = Array.Find(CostumeTable.Items, c => c.OwnershipCharId == chara.CharId && c.CostumeType == type);
+					if (costume == null)
+					{
+						continue;
+					}
+					user.Costumes.Add(new CostumeData(uniq, (uint)costume.CostumeId, 1, 0, 0, 0, 0));
+					worn.Add(uniq++);
+					if (type == COSTUME_TYPE.TOP && members.Count == 1)
+					{
+						deck.a = (uint)costume.CostumeId;
+					}
+				}
+				if (members.Count < 3)
+				{
+					members.Add(new JsonDeckCharData { c = (uint)chara.CharId, p = members.Count + 1, u = worn.ToArray() });
+				}
+			}
+			deck.c = members.ToArray();
 		}
 
 		/// <summary>One client session (the Cookie).</summary>
