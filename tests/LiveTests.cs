@@ -78,31 +78,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheTutorialsFirstLivePlaysTheNewUsersDeckToItsEndAndGoesOnWithoutAResult()
-		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
-			GameServer.Server server = new GameServer.Server();
-			server.Start(0);
-			var play = Play.NewUser(server, "Tester");
-			// The live tutorial (another job's scene) is under way once it explains its first step; it ends as its end
-			// does: time running again (it stops time while it explains), then its end hook.
-			play.Shown("SystemUIRoot/MessageBox/Background/Title");
-			Assert.Equal("LiveTutorial", Application.loadedLevelName);
-			Time.timeScale = 1f;
-			LiveTutorialScene.OnEndTutorial();
-
-			// The tutorial's first live (music 99999, deck 1: the idols the server gave the new user) runs to its song's
-			// end; in the tutorial its end has no result and reports the tutorial's live step.
-			Assert.True(play.Until(() => Application.loadedLevelName == "Live"));
-			Assert.True(play.Until(() => TutorialManager.IsCompleted(TUTORIAL_FLAG.LIVE), 2400), play.Screen());
-			Assert.Equal(2, UI.RhythmGame.RhythmGameStatus.JudgeCount.Miss);
-			Assert.Null(Object.FindObjectOfType<UI.LiveMenu.LiveResultUIRoot>());
-		}
-
-		[Fact]
 		public void ALiveWhoseLifeRunsOutOffersToContinue()
 		{
 			if (Play.RunsInOwnProcess())

@@ -44,22 +44,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// A new user's tutorial opens with the live tutorial: its message boxes are read, each marker (tap, both sides
-		/// at once, hold) is played when the tutorial asks, and its end (the draw settings asked) hands on to the
-		/// tutorial's first live.
+		/// The live tutorial, as a player plays it: its message boxes are read, each marker (tap, both sides at once,
+		/// hold) is played when the tutorial asks, and its end asks for the draw settings.
 		/// </summary>
-		[Fact]
-		public void TheLiveTutorialIsPlayedThroughAndHandsOnToTheFirstLive()
+		private static void PlayLiveTutorial(Play play)
 		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
-			GameServer.Server server = new GameServer.Server();
-			server.Start(0);
-			Play play = Play.NewUser(server, "Tester");
-			Assert.True(play.Until(() => Application.loadedLevelName == "LiveTutorial"), play.Screen());
-
 			// Tap: two boxes, then the marker stops on the line and waits for the touch.
 			play.TapWhenShown(OK);
 			play.TapWhenShown(OK);
@@ -103,73 +92,58 @@ namespace Tests
 				play.TapWhenShown(OK);
 			}
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
-
-			Assert.True(play.Until(() => Application.loadedLevelName == "Live"), play.Screen());
 		}
 
 		/// <summary>
-		/// A new user whose live steps are reported (as LoginToHome reports them) starts the app again: the tutorial
-		/// goes on at story 1. Stories 1 and 2 are tapped through, the first character is made the centre, story 3
-		/// is tapped through; on Home the walkthrough leads to the schedule, the first slot gets the first lesson,
-		/// the day is progressed and the tutorial's main story plays in place of the work; its end starts the
-		/// minigame tutorial.
+		/// A new user from the Title screen through the whole tutorial to Home (the server stand-in gives the new user
+		/// its idols, costume room and lessons): the live tutorial; the first live, its deck's song played to its end;
+		/// stories 1 and 2; the first character made the centre; story 3; on Home the walkthrough to the schedule, where
+		/// the first slot gets the first lesson and the day is progressed, the tutorial's main story playing in place
+		/// of the work; the minigame tutorial's explanations; the first work game, whose result ends the tutorial.
 		/// </summary>
 		[Fact]
-		public void AResumedTutorialPlaysItsStoriesCenterSelectAndTheWalkthroughFromHomeToTheSchedule()
+		public void ANewUserPlaysTheWholeTutorialFromTheTitleToHome()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var server = new GameServer.Server();
+			GameServer.Server server = new GameServer.Server();
 			server.Start(0);
-			try
+			Play play = Play.NewUser(server, "Tester");
+			Assert.True(play.Until(() => Application.loadedLevelName == "LiveTutorial"), play.Screen());
+			PlayLiveTutorial(play);
+			Assert.True(play.Until(() => Application.loadedLevelName == "Live"), play.Screen());
+			Assert.True(play.Until(() => TutorialManager.IsCompleted(TUTORIAL_FLAG.LIVE), 2400), play.Screen());
+			play.TapWhenShown(STORY_TAP);
+			play.TapWhenShown(STORY_TAP);
+			play.TapWhenShown("CenterCharacterSelectUIRoot/Front/Base/SelectButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+			play.TapWhenShown(STORY_TAP);
+			play.TapWhenShown(OK);
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/ScheduleButton");
+			play.TapWhenShown(OK);
+			play.TapWhenShown(OK);
+			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			play.TapWhenShown(OK);
+			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
+			play.TapWhenShown(OK);
+			play.TapWhenShown(OK);
+			play.TapWhenShown("ScheduleUIRoot/Front/Base/TopUI/ProgressButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+			play.TapWhenShown(STORY_TAP);
+			Assert.True(play.Until(() => Application.loadedLevelName == "WorkTutorial"), play.Screen());
+			while (play.Until(() => Application.loadedLevelName == "Work" || play.mHost.Find(OK) != null && UI.WindowOpenCloseBehaviour.AllIdle) && Application.loadedLevelName == "WorkTutorial")
 			{
-				Play play = Play.NewUser(server, "Tester");
-				Assert.True(play.Until(() => Application.loadedLevelName == "TutorialUI"), play.Screen());
-				foreach (TUTORIAL_FLAG flag in new[] { TUTORIAL_FLAG.START, TUTORIAL_FLAG.LIVE })
-				{
-					bool reported = false;
-					TutorialManager.SendActionTutorialModify(flag, () => reported = true);
-					Assert.True(play.Until(() => reported), "tutorial step not reported: " + flag);
-				}
-				// What the server holds of a started player (beside a new user's idols): songs, a lesson, room for costumes.
-				GameServer.UserRecord user = server.User((uint)PlayerDataManager.UserId);
-				LiveTests.GiveStarterDeck(user, 100);
-				user.Works.Add(new WorkData(10001, 0, 0, 1, 0));
-				user.Player.costume_max = 100;
-
-				play = new Play("TitleUI", server.Url + "/");
-				play.Shown("TitleUIRoot/Back/Base/GameStart");
-				play.Do("tap TitleUIRoot/Back/Base/HitScreen");
-				play.TapWhenShown(STORY_TAP);
-				play.TapWhenShown(STORY_TAP);
-				play.TapWhenShown("CenterCharacterSelectUIRoot/Front/Base/SelectButton");
-				play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
-				play.TapWhenShown(STORY_TAP);
-				play.TapWhenShown(OK);
-				play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/ScheduleButton");
-				play.TapWhenShown(OK);
-				play.TapWhenShown(OK);
-				play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
-				play.TapWhenShown(OK);
-				play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
-				play.TapWhenShown(OK);
-				play.TapWhenShown(OK);
-				play.TapWhenShown("ScheduleUIRoot/Front/Base/TopUI/ProgressButton");
-				play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
-				play.TapWhenShown(STORY_TAP);
-				Assert.True(play.Until(() => TutorialManager.IsPlayingMiniGameTutorial), play.Screen());
-
-				ulong done = new[] { TUTORIAL_FLAG.START, TUTORIAL_FLAG.LIVE, TUTORIAL_FLAG.STORY_0001, TUTORIAL_FLAG.STORY_0002, TUTORIAL_FLAG.CENTER_CHARACTER_SELECT, TUTORIAL_FLAG.STORY_0003 }.Aggregate(0UL, (bits, flag) => bits | flag.ToBit());
-				Assert.Equal(done, user.Player.tutorial_id);
-				Assert.Equal(1u, user.Group.center_char_id);
-				Assert.Contains((uint)IdolUtils.TOTUTIAL_MAIN_ID, user.Stories);
+				play.Do("tap " + OK);
 			}
-			finally
-			{
-				server.Stop();
-			}
+			WorkTests.PlayWorkGame(play, () => UnityEngine.Object.FindObjectOfType<UI.HomeUIRoot>() != null);
+
+			GameServer.UserRecord user = server.User((uint)PlayerDataManager.UserId);
+			Assert.Equal(1u, user.Group.center_char_id);
+			Assert.Contains((uint)IdolUtils.TOTUTIAL_MAIN_ID, user.Stories);
+			Assert.True(TutorialManager.IsCompleted(TUTORIAL_FLAG.MINIGAME));
+			Assert.Equal(TUTORIAL_FLAG.END.ToBit(), user.Player.tutorial_id & TUTORIAL_FLAG.END.ToBit());
 		}
 
 		/// <summary>

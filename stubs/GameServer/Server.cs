@@ -554,7 +554,7 @@ namespace GameServer
 		/// A new player's idols, which the client reads before any screen has set them (the tutorial's first live plays
 		/// deck 1, whose members must wear a top, bottom and shoe; the centre select lists the characters): each
 		/// character of the masters wearing its own first hair, top, bottom and shoe, the first three in deck 1 as left,
-		/// centre and right, the centre's top as the deck's accent.
+		/// centre and right, the centre's top as the deck's accent; with room for costumes and the lessons to work.
 		/// </summary>
 		private static void GiveIdols(UserRecord user)
 		{
@@ -590,6 +590,17 @@ namespace GameServer
 				}
 			}
 			deck.c = members.ToArray();
+			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
+			// costume of the masters. And the works that the schedule offers the player from the start: the lessons.
+			user.Player.costume_max = (uint)CostumeTable.Items.Length;
+			if (WorkTable.Items == null)
+			{
+				WorkTable.Load();
+			}
+			foreach (WorkMst work in Array.FindAll(WorkTable.Items, w => w.WorkType == WORK_TYPE.LESSON))
+			{
+				user.Works.Add(new WorkData((uint)work.WorkId, 0, 0, 1, 0));
+			}
 		}
 
 		/// <summary>One client session (the Cookie).</summary>
