@@ -7,7 +7,7 @@ namespace Tests
 	public class ScheduleTests
 	{
 		[Fact]
-		public void TheScheduleShowsTheServersWorkListWithNoLessonToChoose()
+		public void TheScheduleOffersTheLessonsTheServerGaveTheNewUser()
 		{
 			if (Play.RunsInOwnProcess())
 			{
@@ -19,10 +19,10 @@ namespace Tests
 			// The first day's slot opens the work list.
 			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
 
-			const string WARNING = "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/Warning";
-			Assert.True(play.Until(() => play.mHost.Find(WARNING) != null && play.mHost.Find(WARNING).GetComponent<UILabel>().text != string.Empty), play.Screen());
-			// The server holds no works: the list has only the client's own EX entry, which is no lesson.
-			Assert.Equal("選択可能なレッスンはありません", play.mHost.Find(WARNING).GetComponent<UILabel>().text);
+			// The server's works (a new user's lessons) are listed; no warning.
+			const string SELECT = "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/";
+			play.Shown(SELECT + "ScrollUI/ScrollView/0000/Base/Frame");
+			Assert.Null(play.mHost.Find(SELECT + "Warning"));
 			Assert.Equal(WORK_TYPE.REST, WorkTable.Find(50001).WorkType);
 		}
 	}
