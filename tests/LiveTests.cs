@@ -31,10 +31,9 @@ namespace Tests
 			LiveScene.CommonSettings.UsableItemIdList = new int[0];
 			LiveScene.StoryModeSettings.LiveUniqID = 99999;
 			LiveScene.StoryModeSettings.SelectDeckID = 1;
-			// The live menu has the server's song list (LiveMusicDataManager) before the live starts, and the client the
-			// characters and decks the server has, as the screens before a live fetch them.
+			// The live menu has the server's song list (LiveMusicDataManager) before the live starts.
 			bool listed = false;
-			LiveMusicDataManager.SendGetLiveList(() => CostumeDeckListManager.SendGetCostumeDeckList(() => CharacterListManager.SendGetCharList(() => listed = true)));
+			LiveMusicDataManager.SendGetLiveList(() => listed = true);
 			Assert.True(play.Until(() => listed));
 			UI.FadeManager.FadeOut(Common.LevelLoader.LoadLive);
 			return play;
@@ -57,24 +56,45 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ALivePlayedToItsEndShowsTheResultAndItsOkTakesTheServersLatestPlayerData()
+		public void TheSchedulesLiveIsPlayedToItsSongsEndReportedToTheServerAndItsResultLeadsBackToTheSchedule()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = StartLive();
+			// A started player (songs, room for costumes, a friend to support) whose works are the live 20001 of the
+			// shipped work master (live 99999).
+			var play = Play.LoginToHome();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			GiveStarterDeck(user, 100);
+			user.Player.costume_max = 100;
+			user.Works.Add(new WorkData(20001, 0, 0, 1, 0));
+			user.Friends.Add(new FriendData(2, (byte)FRIEND_STATUS.FRIEND, 0, 0, new PlayerSummaryData(2, "Friend", 3, 13, string.Empty, "000000002", "2026/01/01 00:00:00"), new CostumeData(1, 202, 1, 0, 0, 0, 0)));
+			bool read = false;
+			PlayerDataManager.SetLatestPlayerData(() => read = true);
+			Assert.True(play.Until(() => read));
+			// As the menu's Schedule button does, once its slide is out: the first day's slot gets the live, the day
+			// goes on into the live's menu (support, deck, song; its difficulty and OK start it).
+			Common.LevelLoader.Load("ScheduleUI");
+			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/TabButtonList/Live");
+			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
+			play.TapWhenShown("ScheduleUIRoot/Front/Base/TopUI/ProgressButton");
+			play.TapWhenShown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
+			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
+			play.TapWhenShown("LiveMusicSelectUIRoot/Back/Base/Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
 
-			// The live ends when its song does (the song's files came with the first loading); its result follows.
+			// The live ends when its song does (its files came with the first loading); the live's end is reported
+			// (ACTION_END_LIVE: the two markers let pass), then its result shows.
 			const string RESULT = "LiveResultUIRoot/Back/Base/";
 			play.Shown(RESULT + "OkButton", 2400);
-			Assert.Equal("LiveResultScene", Application.loadedLevelName);
+			JsonScoreData[] scores = user.Values["score_list"] as JsonScoreData[];
+			Assert.Equal(2u, System.Array.Find(scores, c => c.j == (int)JUDGE_TYPE.MISS).c);
 			Assert.Equal("2", play.mHost.Find(RESULT + "ResultUI/MissBase/Value").GetComponent<UILabel>().text);
 			Assert.Equal("100%", play.mHost.Find(RESULT + "ResultUI/MissBase/Rate").GetComponent<UILabel>().text);
-			// What the live earned is on the server: the OK fetches the player's data again.
-			play.mServer.User((uint)PlayerDataManager.UserId).Player.free_money = 500;
 			play.Do("tap " + RESULT + "OkButton");
-			Assert.True(play.Until(() => PlayerDataManager.FreeMoney == 500), play.Screen());
+			Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
 		}
 
 		[Fact]
