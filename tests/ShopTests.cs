@@ -42,7 +42,7 @@ namespace Tests
 			Assert.Equal("0", play.mHost.Find("ShopTicketLineUpUIRoot/Back/Base/TicketCount/Count").GetComponent<UILabel>().text);
 		}
 
-		[Fact(Skip = "after LoginToHome the failure's message box throws (MessageBoxBehaviour.ReSizeWindow: its Background has no UISprite)")]
+		[Fact(Skip = "the pay screen's list (ShopPayUIRoot/Back/Base/ScrollUI) comes without items on the stand-in: no BuyButton to tap")]
 		public void BuyingPayMoneyEndsInTheStoresFailureDialogAndAddsNothing()
 		{
 			if (Play.RunsInOwnProcess())
@@ -55,8 +55,7 @@ namespace Tests
 			play.Do("wait 3");
 			play.TapWhenShown("ShopUIRoot/Back/Base/PayButton");
 			play.Do("wait 4");
-			// The pay list's scroll root is found by a scene-wide path (built as its own root here).
-			play.Do("tap Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
+			play.Do("tap ShopPayUIRoot/Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
 			play.Do("wait 2");
 			// No birth month on record: the registration windows come first.
 			const string FRONT = "ShopPayUIRoot/Front/";
