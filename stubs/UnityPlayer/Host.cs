@@ -129,17 +129,6 @@ namespace UnityPlayer
 						break;
 					}
 				case "tap":
-					{
-						GameObject target = Find(rest);
-						if (target == null)
-						{
-							output.WriteLine("no such object: {0}", rest);
-							break;
-						}
-						UICamera.Tap(target);
-						output.WriteLine("tapped {0}", rest);
-						break;
-					}
 				case "press":
 				case "release":
 					{
@@ -149,7 +138,12 @@ namespace UnityPlayer
 							output.WriteLine("no such object: {0}", rest);
 							break;
 						}
-						if (command == "press")
+						if (command == "tap")
+						{
+							UICamera.Tap(target);
+							output.WriteLine("tapped {0}", rest);
+						}
+						else if (command == "press")
 						{
 							UICamera.Press(target);
 							output.WriteLine("pressed {0}", rest);

@@ -107,11 +107,7 @@ public class UICamera : MonoBehaviour
 	{
 		if (go == null) return;
 
-		currentCamera = FindEventCamera(go);
-		Vector3 sp = currentCamera.WorldToScreenPoint(go.transform.position);
-		MouseOrTouch touch = new MouseOrTouch();
-		touch.pos = new Vector2(sp.x, sp.y);
-		currentTouch = touch;
+		TouchAt(go);
 		Notify(go, "OnPress", true);
 		selectedObject = go;
 		currentTouch = null;
@@ -124,14 +120,22 @@ public class UICamera : MonoBehaviour
 	{
 		if (go == null) return;
 
+		TouchAt(go);
+		Notify(go, "OnPress", false);
+		Notify(go, "OnClick", null);
+		currentTouch = null;
+	}
+
+	/// <summary>
+	/// Sets <see cref="currentTouch"/> to a touch at the object's place on the screen, seen by its event camera.
+	/// </summary>
+	static void TouchAt(GameObject go)
+	{
 		currentCamera = FindEventCamera(go);
 		Vector3 sp = currentCamera.WorldToScreenPoint(go.transform.position);
 		MouseOrTouch touch = new MouseOrTouch();
 		touch.pos = new Vector2(sp.x, sp.y);
 		currentTouch = touch;
-		Notify(go, "OnPress", false);
-		Notify(go, "OnClick", null);
-		currentTouch = null;
 	}
 
 	/// <summary>
