@@ -12,7 +12,7 @@ namespace GameServer
 	/// Maps a request (CJsonSendParam&lt;Name&gt;) to its reply (RecvParam&lt;Name&gt;R) and notifies by the protocol's
 	/// naming: RPC.SET_USER_NAME -> "SetUserName"; fields are filled from the request, the record, or left blank.
 	/// </summary>
-	public static class Replies
+	public static partial class Replies
 	{
 		private const BindingFlags NESTED = BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -386,7 +386,7 @@ namespace GameServer
 	/// What the server keeps of one user: the data classes the client reads back, decks, schedules, and the last
 	/// value of every field the client has sent.
 	/// </summary>
-	public sealed class UserRecord
+	public sealed partial class UserRecord
 	{
 		public string Uuid;
 		public readonly UserData User = new UserData();

@@ -31,7 +31,7 @@ namespace GameServer
 	/// <summary>
 	/// The server stand-in: an HTTP listener on 127.0.0.1 that answers the client's protocol.
 	/// </summary>
-	public class Server
+	public partial class Server
 	{
 		private const string SESSION_KEY = "connect.sid";
 
