@@ -537,6 +537,9 @@ namespace GameServer
 			user.Player.address_id = addressId;
 			user.Player.search_id = id.ToString("D9");
 			user.Player.level = 1;
+			// A plain starting amount of currency (the masters name none): crystals for a few draws and purchases, and money.
+			user.Player.pay_money = 500;
+			user.Player.free_money = 10000;
 			user.Group.group_name = string.Empty;
 			// The player's deck slots, empty (the costume screen pages through seven: CostumeUIRoot.DECK_MAX).
 			for (uint deckId = 1; deckId <= 7; deckId++)
