@@ -515,6 +515,8 @@ namespace GameServer
 					picture.picture_id = (uint)evolution.NextPictureId;
 					break;
 				}
+			case "ACTION_BEGIN_ARCADE_LIVE":
+				return BeginArcadeLive(user, requestParam);
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
@@ -540,6 +542,9 @@ namespace GameServer
 			// A plain starting amount of currency (the masters name none): crystals for a few draws and purchases, and money.
 			user.Player.pay_money = 500;
 			user.Player.free_money = 10000;
+			// The arcade's energy, full.
+			user.Player.arcade_energy = ARCADE_ENERGY_MAX;
+			user.Player.arcade_recovery_time_ut = NowUnixTime();
 			user.Group.group_name = string.Empty;
 			// The player's deck slots, empty (the costume screen pages through seven: CostumeUIRoot.DECK_MAX).
 			for (uint deckId = 1; deckId <= 7; deckId++)
