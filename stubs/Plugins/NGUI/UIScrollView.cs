@@ -42,6 +42,16 @@ public class UIScrollView : MonoBehaviour
 	bool mPressed = false;
 
 	/// <summary>
+	/// A scroll view's panel constrains its content: a panel left unclipped gets ConstrainButDontClip, so the view is
+	/// its clip region, not the whole screen.
+	/// </summary>
+	void Awake()
+	{
+		UIPanel p = panel;
+		if (p != null && p.clipping == UIPanel.Clipping.None) p.clipping = UIPanel.Clipping.ConstrainButDontClip;
+	}
+
+	/// <summary>
 	/// Whether the content is being dragged; touches here never drag, so it stays false.
 	/// </summary>
 	public bool isDragging

@@ -166,7 +166,13 @@ namespace UI.Arcade
             var numScrollValue = mBunnerList.Count;
 
             mStageListScrollUI.CreateInCenterOnChild(mStageScrollItemOrigin, numScrollValue,
-                (go, index) => mStageScrollItemUIList.Add(new StageScrollItemUI(go, index)));
+                (go, index) =>
+                {
+                    var stageScrollItemUI = new StageScrollItemUI(go, index);
+                    stageScrollItemUI.SetBunner(mBunnerList[index].mTexture);
+                    stageScrollItemUI.SetStageName(mBunnerList[index].mStageName);
+                    mStageScrollItemUIList.Add(stageScrollItemUI);
+                });
             mStageScrollItemOrigin.SetActive(false);
             // Items are renamed to their index so the centring callback can read the index back
             // from the name.
@@ -182,6 +188,7 @@ namespace UI.Arcade
             };
 
             mStageListScrollUI.SetDisableDragIfFits(false);
+            onCreateCompleted.Call();
         }
 
         private void LoadBunnerData(Action onCompleted)
