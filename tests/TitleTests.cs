@@ -33,8 +33,9 @@ namespace Tests
 
 			play.TapWhenShown("TitleUIRoot/Front/Base/PlayerNameInputUI/Base/OkButton");
 
-			// An OK-only message instead of the name's OK/cancel confirmation; the name input stays open.
+			// An OK-only message that asks for a name instead of the name's OK/cancel confirmation; the name input stays open.
 			play.Shown("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Center");
+			Assert.Equal("名前を入力してください。", play.mHost.Find("TitleUIRoot/Front/Base/MessageBox/Background/Message").GetComponent<UILabel>().text);
 			Assert.Null(play.mHost.Find("TitleUIRoot/Front/Base/MessageBox/Background/Buttons/Left"));
 			Assert.NotNull(play.mHost.Find("TitleUIRoot/Front/Base/PlayerNameInputUI/Base/TextArea"));
 		}

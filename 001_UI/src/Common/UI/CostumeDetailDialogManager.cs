@@ -384,7 +384,7 @@ namespace Common.UI
 
 		static void FavoriteButtonUpdate()
 		{
-			mFavoriteText.SetText(mIsFavorite ? SYSTEM_DIALOG_ID.SUB_MENU_069 : SYSTEM_DIALOG_ID.SUB_MENU_072);
+			mFavoriteText.SetText(mIsFavorite ? SYSTEM_DIALOG_ID.COMMON__PICTURE_DETAIL_ON : SYSTEM_DIALOG_ID.COMMON__PICTURE_DETAIL_OFF);
 			mFavoriteText.SetOutlineColor(mIsFavorite ? ButtonLabelRule.ColorType.yellow : ButtonLabelRule.ColorType.gray);
 			mFavoriteButtonSprite.SetSpriteName(mIsFavorite ? "button_0004" : "button_0002");
 		}
