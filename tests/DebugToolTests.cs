@@ -6,31 +6,40 @@ namespace Tests
 	public class DebugToolTests
 	{
 		[Fact]
-		public void OptionsAlignTimingButtonMeasuresAndSavesTheTimingOffset()
+		public void OptionsAlignTimingButtonMeasuresTheTapsAndKeepsTheOffsetOverANewStart()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
 			Play play = Play.LoginToHome();
-			// As the short cut's sub menu button does.
-			Common.LevelLoader.Load("SubMenuUI");
+			play.Do("wait 2");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/SubMenuButton");
 			play.TapWhenShown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/Option");
 			play.TapWhenShown("OptionUIRoot/Base/ScrollUI/ScrollView/AlignTimingButton");
 			play.TapWhenShown("TimingAdjustUIRoot/AdjustmDescriptionDialog/Base/OkButton");
 
-			// Five bars at 100 BPM with no tap: the measured offset is 0; one step right, then save.
+			// Five bars at 100 BPM, their last beats 1.8 s from the start and 2.4 s apart: each tapped a frame late.
+			play.Do("frames 55");
+			for (int bar = 0; bar < 5; bar++)
+			{
+				play.Do("tap TouchArea_" + (bar == 1 ? "L" : "R"));
+				play.Do("frames 72");
+			}
 			const string ADJUST = "TimingAdjustUIRoot/AdjustCheckDialog/Base/";
-			play.Shown(ADJUST + "AdjustUI/AdjustNumBG/AdjustNumLabel", 900);
-			Assert.Equal("0", HomeTests.Label(play, ADJUST + "AdjustUI/AdjustNumBG/AdjustNumLabel"));
-			play.Do("tap " + ADJUST + "AdjustUI/RightButton");
-			Assert.Equal("1", HomeTests.Label(play, ADJUST + "AdjustUI/AdjustNumBG/AdjustNumLabel"));
+			play.Shown(ADJUST + "SaveButton", 900);
+			Assert.Equal("3", HomeTests.Label(play, ADJUST + "AdjustUI/AdjustNumBG/AdjustNumLabel"));
 			play.Do("tap " + ADJUST + "SaveButton");
-			play.Do("wait 3");
+			play.Shown("OptionUIRoot/Base/ScrollUI/ScrollView/AlignTimingButton");
+			Assert.Equal(30, UI.RhythmGame.RhythmGameParam.JudgeTimeOffset);
 
-			Assert.Null(play.mHost.Find("TimingAdjustUIRoot"));
-			Assert.NotNull(play.mHost.Find("OptionUIRoot"));
-			Assert.NotEqual(0, UI.RhythmGame.RhythmGameParam.JudgeOffset);
+			// A new start of the app reads the offset back from the device's save.
+			Common.GameSaveDataManager.JudgeTimeOffset = 0;
+			play = new Play("TitleUI", play.mServer.Url + "/");
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			Assert.True(play.Until(() => Object.FindObjectOfType<UI.HomeUIRoot>() != null), play.Screen());
+			Assert.Equal(30, UI.RhythmGame.RhythmGameParam.JudgeTimeOffset);
 		}
 
 		[Fact]
@@ -49,7 +58,12 @@ namespace Tests
 			menu.transform.Find("Item_DebugCommand").GetComponent<DebugMenu_DebugCommand>();
 
 			play.Do("tap ButtonOpen");
-			TapRow(play, "DebugMenuUIRoot/NewScrollUI/NewScrollView", "汎用コマンド", null);
+			// Each of the 21 rows is reached by its place among the rows of one name.
+			const string ROW = "DebugMenuUIRoot/NewScrollUI/NewScrollView/ItemButtonBase(Clone)#";
+			Assert.Equal("ビルド情報", HomeTests.Label(play, ROW + "1/Label"));
+			Assert.Equal("サウンドテスト", HomeTests.Label(play, ROW + "21/Label"));
+			play.Do("tap " + ROW + "3");
+			play.Do("wait 1");
 			play.Do("tap DebugMenuUIRoot/Item_DebugCommand/TopUI/TabList/Other");
 			play.Do("wait 1");
 			Assert.False(DebugMenu_DebugCommand.IsEnableCaptchaMode);
@@ -96,11 +110,16 @@ namespace Tests
 			int appeals = 0;
 			panel.Appeal100 += () => appeals++;
 
+			// The switch shows the command root (hidden at the start) and hides it again.
+			Assert.Null(play.mHost.Find("RhythmGameDebugUIRoot/Front/CommandRoot"));
+			play.Do("tap RhythmGameDebugUIRoot/CommandSwitchButton");
 			play.Do("tap RhythmGameDebugUIRoot/Front/CommandRoot/Appeal100Button");
 			panel.UpdateDisplayTime(-1500);
+			play.Do("tap RhythmGameDebugUIRoot/CommandSwitchButton");
 
 			Assert.Equal(1, appeals);
 			Assert.Equal("Time : -01.500", HomeTests.Label(play, "RhythmGameDebugUIRoot/BGMTime"));
+			Assert.Null(play.mHost.Find("RhythmGameDebugUIRoot/Front/CommandRoot"));
 		}
 
 		[Fact]
@@ -117,6 +136,9 @@ namespace Tests
 
 			play.Do("tap StandingPictureTest/Base/CharBase/Right");
 			Assert.Equal("Idol2", HomeTests.Label(play, "StandingPictureTest/Base/CharBase/Label"));
+			play.Do("tap StandingPictureTest/Base/ClothesBase/Right");
+			play.Do("tap StandingPictureTest/Base/ClothesBase/Left");
+			Assert.Equal("Idol2Clothes", HomeTests.Label(play, "StandingPictureTest/Base/ClothesBase/Label"));
 			play.Do("tap StandingPictureTest/Base/CharBase/Left");
 			play.Do("tap StandingPictureTest/Base/CharBase/Left");
 			Assert.Equal(LordaNia.CharTable.Items[LordaNia.CharTable.Items.Length - 1].Name, HomeTests.Label(play, "StandingPictureTest/Base/CharBase/Label"));

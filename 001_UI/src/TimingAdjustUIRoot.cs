@@ -120,6 +120,10 @@ public class TimingAdjustUIRoot : UIRootBase
 		{
 			mStopMarkerRoot.SetActive(true);
 
+			mInputArea_L.OnTouchPress += mAdjustPlay.TouchPress;
+			mInputArea_L.OnTouchRelease += mAdjustPlay.TouchRelease;
+			mInputArea_R.OnTouchPress += mAdjustPlay.TouchPress;
+			mInputArea_R.OnTouchRelease += mAdjustPlay.TouchRelease;
 			mAdjustPlay.StartSelf(this.AdjustResult);
 		});
 	}
@@ -172,6 +176,10 @@ public class TimingAdjustUIRoot : UIRootBase
 		{
 			// The stop markers are shown while measuring and hidden during the test play.
 			mStopMarkerRoot.SetActive(false);
+			mInputArea_L.OnTouchPress += mAdjustTestPlay.TouchPress;
+			mInputArea_L.OnTouchRelease += mAdjustTestPlay.TouchRelease;
+			mInputArea_R.OnTouchPress += mAdjustTestPlay.TouchPress;
+			mInputArea_R.OnTouchRelease += mAdjustTestPlay.TouchRelease;
 			mAdjustTestPlay.StartSelf(this.AdjustTestPlay_End);
 		});
 	}

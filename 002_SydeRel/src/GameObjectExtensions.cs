@@ -17,8 +17,55 @@ namespace SydeRel
 		/// <summary>The child at <paramref name="path"/> ("A/B/C"), or null.</summary>
 		public static GameObject FindGameObject(this GameObject self, string path)
 		{
+			PlaceBuiltDeep(self.transform, path);
 			var child = self.transform.Find(path);
 			return child != null ? child.gameObject : null;
+		}
+
+		/// <summary>
+		/// What a deep find built on demand in a placeholder (see <see cref="FindDeep(GameObject, string, bool)"/>), where
+		/// the prefab's place of it was not known: each stays one object, moved where a path names it first.
+		/// </summary>
+		private static readonly List<Transform> mBuiltDeep = new List<Transform>();
+
+		/// <summary>
+		/// A path whose end is missing under <paramref name="self"/> while a deep find built an object of that name under
+		/// the same root: that object is moved to the path's place (the one object the prefab holds there).
+		/// </summary>
+		private static void PlaceBuiltDeep(Transform self, string path)
+		{
+			int slash = path.LastIndexOf('/');
+			if (slash <= 0 || mBuiltDeep.Count == 0)
+			{
+				return;
+			}
+			mBuiltDeep.RemoveAll(t => t == null);
+			var built = mBuiltDeep.Find(t => t.name == path.Substring(slash + 1) && t.root == self.root);
+			if (built == null || Existing(self, path) != null)
+			{
+				return;
+			}
+			mBuiltDeep.Remove(built);
+			built.SetParent(self.Find(path.Substring(0, slash)), false);
+		}
+
+		/// <summary>The child at <paramref name="path"/> as it stands (nothing built on demand), or null.</summary>
+		private static Transform Existing(Transform self, string path)
+		{
+			foreach (var name in path.Split('/'))
+			{
+				Transform next = null;
+				for (int i = 0; i < self.childCount && next == null; i++)
+				{
+					next = self.GetChild(i).name == name ? self.GetChild(i) : null;
+				}
+				if (next == null)
+				{
+					return null;
+				}
+				self = next;
+			}
+			return self;
 		}
 
 		/// <summary>The child at <paramref name="name"/> (a path "A/B/C"), or null with an error log.</summary>
@@ -50,6 +97,10 @@ namespace SydeRel
 				// Not in the hierarchy: the first placeholder prefab in it (depth first) builds it on demand
 				// (Transform.Find); objects the code made give null.
 				found = BuildDeep(self.transform, name, includeInactive);
+				if (found != null)
+				{
+					mBuiltDeep.Add(found);
+				}
 			}
 			return found != null ? found.gameObject : null;
 		}

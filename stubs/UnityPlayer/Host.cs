@@ -1,5 +1,6 @@
 // Stand-in of the Unity player's screen and touch input: typed commands drive the engine stand-in's player loop.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -256,9 +257,12 @@ namespace UnityPlayer
 				return null;
 			}
 			string[] names = path.Split('/');
+			string name;
+			int nth = Nth(names[0], out name);
+			int seen = 0;
 			foreach (GameObject root in EngineLoop.Roots)
 			{
-				if (root == null || !root.activeInHierarchy || root.name != names[0])
+				if (root == null || !root.activeInHierarchy || root.name != name || (nth > 0 && ++seen != nth))
 				{
 					continue;
 				}
@@ -277,10 +281,13 @@ namespace UnityPlayer
 			{
 				return node.gameObject;
 			}
+			string name;
+			int nth = Nth(names[index], out name);
+			int seen = 0;
 			for (int i = 0; i < node.childCount; i++)
 			{
 				Transform child = node.GetChild(i);
-				if (child.name == names[index] && Visible(child))
+				if (child.name == name && Visible(child) && (nth == 0 || ++seen == nth))
 				{
 					GameObject found = Descend(child, names, index + 1);
 					if (found != null)
@@ -290,6 +297,23 @@ namespace UnityPlayer
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// A path's piece "Name#n" stands for the n-th (from 1) of the siblings named Name on the screen, as `show` lists
+		/// them; a plain "Name" for the first of them that holds the rest of the path (n is 0).
+		/// </summary>
+		private static int Nth(string piece, out string name)
+		{
+			int hash = piece.LastIndexOf('#');
+			int nth;
+			if (hash >= 0 && int.TryParse(piece.Substring(hash + 1), out nth) && nth > 0)
+			{
+				name = piece.Substring(0, hash);
+				return nth;
+			}
+			name = piece;
+			return 0;
 		}
 
 		/// <summary>
@@ -307,20 +331,29 @@ namespace UnityPlayer
 		/// </summary>
 		public void Show(TextWriter output)
 		{
+			Dictionary<string, int> seen = new Dictionary<string, int>();
 			foreach (GameObject root in EngineLoop.Roots)
 			{
 				if (root != null && root.activeInHierarchy)
 				{
-					ShowNode(root.transform, 0, output);
+					ShowNode(root.transform, 0, Numbered(root.name, seen), output);
 				}
 			}
 		}
 
-		private static void ShowNode(Transform node, int depth, TextWriter output)
+		/// <summary>A sibling's name as `show` prints it: the second and later of one name get "#n" (see <see cref="Nth"/>).</summary>
+		private static string Numbered(string name, Dictionary<string, int> seen)
+		{
+			int count = seen.GetValueOrDefault(name) + 1;
+			seen[name] = count;
+			return count == 1 ? name : name + "#" + count;
+		}
+
+		private static void ShowNode(Transform node, int depth, string name, TextWriter output)
 		{
 			StringBuilder line = new StringBuilder();
 			line.Append(' ', depth * 2);
-			line.Append(node.name);
+			line.Append(name);
 			foreach (Component component in node.gameObject.GetComponents<Component>())
 			{
 				if (component is UILabel)
@@ -333,12 +366,13 @@ namespace UnityPlayer
 				}
 			}
 			output.WriteLine(line.ToString().Replace("\n", "\\n"));
+			Dictionary<string, int> seen = new Dictionary<string, int>();
 			for (int i = 0; i < node.childCount; i++)
 			{
 				Transform child = node.GetChild(i);
 				if (Visible(child))
 				{
-					ShowNode(child, depth + 1, output);
+					ShowNode(child, depth + 1, Numbered(child.name, seen), output);
 				}
 			}
 		}

@@ -144,6 +144,20 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The topmost transform of this one's hierarchy (itself when it has no parent).</summary>
+		public Transform root
+		{
+			get
+			{
+				Transform top = this;
+				while (top.mParent != null)
+				{
+					top = top.mParent;
+				}
+				return top;
+			}
+		}
+
 		/// <summary>
 		/// The parent; setting it keeps the world position, rotation and scale.
 		/// </summary>
