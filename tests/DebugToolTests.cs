@@ -53,9 +53,7 @@ namespace Tests
 			// What a debug build's title loads; this build's title leaves it out.
 			Common.LevelLoader.LoadAdditiveDebugMenuUI();
 			play.Do("wait 1");
-			// The prefab's command item holds the command list.
 			GameObject menu = GameObject.Find("DebugMenuUIRoot");
-			menu.transform.Find("Item_DebugCommand").GetComponent<DebugMenu_DebugCommand>();
 
 			play.Do("tap ButtonOpen");
 			// Each of the 21 rows is reached by its place among the rows of one name.

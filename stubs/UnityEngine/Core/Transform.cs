@@ -288,10 +288,33 @@ namespace UnityEngine
 					EngineLoop.RemoveRoot(child);
 					child.layer = current.gameObject.layer;
 					next = child.transform;
+					AddShippedScripts(child);
 				}
 				current = next;
 			}
 			return current;
+		}
+
+		/// <summary>
+		/// The scripts that the scene or prefab gave an object built on demand and that no code asks for ship as its
+		/// Placeholders files (Placeholders/&lt;hierarchy path&gt;/&lt;script class&gt;.json): the engine adds them.
+		/// </summary>
+		internal static void AddShippedScripts(GameObject built)
+		{
+			string path = built.name;
+			for (Transform parent = built.transform.mParent; parent != null; parent = parent.mParent)
+			{
+				path = parent.name + "/" + path;
+			}
+			foreach (string script in Resources.ShippedNames("Placeholders/" + path))
+			{
+				Type type = EngineLoop.FindType(script);
+				// A list holds the values of several scripts of one class, one an entry.
+				for (int i = Math.Max(1, Resources.ShippedCount("Placeholders/" + path + "/" + script)); type != null && i > 0; i--)
+				{
+					built.AddComponent(type);
+				}
+			}
 		}
 
 		/// <summary>The child at this path, never making one.</summary>
