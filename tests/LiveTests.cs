@@ -76,6 +76,8 @@ namespace Tests
 			// As the menu's Schedule button does, once its slide is out: the first day's slot gets the live, the day
 			// goes on into the live's menu (support, deck, song; its difficulty and OK start it).
 			Common.LevelLoader.Load("ScheduleUI");
+			// The day's morning story plays first.
+			play.TapWhenShown("AdventureUIRoot/HitScreen(Clone)");
 			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/TabButtonList/Live");
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
@@ -95,6 +97,9 @@ namespace Tests
 			Assert.Equal("100%", play.mHost.Find(RESULT + "ResultUI/MissBase/Rate").GetComponent<UILabel>().text);
 			play.Do("tap " + RESULT + "OkButton");
 			Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
+			// The live's slot is done: the day goes on to the next slot.
+			play.Shown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			Assert.NotEqual(WORK_RESULT_TYPE.NON, ScheduleListManager.ScheduleList[0].WorkResultType);
 		}
 
 		[Fact]

@@ -8,25 +8,6 @@ namespace Tests
 {
 	public class WorkTests
 	{
-		/// <summary>
-		/// From Home to the schedule of a player who has started (the starter deck, room for costumes) and whose
-		/// works (the server's record) are the lesson 10001 of the shipped work master.
-		/// </summary>
-		private static Play ToSchedule()
-		{
-			var play = Play.LoginToHome();
-			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
-			LiveTests.GiveStarterDeck(user, 100);
-			user.Player.costume_max = 100;
-			user.Works.Add(new WorkData(10001, 0, 0, 1, 0));
-			bool read = false;
-			PlayerDataManager.SetLatestPlayerData(() => read = true);
-			Assert.True(play.Until(() => read));
-			// As the menu's Schedule button does, once its slide is out.
-			Common.LevelLoader.Load("ScheduleUI");
-			return play;
-		}
-
 		/// <summary>The first day's slot opens the work list; the progress button and its OK start the slot's work.</summary>
 		private static void Progress(Play play, string pick)
 		{
@@ -69,17 +50,26 @@ namespace Tests
 			{
 				return;
 			}
-			var play = ToSchedule();
+			var play = ScheduleTests.ToSchedule();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			uint money = user.Player.free_money;
 			Progress(play, "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
 			Assert.True(play.Until(() => Application.loadedLevelName == "Work"), play.Screen());
-			PlayWorkGame(play, () => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null);
+			const string RESULT = "LiveResultUIRoot/Back/Base/";
+			PlayWorkGame(play, () => play.mHost.Find(RESULT + "OkButton") != null);
 
 			// Markers tapped at their time are judged GREAT, each scoring the level's rate; the score's rank is the
 			// work's result (ACTION_END_WORK).
 			Assert.True(RhythmGameStatus.JudgeCount.Great > 0, "no marker hit");
 			Assert.True(RhythmGameStatus.Score.Current >= 100 * RhythmGameStatus.JudgeCount.Great, "score " + RhythmGameStatus.Score.Current);
 			WORK_RESULT_TYPE rank = RhythmGameStatus.Score.GetWorkClearRank();
-			Assert.Equal((int)rank, play.mServer.User((uint)PlayerDataManager.UserId).SlotResults[1]);
+			Assert.Equal((int)rank, user.SlotResults[1]);
+			// Its result shows what the work reward master's row of the lesson and rank gave: the money the server added.
+			WorkRewardMst reward = WorkRewardMstExtensions.Find(WorkRewardTable.Items, WorkTable.Find(10001).WorkRewardId, rank);
+			Assert.True(reward.AddFreeMoney > 0);
+			Assert.Equal(money + (uint)reward.AddFreeMoney, user.Player.free_money);
+			Assert.Equal(reward.AddFreeMoney.ToString(), play.mHost.Find(RESULT + "CommonResultUI/ParamBase/Coin/Label").GetComponent<UILabel>().text);
+			play.Do("tap " + RESULT + "OkButton");
 			// Back on the schedule, the first day is done with that rank.
 			play.Shown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
 			Assert.Equal(rank, ScheduleListManager.ScheduleList[0].WorkResultType);
@@ -92,7 +82,7 @@ namespace Tests
 			{
 				return;
 			}
-			var play = ToSchedule();
+			var play = ScheduleTests.ToSchedule();
 			Progress(play, "ScheduleUIRoot/Front/Base/WorkSelectUI/Base/RestButton");
 			play.Shown("RestUIRoot/Front/RestLWF");
 			// After its pause the rest screen goes back to the schedule, the first day rested.

@@ -14,7 +14,8 @@ using LordaNia;
 
 ///////////////////////////////////////////////////////////////////////////////
 /// お仕事シーン: the root of the "Work" level. It loads the rendition and game UI levels,
-/// plays one work game, hands the result to mLoadedResult and then calls OnEndScene.
+/// plays one work game, hands the result to mLoadedResult, shows it on the result screen and then
+/// calls OnEndScene.
 ///////////////////////////////////////////////////////////////////////////////
 public class WorkScene : Common.CachableMonoBehaviour
 {
@@ -77,6 +78,11 @@ public class WorkScene : Common.CachableMonoBehaviour
 	/// Set once the game has ended (time up or retire), so the end is handled only once.
 	/// </summary>
 	private bool mIsGameEnded = false;
+	/// <summary>
+	/// The work's result screen data, made when the work ends: it keeps the player's data from before the result
+	/// is handed over (which applies the rewards).
+	/// </summary>
+	private RhythmGameResult mRhythmGameResult = null;
 
 	[Label("デバッグ用：お仕事ID")]
 	[SerializeField]
@@ -348,6 +354,7 @@ public class WorkScene : Common.CachableMonoBehaviour
 	private void WorkScene_Result_Begin()
 	{
 		WorkResultData data = CreateWorkResultData();
+		mRhythmGameResult = new RhythmGameResult();
 
 		var syncList = new SyncTaskList(() => SetState(STATE_TYPE.END));
 
@@ -388,7 +395,8 @@ public class WorkScene : Common.CachableMonoBehaviour
 	}
 
 	///////////////////////////////////////////////////////////////////////////////
-	/// @brief お仕事終了時
+	/// @brief お仕事終了時: a schedule's work shows its result (the rewards it gave) on the result screen, whose end
+	/// ends the scene; the tutorial's work goes straight on to the tutorial's next step.
 	///////////////////////////////////////////////////////////////////////////////
 	private void WorkScene_End_Begin()
 	{
@@ -396,7 +404,20 @@ public class WorkScene : Common.CachableMonoBehaviour
 		{
 			mGameMgr.GameStop();
 		}
-		OnEndScene.Call();
+		if (TutorialManager.IsPlayingTutorial)
+		{
+			OnEndScene.Call();
+			return;
+		}
+
+		var deliveryData = new UI.LiveMenu.DeliveryData();
+		mRhythmGameResult.SetResultData(ref deliveryData);
+		UI.LiveMenu.LiveResultUIRoot.DeliveryData = deliveryData;
+		LevelLoader.Load("LiveResultUI", () =>
+		{
+			var resultUIRoot = GameObjectUtils.FindWithLog("LiveResultUIRoot").SafeGetComponent<UI.LiveMenu.LiveResultUIRoot>();
+			resultUIRoot.onEndSceneEvent = () => OnEndScene.Call();
+		});
 	}
 
 	#region States

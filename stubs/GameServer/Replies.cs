@@ -55,7 +55,7 @@ namespace GameServer
 			{ "GET_PICTURE_LIST", new[] { "NOTIFY_PICTURE_DECK_LIST_R", "NOTIFY_PICTURE_LIST_R" } },
 			{ "GET_SCHEDULE_LIST", new[] { "NOTIFY_SCHEDULE_LIST_R", "NOTIFY_WORK_LIST_R", "NOTIFY_STORY_LIST_R", "NOTIFY_LARGE_LIVE_R" } },
 			{ "ACTION_SET_SCHEDULES", new[] { "NOTIFY_SCHEDULE_LIST_R", "NOTIFY_WORK_LIST_R", "NOTIFY_STORY_LIST_R", "NOTIFY_LARGE_LIVE_R" } },
-			{ "ACTION_END_WORK", new[] { "NOTIFY_LESSON_PARAM_REWARD_R", "NOTIFY_PLAYER_PARAM_REWARD_R" } },
+			{ "ACTION_END_WORK", new[] { "NOTIFY_LESSON_PARAM_REWARD_R", "NOTIFY_MISSION_CLEAR_LIST_R", "NOTIFY_PLAYER_PARAM_REWARD_R", "NOTIFY_STORY_LIST_R", "NOTIFY_WORK_FIRST_REWARD_R", "NOTIFY_WORK_REWARD_R" } },
 			{ "ACTION_END_LIVE", new[] { "NOTIFY_MISSION_CLEAR_LIST_R", "NOTIFY_PLAYER_PARAM_REWARD_R", "NOTIFY_STORY_LIST_R", "NOTIFY_WORK_FIRST_REWARD_R", "NOTIFY_WORK_OPEN_LIST_R", "NOTIFY_WORK_REWARD_R" } },
 			{ "ACTION_END_EVENT_LIVE", new[] { "NOTIFY_EVENT_WORK_REWARD_R", "NOTIFY_MISSION_CLEAR_LIST_R", "NOTIFY_PLAYER_PARAM_REWARD_R", "NOTIFY_WORK_FIRST_REWARD_R", "NOTIFY_WORK_REWARD_R" } },
 			{ "GET_LIVE_LIST", new[] { "NOTIFY_CHAR_LIST_R", "NOTIFY_DECK_LIST_R", "NOTIFY_FRIEND_LIST_R", "NOTIFY_ITEM_LIST_R", "NOTIFY_LIVE_ITEM_LIST_R", "NOTIFY_MUSIC_LIST_R" } },
@@ -246,6 +246,10 @@ namespace GameServer
 				{
 					// One empty picture deck beside each deck (the player's deck slots).
 					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
+				}
+				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyStoryListR))
+				{
+					return DayStories(user);
 				}
 				if (type == typeof(JsonStoryData[]) && field.Name == "main_story_log_list")
 				{

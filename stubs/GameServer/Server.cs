@@ -419,6 +419,7 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			}
 			user.Keep(requestParam);
+			ApplySchedule(name, user, requestParam);
 			switch (name)
 			{
 			case "SET_USER_NAME":
@@ -450,14 +451,6 @@ namespace GameServer
 				break;
 			case "ACTION_SET_SCHEDULES":
 				user.Schedules = Replies.Field(requestParam, "schedule_list") as JsonSetScheduleData[] ?? new JsonSetScheduleData[0];
-				break;
-			case "ACTION_END_WORK":
-				// The work of the slot last started (ACTION_DO_SCHEDULE) ends with the client's rank.
-				object slot;
-				if (user.Values.TryGetValue("slot_id", out slot))
-				{
-					user.SlotResults[Convert.ToByte(slot)] = Replies.Int(requestParam, "work_result_type");
-				}
 				break;
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
@@ -549,6 +542,7 @@ namespace GameServer
 			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
 			user.Group.deck_id = 1;
 			GiveIdols(user);
+			GiveFirstDay(user);
 			mUsers[uuid] = user;
 			return user;
 		}
