@@ -1,3 +1,4 @@
+using System.Linq;
 using LordaNia;
 using UnityEngine;
 using Xunit;
@@ -6,70 +7,126 @@ namespace Tests
 {
 	public class ShopTests
 	{
-		[Fact]
-		public void TheShopTopOpensTheLineupInItsPlace()
+		/// <summary>The player at Home taps the menu's Shop button; the shop top shows once its lists are in.</summary>
+		static Play ToShopTop()
 		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
 			var play = Play.LoginToHome();
-			// As the menu's Shop button does, once its slide is out.
-			Common.LevelLoader.Load("ShopUI");
-			play.Do("wait 3");
-			play.TapWhenShown("ShopUIRoot/Back/Base/LineUpButton");
-			play.Do("wait 4");
-
-			Assert.Null(play.mHost.Find("ShopUIRoot"));
-			Assert.NotNull(play.mHost.Find("ShopLineUpUIRoot/Back/Base/ScrollView"));
+			// The menu's buttons take taps once Home's slide-in is over.
+			play.Do("wait 2");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/ShopButton");
+			play.Shown("ShopUIRoot/Back/Base/LineUpButton");
+			play.Do("wait 1");
+			return play;
 		}
 
 		[Fact]
-		public void TheTicketLineupShowsTheTicketsTheServerCounts()
+		public void TheLineupSellsItsRowsAndRefusesWhatTheUserCannotPay()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = Play.LoginToHome();
-			// As the menu's Shop button does, once its slide is out.
-			Common.LevelLoader.Load("ShopUI");
-			play.Do("wait 3");
-			play.TapWhenShown("ShopUIRoot/Back/Base/TicketLineUpButton");
-			play.Do("wait 4");
+			var play = ToShopTop();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			play.Do("tap ShopUIRoot/Back/Base/LineUpButton");
+			const string ROW = "ShopLineUpUIRoot/Back/Base/ScrollView/";
+			play.TapWhenShown(ROW + "0000/BuyButton");
+			Assert.Null(play.mHost.Find("ShopUIRoot"));
+			Assert.Equal("Energy Drink", play.mHost.Find(ROW + "0000/Name").GetComponent<UILabel>().text);
+			play.TapWhenShown("ShopLineUpUIRoot/Front/PurchaseConfirmationWindow/Base/YesButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+
+			// Bought for crystals by the server's lineup: the crystals shown and kept go down, the drink is had.
+			play.Shown(ROW + "0000/BuyButton");
+			Assert.Equal("450", play.mHost.Find("PlayerTopUIRoot/Top/UserStatusUI/CristalNumberLabel").GetComponent<UILabel>().text);
+			Assert.Equal("1", play.mHost.Find(ROW + "0000/PossessionsNum").GetComponent<UILabel>().text);
+			Assert.Equal(450u, user.Player.pay_money);
+			Assert.Equal(1u, user.Items.Single(i => i.item_id == 1).item_count);
+
+			// Three gacha tickets cost more money than a new user has: refused in a box, no purchase window.
+			play.Do("tap " + ROW + "0001/RightArrowButton");
+			play.Do("tap " + ROW + "0001/RightArrowButton");
+			play.Do("tap " + ROW + "0001/BuyButton");
+			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Null(play.mHost.Find("ShopLineUpUIRoot/Front/PurchaseConfirmationWindow/Base"));
+			Assert.Equal(10000u, user.Player.free_money);
+		}
+
+		[Fact]
+		public void CostumeRoomIsBoughtWithCrystals()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToShopTop();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			uint room = user.Player.costume_max;
+			play.Do("tap ShopUIRoot/Back/Base/CostumeContainerButton");
+			play.TapWhenShown("ShopUIRoot/Front/PurchaseConfirmationWindow/Base/YesButton");
+			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+
+			Assert.Equal("400", play.mHost.Find("PlayerTopUIRoot/Top/UserStatusUI/CristalNumberLabel").GetComponent<UILabel>().text);
+			Assert.Equal(400u, user.Player.pay_money);
+			Assert.Equal(room + 5, user.Player.costume_max);
+			Assert.Equal((int)room + 5, PlayerDataManager.CostumeMax);
+		}
+
+		[Fact]
+		public void TheTicketLineupRefusesAnExchangeForTooFewTickets()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToShopTop();
+			play.Do("tap ShopUIRoot/Back/Base/TicketLineUpButton");
+			const string ROW = "ShopTicketLineUpUIRoot/Back/Base/ScrollView/";
+			play.Shown(ROW + "0000/ExchangeButton");
 
 			Assert.Null(play.mHost.Find("ShopUIRoot"));
+			Assert.Equal("Costume", play.mHost.Find(ROW + "0000/Name").GetComponent<UILabel>().text);
 			Assert.Equal("0", play.mHost.Find("ShopTicketLineUpUIRoot/Back/Base/TicketCount/Count").GetComponent<UILabel>().text);
+			// A new user has no tickets: the exchange is refused in a box with OK alone, not asked to confirm.
+			play.Do("tap " + ROW + "0000/ExchangeButton");
+			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Null(play.mHost.Find("SystemUIRoot/MessageBox/Background/Buttons/Left"));
 		}
 
-		[Fact(Skip = "the pay screen's list (ShopPayUIRoot/Back/Base/ScrollUI) comes without items on the stand-in: no BuyButton to tap")]
-		public void BuyingPayMoneyEndsInTheStoresFailureDialogAndAddsNothing()
+		[Fact]
+		public void BuyingPayMoneyEndsUnpaidAndTheBirthMonthIsKept()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = Play.LoginToHome();
-			// As the menu's Shop button does, once its slide is out.
-			Common.LevelLoader.Load("ShopUI");
-			play.Do("wait 3");
-			play.TapWhenShown("ShopUIRoot/Back/Base/PayButton");
-			play.Do("wait 4");
-			play.Do("tap ShopPayUIRoot/Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
-			play.Do("wait 2");
-			// No birth month on record: the registration windows come first.
+			var play = ToShopTop();
+			GameServer.Server server = play.mServer;
+			play.Do("tap ShopUIRoot/Back/Base/PayButton");
+			// No birth month on record: the registration windows open with the pay screen.
 			const string FRONT = "ShopPayUIRoot/Front/";
-			play.Do("tap " + FRONT + "BirthRegistration/Base/ScrollView/Widget/RegistrationButton");
-			play.Do("wait 2");
-			play.Do("tap " + FRONT + "BirthRegistrationAgree/Base/ScrollView/Widget/RegistrationButton");
-			play.Do("wait 3");
-			int payMoney = PlayerDataManager.PayMoney;
-			play.Do("tap " + FRONT + "PurchaseConfirmationWindow/Base/YesButton");
-			play.Do("wait 3");
+			play.TapWhenShown(FRONT + "BirthRegistration/Base/ScrollView/Widget/RegistrationButton");
+			play.TapWhenShown(FRONT + "BirthRegistrationAgree/Base/ScrollView/Widget/RegistrationButton");
+			play.TapWhenShown("ShopPayUIRoot/Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
+			play.TapWhenShown(FRONT + "PurchaseConfirmationWindow/Base/YesButton");
 
-			// The store answers unpaid: the purchase ends in a dialog, nothing is added.
-			Assert.Contains("MessageBox", play.Screen());
-			Assert.Equal(payMoney, PlayerDataManager.PayMoney);
+			// The store answers unpaid: the purchase ends in a box, nothing is added.
+			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Equal(500, PlayerDataManager.PayMoney);
+			Assert.Equal(500u, server.User((uint)PlayerDataManager.UserId).Player.pay_money);
+
+			// Started again, the user's birth month comes back from the server: the pay screen asks for it no more.
+			play = new Play("TitleUI", server.Url + "/");
+			play.mServer = server;
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			play.Shown("HomeUIRoot");
+			play.Do("wait 2");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/ShopButton");
+			play.TapWhenShown("ShopUIRoot/Back/Base/PayButton");
+			play.TapWhenShown("ShopPayUIRoot/Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
+			play.Shown(FRONT + "PurchaseConfirmationWindow/Base/YesButton");
+			Assert.Null(play.mHost.Find(FRONT + "BirthRegistration/Base"));
 		}
 	}
 }

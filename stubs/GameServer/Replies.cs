@@ -202,6 +202,11 @@ namespace GameServer
 			}
 			if (user != null)
 			{
+				object shop = ShopValue(field, user);
+				if (shop != null)
+				{
+					return shop;
+				}
 				if (type == typeof(JsonUserData))
 				{
 					return Serializer.push_user_data(user.User);

@@ -515,6 +515,21 @@ namespace GameServer
 					picture.picture_id = (uint)evolution.NextPictureId;
 					break;
 				}
+			case "SET_BILLING_BIRTH_YEAR_MONTH":
+				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
+				break;
+			case "ACTION_BUY_GAME_SHOP":
+				return BuyGameShop(user, requestParam);
+			case "ACTION_BUY_TICKET_SHOP":
+				return BuyTicketShop(user, requestParam);
+			case "ACTION_BUY_RECOVER":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.Recovery);
+			case "ACTION_BUY_ADDITION_COSTUME":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionCostume);
+			case "ACTION_BUY_ADDITION_ITEM":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionItem);
+			case "ACTION_BUY_ADDITION_PICTURE":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionPicture);
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{

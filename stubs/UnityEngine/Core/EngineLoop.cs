@@ -38,6 +38,10 @@ namespace UnityEngine
 		internal static double sTime;
 		internal static double sRealtime;
 		private static bool sInEndOfFrame;
+		/// <summary>The script whose message or coroutine runs now (null between them).</summary>
+		internal static MonoBehaviour sRunning;
+		/// <summary>The root of the scene loaded last.</summary>
+		internal static GameObject sSceneRoot;
 
 		/// <summary>Seconds per frame.</summary>
 		internal static double Step
@@ -296,6 +300,8 @@ namespace UnityEngine
 		/// <summary>Calls a game method; an exception is logged and the loop goes on.</summary>
 		internal static object Call(object target, MethodInfo method, object[] args)
 		{
+			MonoBehaviour caller = sRunning;
+			sRunning = target as MonoBehaviour ?? caller;
 			try
 			{
 				return method.Invoke(target, args);
@@ -307,6 +313,10 @@ namespace UnityEngine
 			catch (Exception e)
 			{
 				Debug.LogException(e);
+			}
+			finally
+			{
+				sRunning = caller;
 			}
 			return null;
 		}
@@ -372,6 +382,8 @@ namespace UnityEngine
 				return;
 			}
 			bool more;
+			MonoBehaviour caller = sRunning;
+			sRunning = co.mOwner;
 			try
 			{
 				more = co.mRoutine.MoveNext();
@@ -380,6 +392,10 @@ namespace UnityEngine
 			{
 				Debug.LogException(e);
 				more = false;
+			}
+			finally
+			{
+				sRunning = caller;
 			}
 			if (co.mDone)
 			{
@@ -671,6 +687,7 @@ namespace UnityEngine
 				AddGlobalObject();
 			}
 			GameObject sceneRoot = new GameObject(name.EndsWith("UI") ? name + "Root" : name, false, true);
+			sSceneRoot = sceneRoot;
 			Type type = FindSceneType(name);
 			if (type != null)
 			{

@@ -447,7 +447,7 @@ namespace UnityEngine
 			int slash = path.IndexOf('/');
 			string first = slash < 0 ? path : path.Substring(0, slash);
 			string rest = slash < 0 ? null : path.Substring(slash + 1);
-			GameObject placeholder = null;
+			List<KeyValuePair<GameObject, GameObject>> placeholders = new List<KeyValuePair<GameObject, GameObject>>();
 			foreach (GameObject root in EngineLoop.RootsSnapshot())
 			{
 				foreach (GameObject go in EngineLoop.Subtree(root))
@@ -469,13 +469,22 @@ namespace UnityEngine
 					{
 						return found.gameObject;
 					}
-					if (placeholder == null && go.mIsPlaceholder)
+					if (go.mIsPlaceholder)
 					{
-						placeholder = go;
+						placeholders.Add(new KeyValuePair<GameObject, GameObject>(root, go));
 					}
 				}
 			}
-			// The rest of the path in a placeholder's hierarchy is built on demand there.
+			// The rest of the path in a placeholder's hierarchy is built on demand there: in the screen of the script
+			// that asks, else in the screen loaded last, else in the first found.
+			Transform asker = EngineLoop.sRunning != null ? EngineLoop.sRunning.mGameObject.mTransform : null;
+			while (asker != null && asker.mParent != null)
+			{
+				asker = asker.mParent;
+			}
+			GameObject placeholder = placeholders.Where(p => asker != null && ReferenceEquals(p.Key, asker.gameObject))
+				.Concat(placeholders.Where(p => ReferenceEquals(p.Key, EngineLoop.sSceneRoot))).Concat(placeholders)
+				.Select(p => p.Value).FirstOrDefault();
 			if (placeholder != null)
 			{
 				return placeholder.mTransform.Find(rest).gameObject;
