@@ -55,7 +55,10 @@ namespace Tests
 			play.Do("wait 1");
 			GameObject menu = GameObject.Find("DebugMenuUIRoot");
 
-			play.Do("tap ButtonOpen");
+			// Its open button is the menu's own: it stays over the next scene's load.
+			Common.LevelLoader.LoadHomeUI();
+			play.Do("wait 3");
+			play.Do("tap DebugMenuUIRoot/ButtonOpen");
 			// Each of the 21 rows is reached by its place among the rows of one name.
 			const string ROW = "DebugMenuUIRoot/NewScrollUI/NewScrollView/ItemButtonBase(Clone)#";
 			Assert.Equal("ビルド情報", HomeTests.Label(play, ROW + "1/Label"));

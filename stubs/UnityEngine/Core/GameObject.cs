@@ -494,6 +494,11 @@ namespace UnityEngine
 			{
 				return null;
 			}
+			// One that a placeholder screen kept over loads asks for is its own (the next load would take a root away).
+			if (asker != null && asker.gameObject.mIsPlaceholder && asker.gameObject.mDontDestroyOnLoad)
+			{
+				return asker.Find(path).gameObject;
+			}
 			GameObject built = new GameObject(first, false, true);
 			built.mIsSceneContent = true;
 			// The scripts the scene gave it that no code asks for (its touch handlers) ship as its Placeholders files.
