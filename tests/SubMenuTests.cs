@@ -32,6 +32,32 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void TheSerialCodeScreenPaysAShippedCodeOnceAndLocksAfterThreeWrongCodes()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			play.TapWhenShown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/SubMenuButton");
+			play.TapWhenShown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/SerialCode");
+			// A code of the server's list, the same again (used: no miss), then wrong codes: the third locks the screen.
+			foreach (string code in new[] { "WELCOME-STAGE", "WELCOME-STAGE", "WRONG-CODE-123", "WRONG-CODE-123", "WRONG-CODE-123" })
+			{
+				Assert.Equal(0u, Common.GameSaveDataManager.WrongSerialCodeTime);
+				play.Shown("SerialCodeUIRoot/Base/SubmitButton");
+				play.Do("type SerialCodeUIRoot/Base/TextArea " + code);
+				play.Do("tap SerialCodeUIRoot/Base/SubmitButton");
+				play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			}
+			Assert.NotEqual(0u, Common.GameSaveDataManager.WrongSerialCodeTime);
+			// The code's item waits in the present box, once.
+			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
+			Assert.Equal(new[] { "WELCOME-STAGE 2 100" }, user.Presents.ConvertAll(p => p.title + " " + p.item_type + " " + p.item_count));
+		}
+
 		private static void Opens(string entry, string shown)
 		{
 			var server = new GameServer.Server();

@@ -419,6 +419,7 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			}
 			user.Keep(requestParam);
+			HoldEvents(user);
 			switch (name)
 			{
 			case "SET_USER_NAME":
@@ -459,6 +460,12 @@ namespace GameServer
 					user.SlotResults[Convert.ToByte(slot)] = Replies.Int(requestParam, "work_result_type");
 				}
 				break;
+			case "ACTION_END_EVENT_LIVE":
+				return EndEventLive(user, requestParam);
+			case "GET_RANKING_DETAIL":
+				return RankingDetail(user, requestParam);
+			case "GET_SERIAL_CODE_REWARD":
+				return TakeSerialCode(user, requestParam);
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;

@@ -11,7 +11,7 @@ namespace UnityPlayer
 {
 	/// <summary>
 	/// Boots the first scene and runs the commands of the player's console, one a line:
-	/// frames N, wait SECONDS, tap PATH, drag PATH, type PATH TEXT, show, load SCENE, quit.
+	/// frames N, wait SECONDS, tap PATH, drag PATH, type PATH TEXT, slide PATH VALUE, show, load SCENE, quit.
 	/// </summary>
 	public class Host
 	{
@@ -161,6 +161,9 @@ namespace UnityPlayer
 				case "type":
 					TypeInto(rest, output);
 					break;
+				case "slide":
+					Slide(rest, output);
+					break;
 				case "show":
 					Show(output);
 					break;
@@ -244,6 +247,42 @@ namespace UnityPlayer
 			input.value = value;
 			input.Submit();
 			output.WriteLine("typed into {0}", path);
+		}
+
+		/// <summary>
+		/// slide PATH VALUE: moves the slider at that path to VALUE (0 to 1) as a drag of its thumb does: the slider's
+		/// value changes (its onChange runs), then the drag ends (its onDragFinished runs).
+		/// </summary>
+		private void Slide(string rest, TextWriter output)
+		{
+			int space = rest.IndexOf(' ');
+			string path = space < 0 ? rest : rest.Substring(0, space);
+			float value;
+			if (space < 0 || !float.TryParse(rest.Substring(space + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+			{
+				output.WriteLine("slide: give a path and a value from 0 to 1");
+				return;
+			}
+			GameObject target = Find(path);
+			if (target == null)
+			{
+				output.WriteLine("no such object: {0}", path);
+				return;
+			}
+			// GetComponents: a placeholder would build a missing slider on GetComponent.
+			UISlider[] sliders = target.GetComponents<UISlider>();
+			if (sliders.Length == 0)
+			{
+				output.WriteLine("no slider on {0}", path);
+				return;
+			}
+			float before = sliders[0].value;
+			sliders[0].value = value;
+			if (sliders[0].onDragFinished != null)
+			{
+				sliders[0].onDragFinished();
+			}
+			output.WriteLine("slid {0} from {1:0.00} to {2:0.00}", path, before, sliders[0].value);
 		}
 
 		/// <summary>
