@@ -420,6 +420,7 @@ namespace GameServer
 			}
 			user.Keep(requestParam);
 			ApplySchedule(name, user, requestParam);
+			HoldEvents(user);
 			switch (name)
 			{
 			case "SET_USER_NAME":
@@ -452,6 +453,12 @@ namespace GameServer
 			case "ACTION_SET_SCHEDULES":
 				user.Schedules = Replies.Field(requestParam, "schedule_list") as JsonSetScheduleData[] ?? new JsonSetScheduleData[0];
 				break;
+			case "ACTION_END_EVENT_LIVE":
+				return EndEventLive(user, requestParam);
+			case "GET_RANKING_DETAIL":
+				return RankingDetail(user, requestParam);
+			case "GET_SERIAL_CODE_REWARD":
+				return TakeSerialCode(user, requestParam);
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;
