@@ -419,6 +419,8 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			}
 			user.Keep(requestParam);
+			ApplySchedule(name, user, requestParam);
+			HoldEvents(user);
 			switch (name)
 			{
 			case "SET_USER_NAME":
@@ -451,14 +453,12 @@ namespace GameServer
 			case "ACTION_SET_SCHEDULES":
 				user.Schedules = Replies.Field(requestParam, "schedule_list") as JsonSetScheduleData[] ?? new JsonSetScheduleData[0];
 				break;
-			case "ACTION_END_WORK":
-				// The work of the slot last started (ACTION_DO_SCHEDULE) ends with the client's rank.
-				object slot;
-				if (user.Values.TryGetValue("slot_id", out slot))
-				{
-					user.SlotResults[Convert.ToByte(slot)] = Replies.Int(requestParam, "work_result_type");
-				}
-				break;
+			case "ACTION_END_EVENT_LIVE":
+				return EndEventLive(user, requestParam);
+			case "GET_RANKING_DETAIL":
+				return RankingDetail(user, requestParam);
+			case "GET_SERIAL_CODE_REWARD":
+				return TakeSerialCode(user, requestParam);
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;
@@ -517,6 +517,21 @@ namespace GameServer
 				}
 			case "ACTION_BEGIN_ARCADE_LIVE":
 				return BeginArcadeLive(user, requestParam);
+			case "SET_BILLING_BIRTH_YEAR_MONTH":
+				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
+				break;
+			case "ACTION_BUY_GAME_SHOP":
+				return BuyGameShop(user, requestParam);
+			case "ACTION_BUY_TICKET_SHOP":
+				return BuyTicketShop(user, requestParam);
+			case "ACTION_BUY_RECOVER":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.Recovery);
+			case "ACTION_BUY_ADDITION_COSTUME":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionCostume);
+			case "ACTION_BUY_ADDITION_ITEM":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionItem);
+			case "ACTION_BUY_ADDITION_PICTURE":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionPicture);
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
@@ -554,6 +569,7 @@ namespace GameServer
 			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
 			user.Group.deck_id = 1;
 			GiveIdols(user);
+			GiveFirstDay(user);
 			mUsers[uuid] = user;
 			return user;
 		}

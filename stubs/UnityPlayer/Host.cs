@@ -1,5 +1,6 @@
 // Stand-in of the Unity player's screen and touch input: typed commands drive the engine stand-in's player loop.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -11,7 +12,7 @@ namespace UnityPlayer
 {
 	/// <summary>
 	/// Boots the first scene and runs the commands of the player's console, one a line:
-	/// frames N, wait SECONDS, tap PATH, drag PATH, type PATH TEXT, show, load SCENE, quit.
+	/// frames N, wait SECONDS, tap PATH, drag PATH, type PATH TEXT, slide PATH VALUE, show, load SCENE, quit.
 	/// </summary>
 	public class Host
 	{
@@ -161,6 +162,9 @@ namespace UnityPlayer
 				case "type":
 					TypeInto(rest, output);
 					break;
+				case "slide":
+					Slide(rest, output);
+					break;
 				case "show":
 					Show(output);
 					break;
@@ -247,6 +251,42 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
+		/// slide PATH VALUE: moves the slider at that path to VALUE (0 to 1) as a drag of its thumb does: the slider's
+		/// value changes (its onChange runs), then the drag ends (its onDragFinished runs).
+		/// </summary>
+		private void Slide(string rest, TextWriter output)
+		{
+			int space = rest.IndexOf(' ');
+			string path = space < 0 ? rest : rest.Substring(0, space);
+			float value;
+			if (space < 0 || !float.TryParse(rest.Substring(space + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+			{
+				output.WriteLine("slide: give a path and a value from 0 to 1");
+				return;
+			}
+			GameObject target = Find(path);
+			if (target == null)
+			{
+				output.WriteLine("no such object: {0}", path);
+				return;
+			}
+			// GetComponents: a placeholder would build a missing slider on GetComponent.
+			UISlider[] sliders = target.GetComponents<UISlider>();
+			if (sliders.Length == 0)
+			{
+				output.WriteLine("no slider on {0}", path);
+				return;
+			}
+			float before = sliders[0].value;
+			sliders[0].value = value;
+			if (sliders[0].onDragFinished != null)
+			{
+				sliders[0].onDragFinished();
+			}
+			output.WriteLine("slid {0} from {1:0.00} to {2:0.00}", path, before, sliders[0].value);
+		}
+
+		/// <summary>
 		/// The active GameObject at a hierarchy path ("Root/Child/Child"), among the active roots; null if none.
 		/// </summary>
 		public GameObject Find(string path)
@@ -256,9 +296,12 @@ namespace UnityPlayer
 				return null;
 			}
 			string[] names = path.Split('/');
+			string name;
+			int nth = Nth(names[0], out name);
+			int seen = 0;
 			foreach (GameObject root in EngineLoop.Roots)
 			{
-				if (root == null || !root.activeInHierarchy || root.name != names[0])
+				if (root == null || !root.activeInHierarchy || root.name != name || (nth > 0 && ++seen != nth))
 				{
 					continue;
 				}
@@ -277,10 +320,13 @@ namespace UnityPlayer
 			{
 				return node.gameObject;
 			}
+			string name;
+			int nth = Nth(names[index], out name);
+			int seen = 0;
 			for (int i = 0; i < node.childCount; i++)
 			{
 				Transform child = node.GetChild(i);
-				if (child.name == names[index] && Visible(child))
+				if (child.name == name && Visible(child) && (nth == 0 || ++seen == nth))
 				{
 					GameObject found = Descend(child, names, index + 1);
 					if (found != null)
@@ -290,6 +336,23 @@ namespace UnityPlayer
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// A path's piece "Name#n" stands for the n-th (from 1) of the siblings named Name on the screen, as `show` lists
+		/// them; a plain "Name" for the first of them that holds the rest of the path (n is 0).
+		/// </summary>
+		private static int Nth(string piece, out string name)
+		{
+			int hash = piece.LastIndexOf('#');
+			int nth;
+			if (hash >= 0 && int.TryParse(piece.Substring(hash + 1), out nth) && nth > 0)
+			{
+				name = piece.Substring(0, hash);
+				return nth;
+			}
+			name = piece;
+			return 0;
 		}
 
 		/// <summary>
@@ -307,20 +370,29 @@ namespace UnityPlayer
 		/// </summary>
 		public void Show(TextWriter output)
 		{
+			Dictionary<string, int> seen = new Dictionary<string, int>();
 			foreach (GameObject root in EngineLoop.Roots)
 			{
 				if (root != null && root.activeInHierarchy)
 				{
-					ShowNode(root.transform, 0, output);
+					ShowNode(root.transform, 0, Numbered(root.name, seen), output);
 				}
 			}
 		}
 
-		private static void ShowNode(Transform node, int depth, TextWriter output)
+		/// <summary>A sibling's name as `show` prints it: the second and later of one name get "#n" (see <see cref="Nth"/>).</summary>
+		private static string Numbered(string name, Dictionary<string, int> seen)
+		{
+			int count = seen.GetValueOrDefault(name) + 1;
+			seen[name] = count;
+			return count == 1 ? name : name + "#" + count;
+		}
+
+		private static void ShowNode(Transform node, int depth, string name, TextWriter output)
 		{
 			StringBuilder line = new StringBuilder();
 			line.Append(' ', depth * 2);
-			line.Append(node.name);
+			line.Append(name);
 			foreach (Component component in node.gameObject.GetComponents<Component>())
 			{
 				if (component is UILabel)
@@ -333,12 +405,13 @@ namespace UnityPlayer
 				}
 			}
 			output.WriteLine(line.ToString().Replace("\n", "\\n"));
+			Dictionary<string, int> seen = new Dictionary<string, int>();
 			for (int i = 0; i < node.childCount; i++)
 			{
 				Transform child = node.GetChild(i);
 				if (Visible(child))
 				{
-					ShowNode(child, depth + 1, output);
+					ShowNode(child, depth + 1, Numbered(child.name, seen), output);
 				}
 			}
 		}
