@@ -60,6 +60,7 @@ namespace GameServer
 			{ "ACTION_END_EVENT_LIVE", new[] { "NOTIFY_EVENT_WORK_REWARD_R", "NOTIFY_MISSION_CLEAR_LIST_R", "NOTIFY_PLAYER_PARAM_REWARD_R", "NOTIFY_WORK_FIRST_REWARD_R", "NOTIFY_WORK_REWARD_R" } },
 			{ "GET_LIVE_LIST", new[] { "NOTIFY_CHAR_LIST_R", "NOTIFY_DECK_LIST_R", "NOTIFY_FRIEND_LIST_R", "NOTIFY_ITEM_LIST_R", "NOTIFY_LIVE_ITEM_LIST_R", "NOTIFY_MUSIC_LIST_R" } },
 			{ "GET_ARCADE_LIVE_LIST", new[] { "NOTIFY_ITEM_LIST_R", "NOTIFY_LIVE_ITEM_LIST_R", "NOTIFY_MUSIC_LIST_R", "NOTIFY_STAGE_LIST_R" } },
+			{ "ACTION_END_ARCADE_LIVE", new[] { "NOTIFY_ARCADE_PLAYER_PARAM_REWARD_R", "NOTIFY_ARCADE_REWARD_R" } },
 			{ "GET_ITEM_LIST", new[] { "NOTIFY_ITEM_LIST_R" } },
 			{ "CHECK_ITEM", new[] { "NOTIFY_ITEM_LIST_R" } },
 			{ "ACTION_USE_ITEM", new[] { "NOTIFY_AFTER_ENERGY_R", "NOTIFY_ITEM_LIST_R" } },
@@ -206,6 +207,11 @@ namespace GameServer
 				if (shop != null)
 				{
 					return shop;
+				}
+				object arcade = ArcadeValue(field, user);
+				if (arcade != null)
+				{
+					return arcade;
 				}
 				if (type == typeof(JsonUserData))
 				{

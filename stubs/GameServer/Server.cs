@@ -517,6 +517,10 @@ namespace GameServer
 				}
 			case "ACTION_BEGIN_ARCADE_LIVE":
 				return BeginArcadeLive(user, requestParam);
+			case "ACTION_END_ARCADE_LIVE":
+				return EndArcadeLive(user, requestParam);
+			case "ACTION_BUY_ARCADE_RECOVER":
+				return BuyArcadeRecover(user);
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
 				break;
