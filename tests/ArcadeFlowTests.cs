@@ -6,55 +6,55 @@ namespace Tests
 {
 	public class ArcadeFlowTests
 	{
-		private const string BASE = "ArcadeTopUIRoot/Back/Base/";
+		internal const string TOP = "ArcadeTopUIRoot/Back/Base/";
+		internal const string OK = "SystemUIRoot/MessageBox/Background/Buttons/Center";
+		internal const string TUTORIAL_OK = "SystemUIRoot/TutorialDialog/OKButton";
+		internal const string ADJUST = "ArcadeCameraAdjustUIRoot/Back/Base/Window/";
 
-		/// <summary>What Home's arcade button runs, until the arcade top has drawn the deck (its buttons act on that).</summary>
-		private static void ToArcadeTop(Play play)
+		internal static string Text(Play play, string path)
 		{
-			LiveScene.MoveToArcadeTop();
-			const string CENTER = BASE + "CostumeSetting/CharacterList/Center/Icon";
-			Assert.True(play.Until(() => Application.loadedLevelName == "ArcadeTopScene" && play.mHost.Find(CENTER) != null && play.mHost.Find(CENTER).GetComponent<UISprite>().spriteName == "chara_icon_chara02"), play.Screen());
+			return play.mHost.Find(path).GetComponent<UILabel>().text;
 		}
 
 		/// <summary>
-		/// A player who has done the arcade tutorial goes from the arcade top through its change buttons to the
-		/// costume, stage, item and monitor set screens, and from a monitor set to its camera adjust screen.
+		/// A new user's arcade tutorial from Home's arcade button (the notice closed): the top (the deck's centre, the energy full, the
+		/// monitor sets from the first), its costume screen (the group is named there, as leaving it asks), back to the
+		/// top, the monitor set screen, where the tutorial takes set 2's change button, and set 2's camera adjust.
 		/// </summary>
+		internal static void ToCameraAdjust(Play play)
+		{
+			play.TapWhenShown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			play.TapWhenShown("HomeUIRoot/Back/Base/Left/ArcadeButton");
+			play.TapWhenShown(TUTORIAL_OK);
+			play.TapWhenShown(OK);
+			Assert.Equal("chara_icon_chara02", play.mHost.Find(TOP + "CostumeSetting/CharacterList/Center/Icon").GetComponent<UISprite>().spriteName);
+			Assert.Equal("5/5", Text(play, TOP + "ArcadeEnagy/Label"));
+			Assert.Equal("1", Text(play, TOP + "MonitorSetSetting/PictureList/ScrollView/0000/MonitorSetCardUI/Number"));
+
+			play.TapWhenShown(TOP + "CostumeSetting/ChangeButton");
+			play.TapWhenShown(TUTORIAL_OK);
+			play.Do("type ArcadeCostumeUIRoot/Costume2DRoot/Back/Base/UnitUI/ChangeGroupNameButton Tester");
+			play.TapWhenShown("ArcadeCostumeUIRoot/Costume2DRoot/Back/Title/BackButton");
+			play.TapWhenShown(OK);
+
+			play.TapWhenShown(TOP + "MonitorSetSetting/ChangeButton");
+			play.TapWhenShown(TUTORIAL_OK);
+			const string SET = "ArcadeCameraBackgroundSetUIRoot/Back/Base/Window/PictureList/ScrollView/0001/";
+			Assert.Equal("2", Text(play, SET + "Number"));
+			play.TapWhenShown(SET + "ChangeButton");
+			play.TapWhenShown(TUTORIAL_OK);
+			Assert.Equal("2", Text(play, ADJUST + "InfoBase/Number"));
+		}
+
 		[Fact]
-		public void TheArcadeTopsChangeButtonsOpenTheCostumeStageItemMonitorSetAndCameraScreens()
+		public void TheArcadeTutorialGoesFromTheTopThroughTheCostumeAndMonitorSetsToSet2sCameraAdjust()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
 			var play = Play.LoginToHome();
-			LiveTests.GiveStarterDeck(play.mServer.User((uint)PlayerDataManager.UserId), 100);
-			bool done = false;
-			TutorialManager.SendActionTutorialModify(TUTORIAL_FLAG.ARCAVE, () => done = true);
-			Assert.True(play.Until(() => done));
-
-			ToArcadeTop(play);
-			play.TapWhenShown(BASE + "CostumeSetting/ChangeButton");
-			const string ICON = "ArcadeCostumeUIRoot/Costume2DRoot/Back/Base/CostumeUI/CharacterIcon/Center/Base/Icon";
-			Assert.True(play.Until(() => play.mHost.Find(ICON) != null && play.mHost.Find(ICON).GetComponent<UISprite>().spriteName == "character_chara02"), play.Screen());
-
-			ToArcadeTop(play);
-			play.TapWhenShown(BASE + "StageSetting/ChangeButton");
-			play.Shown("ArcadeStageSelectUIRoot/Back/Base/PrevWindow/Submit");
-
-			ToArcadeTop(play);
-			play.TapWhenShown(BASE + "LiveItemSetting/ChangeButton");
-			play.Shown("ArcadeItemSelectUIRoot/Back/Base/LiveItemBase/LiveItemList/0004/Empty");
-
-			ToArcadeTop(play);
-			play.TapWhenShown(BASE + "MonitorSetSetting/ChangeButton");
-			const string SET = "ArcadeCameraBackgroundSetUIRoot/Back/Base/Window/PictureList/ScrollView/0000/";
-			play.Shown(SET + "MonitorSetCardUI/CutIn");
-			Assert.Equal("7", play.mHost.Find(SET + "Number").GetComponent<UILabel>().text);
-			play.TapWhenShown(SET + "ChangeButton");
-			const string ADJUST = "ArcadeCameraAdjustUIRoot/Back/Base/Window/";
-			Assert.True(play.Until(() => play.mHost.Find(ADJUST + "InfoBase/Number") != null && play.mHost.Find(ADJUST + "InfoBase/Number").GetComponent<UILabel>().text == "7"), play.Screen());
-			Assert.Equal("Fade", play.mHost.Find(ADJUST + "PictureBase/InButton").GetComponent<UILabel>().text);
+			ToCameraAdjust(play);
 		}
 	}
 }

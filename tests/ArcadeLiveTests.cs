@@ -6,64 +6,84 @@ namespace Tests
 {
 	public class ArcadeLiveTests
 	{
+		private const string TOP = ArcadeFlowTests.TOP;
+		private const string OK = ArcadeFlowTests.OK;
+		private const string MUSIC = "LiveMusicSelectUIRoot/Back/Base/";
+		private const string RESULT_OK = "ArcadeResultUIRoot/Back/Base/OkButton";
+
 		/// <summary>
-		/// A player who has done the arcade tutorial, from the arcade top's ready button through the music select's
-		/// start and the option panel's start (the song's sound data came with the first loading: no download asked);
-		/// the arcade live loads and plays.
+		/// From the arcade top's ready button, the song of that row of the music select into its live, and through its
+		/// end to the arcade result.
 		/// </summary>
-		private static Play ToArcadeLive()
+		private static void PlayToResult(Play play, string songRow)
 		{
-			var play = Play.LoginToHome();
-			LiveTests.GiveStarterDeck(play.mServer.User((uint)PlayerDataManager.UserId), 100);
-			bool done = false;
-			TutorialManager.SendActionTutorialModify(TUTORIAL_FLAG.ARCAVE, () => done = true);
-			Assert.True(play.Until(() => done));
-			// What Home's arcade button runs.
-			LiveScene.MoveToArcadeTop();
-			const string CENTER = "ArcadeTopUIRoot/Back/Base/CostumeSetting/CharacterList/Center/Icon";
-			Assert.True(play.Until(() => Application.loadedLevelName == "ArcadeTopScene" && play.mHost.Find(CENTER) != null && play.mHost.Find(CENTER).GetComponent<UISprite>().spriteName == "chara_icon_chara02"), play.Screen());
-			play.TapWhenShown("ArcadeTopUIRoot/Back/Base/ReadyButton");
-			// The song (the centre's song 99999) is chosen.
-			play.TapWhenShown("LiveMusicSelectUIRoot/Back/Base/Grp_MusicList/ScrollView/0000/Bunner");
-			play.TapWhenShown("LiveMusicSelectUIRoot/Back/Base/Grp_ArcadeModeInfo/LiveStartButton");
+			play.TapWhenShown(TOP + "ReadyButton");
+			play.TapWhenShown(MUSIC + "Grp_MusicList/ScrollView/" + songRow + "/Bunner");
+			play.TapWhenShown(MUSIC + "Grp_ArcadeModeInfo/LiveStartButton");
 			play.TapWhenShown("LiveMusicSelectUIRoot/Front/ArcadeOption/OptionWindow/Grid/StartButton");
-			Assert.True(play.Until(() => Object.FindObjectOfType<UI.LiveGame.LiveGameManager>() != null && Object.FindObjectOfType<UI.LiveGame.LiveGameManager>().State == UI.LiveGame.LiveRhythmGame.STATE_TYPE.PLAY), play.Screen());
-			return play;
-		}
-
-		[Fact]
-		public void TheArcadeLivePlaysItsSongToTheEndAndTheArcadeResultLeadsBackToTheArcadeTop()
-		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
-			var play = ToArcadeLive();
-
-			// The song ends (no marker tapped: rank D, no reward) and the arcade result shows; its OK button
-			// takes a tap once the result has faded in and waited its half second.
-			play.Shown("ArcadeResultUIRoot/Back/Base/OkButton");
-			Assert.NotNull(play.mHost.Find("ArcadeResultUIRoot/Back/Base/RewardBase/NotGetBase"));
+			play.Shown(RESULT_OK, 6000);
+			// The OK button takes a tap once the result has faded in and waited its half second.
 			play.Do("frames 30");
-			play.Do("tap ArcadeResultUIRoot/Back/Base/OkButton");
-			Assert.True(play.Until(() => Application.loadedLevelName == "ArcadeTopScene" && play.mHost.Find("ArcadeTopUIRoot/Back/Base/ReadyButton") != null), play.Screen());
 		}
 
+		/// <summary>
+		/// A new user's arcade tutorial to its end (after the camera adjust: the set kept, auto sets and decide, the
+		/// stage, the items, the ready button, the option's start), its live of the first song to its end and the
+		/// arcade result with the free play reward's item; back at the top the energy is one down. Four more lives spend
+		/// the rest, and with none left the ready button opens the energy lack dialog instead of the music select.
+		/// </summary>
 		[Fact]
-		public void TheArcadeLivesLeftButtonGoesFromTheFirstMonitorSetToTheLast()
+		public void TheArcadeTutorialsLiveEndsInTheResultAndEachLiveSpendsEnergyUntilNoneIsLeft()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = ToArcadeLive();
+			var play = Play.LoginToHome();
+			ArcadeFlowTests.ToCameraAdjust(play);
+			play.TapWhenShown(ArcadeFlowTests.ADJUST + "CameraTypeBase/Card/Button");
+			play.TapWhenShown("ArcadeCameraAdjustUIRoot/Front/MonitorSetDialogUI/Base/CloseButton");
+			play.TapWhenShown(ArcadeFlowTests.ADJUST + "ChangeButton");
+			play.TapWhenShown(OK);
+			play.TapWhenShown("ArcadeCameraBackgroundSetUIRoot/Back/Base/Window/AutoButton");
+			play.TapWhenShown("ArcadeCameraBackgroundSetUIRoot/Back/Base/Window/DecideButton");
+			play.TapWhenShown(OK);
+			play.TapWhenShown(TOP + "StageSetting/ChangeButton");
+			play.TapWhenShown(OK);
+			play.TapWhenShown("ArcadeStageSelectUIRoot/Back/Base/PrevWindow/Submit");
+			play.TapWhenShown(OK);
+			play.TapWhenShown(TOP + "LiveItemSetting/ChangeButton");
+			play.TapWhenShown(OK);
+			play.TapWhenShown(OK);
+			play.TapWhenShown("ArcadeItemSelectUIRoot/Back/Base/LiveItemBase/OkButton");
+			play.TapWhenShown(OK);
+			play.TapWhenShown(TOP + "ReadyButton");
+			play.TapWhenShown(MUSIC + "Grp_MusicList/ScrollView/0000/Bunner");
+			// The tutorial takes the start button once the music select has slid in.
+			play.Do("frames 30");
+			play.TapWhenShown(MUSIC + "Grp_ArcadeModeInfo/LiveStartButton");
+			play.TapWhenShown(ArcadeFlowTests.TUTORIAL_OK);
+			play.TapWhenShown("LiveMusicSelectUIRoot/Front/ArcadeOption/OptionWindow/Grid/StartButton");
+			play.Shown(RESULT_OK, 6000);
+			play.Do("frames 30");
+			Assert.Equal("Energy Drinkを手に入れました。", ArcadeFlowTests.Text(play, "ArcadeResultUIRoot/Back/Base/RewardBase/GetBase/Comment"));
+			Assert.True(TutorialManager.IsCompletedArcadeTutorial);
+			play.Do("tap " + RESULT_OK);
 
-			const string MONITOR = "LiveArcadeUIRoot/Back/Base/MainBase/";
-			Assert.Equal("1", play.mHost.Find(MONITOR + "NumberBase/CurrentNumber").GetComponent<UILabel>().text);
-			play.Do("tap " + MONITOR + "LeftButton");
-			Assert.Equal("10", play.mHost.Find(MONITOR + "NumberBase/CurrentNumber").GetComponent<UILabel>().text);
-			play.Do("tap " + MONITOR + "RightButton");
-			Assert.Equal("1", play.mHost.Find(MONITOR + "NumberBase/CurrentNumber").GetComponent<UILabel>().text);
+			for (int energy = 4; ; energy--)
+			{
+				play.Shown(TOP + "ReadyButton");
+				Assert.True(play.Until(() => ArcadeFlowTests.Text(play, TOP + "ArcadeEnagy/Label") == energy + "/5"), play.Screen());
+				if (energy == 0)
+				{
+					break;
+				}
+				PlayToResult(play, energy % 2 == 0 ? "0001" : "0000");
+				play.Do("tap " + RESULT_OK);
+			}
+			play.Do("tap " + TOP + "ReadyButton");
+			play.Shown("SystemUIRoot/ArcadeEnergyLackDialog/Window/CloseButton");
+			Assert.Equal("ArcadeTopScene", Application.loadedLevelName);
 		}
 	}
 }

@@ -69,7 +69,7 @@ namespace Tests
 			play.Do("wait 1");
 			Assert.False(DebugMenu_DebugCommand.IsEnableCaptchaMode);
 			// Down the list to the last commands.
-			for (int i = 0; i < 3; i++)
+			for (int i = 0; i < 20; i++)
 			{
 				play.Do("tap DebugMenuUIRoot/Item_DebugCommand/TopUI/Panel/HighSpeedDownButton");
 				play.Do("wait 1");

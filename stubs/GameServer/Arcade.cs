@@ -50,20 +50,35 @@ namespace GameServer
 
 		/// <summary>
 		/// An arcade live ends with the client's clear rank: the free play reward master's row of the group's rank and
-		/// that result gives the player its money, experience and items. What it gave is kept for the end's notifies.
+		/// that result gives the player its money, experience and items, and the song played (ACTION_BEGIN_ARCADE_LIVE's
+		/// song and deck) its dance experience for the deck's centre, at the dance rank the music rank master gives it.
+		/// What it gave is kept for the end's notifies.
 		/// </summary>
 		private static RESULT_CODE EndArcadeLive(UserRecord user, object requestParam)
 		{
-			if (FreeplayRewardTable.Items == null || PlayerLevelTable.Items == null)
+			if (FreeplayRewardTable.Items == null || PlayerLevelTable.Items == null || MusicTable.Items == null || MusicRankTable.Items == null)
 			{
 				FreeplayRewardTable.Load();
 				PlayerLevelTable.Load();
+				MusicTable.Load();
+				MusicRankTable.Load();
 			}
 			WORK_RESULT_TYPE result = ((LIVE_CLEAR_RANK)Replies.Int(requestParam, "live_clear_rank")).ToWorkResultType();
 			FreeplayRewardMst reward = Array.Find(FreeplayRewardTable.Items, r => r.IdolRank == user.Group.rank && r.WorkResultType == result) ?? new FreeplayRewardMst();
 			user.Player.free_money += (uint)reward.AddFreeMoney;
 			user.Player.exp += (uint)reward.AddPlayerExp;
 			user.Player.level = (uint)Math.Max(user.Player.level, PlayerLevelTable.GetCurrentLevel(user.Player.exp));
+			object musicUniqId;
+			object deck;
+			MusicMst song = user.Values.TryGetValue("music_uniq_id", out musicUniqId) ? Array.Find(MusicTable.Items, m => m.MusicUniqId == Convert.ToInt32(musicUniqId)) : null;
+			JsonDeckCharData center = user.Values.TryGetValue("deck_char_list", out deck) ? ((JsonDeckCharData[])deck).FirstOrDefault(c => c.p == (int)POSITION_TYPE.CENTER) : null;
+			MusicData played = song == null || center == null ? null : user.Musics.Find(m => m.music_id == song.MusicId && m.char_id == center.c);
+			if (played != null)
+			{
+				played.dance_exp += (uint)reward.AddDanceExp;
+				MusicRankMst danceRank = MusicRankTable.Find((int)played.char_id, (int)played.music_id, played.dance_exp);
+				played.dance_rank = danceRank == null ? played.dance_rank : (uint)danceRank.DanceRank;
+			}
 			List<GetItemData> items = new List<GetItemData>();
 			foreach (Tuple<ITEM_TYPE, int, int> item in new[] { Tuple.Create(reward.ItemType1, reward.ItemId1, reward.ItemCount1), Tuple.Create(reward.ItemType2, reward.ItemId2, reward.ItemCount2), Tuple.Create(reward.ItemType3, reward.ItemId3, reward.ItemCount3) })
 			{

@@ -55,6 +55,11 @@ namespace UI.Arcade
 					Preend(LevelLoader.LoadArcadeTopUI);
 				};
 
+			// The decide button keeps the sets as the back button does.
+			mTopUI.mCanClickDecideButtonUI =
+				() => ArcadeTutorialStateMachine.IsCurrent(ArcadeTutorialState.DIRECTION_TOP_TAP_DECIDE_BUTTON_WAIT);
+			mTopUI.mClickedDecideButtonUI = mBackButtonUI.mClicked;
+
 			mTopUI.mCanClickAutoButtonUI =
 				() => ArcadeTutorialStateMachine.IsCurrent(ArcadeTutorialState.DIRECTION_TOP_TAP_AUTO_BUTTON_WAIT);
 
