@@ -36,8 +36,8 @@ namespace Tests
 			play.Do("tap " + CARD + "Frame/Contents/DetailButton");
 			const string DETAIL = "EventDetailUIRoot/Front/WorkDetailUI/Base/";
 			play.Shown(DETAIL + "RankInfoBaseD/Coin/NumCoin");
-			Assert.Equal("1000", play.mHost.Find(DETAIL + "RankInfoBaseS/Coin/NumCoin").GetComponent<UILabel>().text);
-			Assert.Equal("20", play.mHost.Find(DETAIL + "RankInfoBaseD/Supporter/NumSupporter").GetComponent<UILabel>().text);
+			Assert.Equal("500", play.mHost.Find(DETAIL + "RankInfoBaseS/Coin/NumCoin").GetComponent<UILabel>().text);
+			Assert.Equal("10", play.mHost.Find(DETAIL + "RankInfoBaseD/Supporter/NumSupporter").GetComponent<UILabel>().text);
 		}
 
 		[Fact]
