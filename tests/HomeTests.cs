@@ -55,70 +55,93 @@ namespace Tests
 			{
 				return;
 			}
-			var server = new GameServer.Server();
-			server.Start(0);
-			try
-			{
-				var play = EnterHome(server);
+			var play = Play.LoginToHome();
+			play.Shown("PlayerTopUIRoot/Top/UserStatusUI/LevelLabel");
 
-				Assert.Equal("HomeScene", Application.loadedLevelName);
-				Assert.NotNull(play.mHost.Find("HomeUIRoot/Back/Base/Right/PresentButton"));
-				Assert.Equal("1", Label(play, "PlayerTopUIRoot/Top/UserStatusUI/LevelLabel"));
-				Assert.Null(play.mHost.Find("PresentUIRoot"));
-			}
-			finally
-			{
-				server.Stop();
-			}
+			Assert.Equal("HomeScene", Application.loadedLevelName);
+			Assert.NotNull(play.mHost.Find("HomeUIRoot/Back/Base/Right/PresentButton"));
+			Assert.Equal("1", Label(play, "PlayerTopUIRoot/Top/UserStatusUI/LevelLabel"));
+			Assert.Null(play.mHost.Find("PresentUIRoot"));
+			// The player level master gives level 1 its energy and friend maxima.
+			Assert.Equal(10, PlayerDataManager.EnergyMax);
+			Assert.Equal(10, PlayerDataManager.FriendMax);
 		}
 
 		[Fact]
-		public void TheMissionButtonOpensTheMissionsWithTheServersEmptyList()
+		public void TheDaysLoginClearsTheLoginMissionWhoseRewardTheServerPaysWhenReceivedFromThePresentBox()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var server = new GameServer.Server();
-			server.Start(0);
-			try
-			{
-				var play = EnterHome(server);
+			var play = Play.LoginToHome();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			uint money = user.Player.free_money;
 
-				play.Do("tap HomeUIRoot/Back/Base/Right/MissionButton");
+			// Home has started once its notice shows.
+			play.Shown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			play.Do("tap HomeUIRoot/Back/Base/Right/MissionButton");
+			const string LIST = "MissionUIRoot/Back/Base/ScrollUI/ScrollView/";
+			play.Shown(LIST + "0000/ClearCurtain");
+			Assert.Equal("MissionScene", Application.loadedLevelName);
+			Assert.Equal("ログインしよう", Label(play, LIST + "0000/Comment"));
+			Assert.Null(play.mHost.Find(LIST + "0001/ClearCurtain"));
+			Assert.Equal("0", Label(play, LIST + "0001/ProgressBase/Current"));
 
-				Assert.True(Waiting(play, () => play.mHost.Find("MissionUIRoot/Back/Base/NoMissionText") != null, 20));
-				Assert.Equal("MissionScene", Application.loadedLevelName);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			// Its reward waits in the present box until received.
+			play.Do("tap MissionUIRoot/Back/Title/BackButton");
+			play.TapWhenShown("HomeUIRoot/Back/Base/Right/PresentButton");
+			play.TapWhenShown("PresentUIRoot/Back/Base/ReceiveList/ScrollView/WrapContent/0000/Base/CheckButton");
+			Assert.Equal(money, user.Player.free_money);
+			play.TapWhenShown("PresentUIRoot/Front/DetailWindowPanel/DetailWindow/Panel/ReceiveButton");
+			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Equal(money + 1000, user.Player.free_money);
+			Assert.Equal((int)money + 1000, PlayerDataManager.FreeMoney);
 		}
 
 		[Fact]
-		public void TheFriendButtonOpensTheFriendsWithNoFriendYet()
+		public void TheFriendSearchFindsAnotherUserByItsIdAndSaysWhenNoUserHasTheId()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
+			// Another user on the same server (search id 00000001).
 			var server = new GameServer.Server();
 			server.Start(0);
-			try
-			{
-				var play = EnterHome(server);
+			Play.LoginToHome("Rival", server);
+			var play = Play.LoginToHome("Tester", server);
 
-				play.Do("tap HomeUIRoot/Back/Base/Right/FriendButton");
+			play.Shown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			play.Do("tap HomeUIRoot/Back/Base/Right/FriendButton");
+			play.Shown("FriendUIRoot/Back/Base/FriendList/ScrollView");
+			Assert.Equal("FriendScene", Application.loadedLevelName);
+			Assert.True(Waiting(play, () => Label(play, "FriendUIRoot/Back/Base/FriendNum/Max") == "10", 20), play.Screen());
+			play.Do("tap FriendUIRootBack/Base/Tab/IDSearchTabButton");
+			const string SEARCH = "FriendUIRoot/Back/Base/IDSearch/";
+			play.Shown(SEARCH + "Search/KeyInputSpace");
+			Assert.Equal("00000002", Label(play, SEARCH + "Search/YourIDFrame/ID"));
+			play.Do("type " + SEARCH + "Search/KeyInputSpace 00000001");
+			play.Do("tap " + SEARCH + "Search/SearchButton");
+			play.Shown(SEARCH + "Result/FriendListElement/ApplicationButton");
+			Assert.Equal("Rival", Label(play, SEARCH + "Result/FriendListElement/PlayerNameFrame/PlayerName"));
 
-				Assert.True(Waiting(play, () => Label(play, "FriendUIRoot/Back/Base/FriendNum/Current") == "0", 20));
-				Assert.Equal("FriendScene", Application.loadedLevelName);
-				Assert.NotNull(play.mHost.Find("FriendUIRoot/Back/Base/FriendList/ScrollView"));
-			}
-			finally
-			{
-				server.Stop();
-			}
+			// A request: the player's request and the other's approval are kept apart.
+			play.Do("tap " + SEARCH + "Result/FriendListElement/ApplicationButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Equal(1u, Assert.Single(server.User(2).FriendRequests).friend_user_id);
+			Assert.Equal(2u, Assert.Single(server.User(1).FriendAccepts).friend_user_id);
+			Assert.Empty(server.User(2).FriendAccepts);
+
+			// An id that no user has: the search says so.
+			play.Do("tap FriendUIRootBack/Base/Tab/FriendTabButton");
+			play.Do("tap FriendUIRootBack/Base/Tab/IDSearchTabButton");
+			play.Shown(SEARCH + "Search/KeyInputSpace");
+			play.Do("type " + SEARCH + "Search/KeyInputSpace 00000099");
+			play.Do("tap " + SEARCH + "Search/SearchButton");
+			play.Shown(SEARCH + "Result/ReutnButton");
+			Assert.Equal(SystemDialogTable.GetMessage(SYSTEM_DIALOG_ID.SUB_MENU_031), Label(play, SEARCH + "Result/ErrorLog"));
+			Assert.Null(play.mHost.Find(SEARCH + "Result/FriendListElement"));
 		}
 	}
 }

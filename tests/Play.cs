@@ -123,12 +123,15 @@ namespace Tests
 		/// The tutorial's own scenes (live, story, work) are other jobs': its steps are reported done through the
 		/// game's TutorialManager, as each step does at its end. Then the app is started again on the same data:
 		/// the title's returning-user path (tap, download check, session, login, player data, ping) goes to Home.
-		/// Runs until HomeUIRoot runs.
+		/// Runs until HomeUIRoot runs. On a server given, the user joins the users already there.
 		/// </summary>
-		public static Play LoginToHome(string playerName = "Tester")
+		public static Play LoginToHome(string playerName = "Tester", GameServer.Server server = null)
 		{
-			GameServer.Server server = new GameServer.Server();
-			server.Start(0);
+			if (server == null)
+			{
+				server = new GameServer.Server();
+				server.Start(0);
+			}
 			Play play = NewUser(server, playerName);
 			Assert.True(play.Until(() => Application.loadedLevelName == "TutorialUI"), "not in the tutorial: " + Application.loadedLevelName + "\n" + play.Screen());
 			int reported = 0;

@@ -15,7 +15,7 @@ namespace Tests
 			string[,] entries =
 			{
 				{ "ItemList", "ItemListUIRoot/Back/Base/ItemFrameCount/Current" },
-				{ "Present", "PresentUIRoot/Back/Base/ReceiveList/DontHavePresent" },
+				{ "Present", "PresentUIRoot/Back/Base/AllRecved/Panel/TotalCount" },
 				{ "PlayerInfo", "PlayerInfoUIRoot" },
 				{ "Option", "OptionUIRoot" },
 				{ "Help", "HelpUIRoot" },

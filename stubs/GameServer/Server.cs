@@ -406,6 +406,7 @@ namespace GameServer
 						found = CreateUser(login.u, string.Empty, 0, string.Empty);
 					}
 					session.User = found;
+					LogIn(name, found);
 					return RESULT_CODE.SUCCESS;
 				}
 			}
@@ -419,6 +420,7 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			}
 			user.Keep(requestParam);
+			CountEnds(name, requestParam, user);
 			switch (name)
 			{
 			case "SET_USER_NAME":
@@ -463,8 +465,19 @@ namespace GameServer
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;
 			case "GET_LOGIN_BONUS":
-				user.LoginBonuses.RemoveAll(b => b.login_bonus_id == Replies.UInt(requestParam, "login_bonus_id"));
-				break;
+			case "GET_MISSION_LIST":
+			case "CHECK_PRESENT":
+			case "GET_PRESENT":
+			case "GET_PRESENT_ALL":
+			case "DELETE_PRESENT":
+			case "DELETE_PRESENT_ALL":
+			case "GET_FRIEND_LIST":
+			case "GET_OTHER_PLAYER_DATA":
+			case "FRIEND_JOIN_REQUEST":
+			case "FRIEND_JOIN_ACCEPT":
+			case "FRIEND_DELETE":
+			case "FRIEND_CONFIRM":
+				return ApplyHome(name, requestParam, user);
 			case "ACTION_COSTUME_ENHANCEMENT":
 				{
 					// The fabrics are used up; the base takes the experience and burst skill level the client worked out.
@@ -535,7 +548,7 @@ namespace GameServer
 			user.Player.user_id = id;
 			user.Player.user_name = userName ?? string.Empty;
 			user.Player.address_id = addressId;
-			user.Player.search_id = id.ToString("D9");
+			user.Player.search_id = id.ToString("D8");
 			user.Player.level = 1;
 			// A plain starting amount of currency (the masters name none): crystals for a few draws and purchases, and money.
 			user.Player.pay_money = 500;

@@ -33,7 +33,7 @@ public class UIInput : MonoBehaviour
 	public static UIInput current;
 
 	/// <summary>
-	/// Label that shows the text.
+	/// Label that shows the text: as NGUI's prefab gives it, the field's child UILabel.
 	/// </summary>
 	public UILabel label;
 
@@ -120,6 +120,11 @@ public class UIInput : MonoBehaviour
 
 	void UpdateLabel()
 	{
+		if (label == null)
+		{
+			UILabel[] labels = GetComponentsInChildren<UILabel>(true);
+			label = labels.Length > 0 ? labels[0] : null;
+		}
 		if (label != null) label.text = string.IsNullOrEmpty(mValue) ? mDefaultText : mValue;
 	}
 }
