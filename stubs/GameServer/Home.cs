@@ -113,15 +113,17 @@ namespace GameServer
 		private static void CountEnds(string name, object requestParam, UserRecord user)
 		{
 			user.MissionClears.Clear();
-			string category;
-			object slot;
+			string category = null;
 			if (name == "ACTION_END_LIVE" && Replies.Int(requestParam, "live_clear_rank") != (int)LIVE_CLEAR_RANK.NON)
 			{
 				category = WORK_TYPE.LIVE.ToString();
 			}
-			else if (name == "ACTION_END_WORK" && Replies.Int(requestParam, "work_result_type") >= (int)WORK_RESULT_TYPE.D && user.Values.TryGetValue("slot_id", out slot))
+			else if (name == "ACTION_END_WORK" && Replies.Int(requestParam, "work_result_type") >= (int)WORK_RESULT_TYPE.D)
 			{
-				JsonSetScheduleData schedule = (user.Schedules ?? new JsonSetScheduleData[0]).FirstOrDefault(s => s.a == Convert.ToByte(slot));
+				// The work of the slot last started (ACTION_DO_SCHEDULE).
+				object slot;
+				user.Values.TryGetValue("slot_id", out slot);
+				JsonSetScheduleData schedule = (user.Schedules ?? new JsonSetScheduleData[0]).FirstOrDefault(s => slot != null && s.a == Convert.ToByte(slot));
 				WorkMst work = schedule == null ? null : WorkTable.FindAtWorkId((int)schedule.b);
 				category = work == null ? null : work.WorkType.ToString();
 			}
