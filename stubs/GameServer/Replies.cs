@@ -207,6 +207,11 @@ namespace GameServer
 				{
 					return shop;
 				}
+				object home = HomeValue(field, user);
+				if (home != null)
+				{
+					return home;
+				}
 				if (type == typeof(JsonUserData))
 				{
 					return Serializer.push_user_data(user.User);
