@@ -72,6 +72,7 @@ namespace GameServer
 			{ "GET_OTHER_PLAYER_DATA", new[] { "NOTIFY_OTHER_FRIEND_DATA_R" } },
 			{ "GET_GACHA_INFO", new[] { "NOTIFY_GACHA_INFO_R" } },
 			{ "GET_GACHA_ORDER", new[] { "NOTIFY_GACHA_INFO_R", "NOTIFY_GACHA_ORDER_LIST_R" } },
+			{ "GACHA_RUN", new[] { "NOTIFY_GACHA_REWARD_LIST_R" } },
 			{ "GET_MISSION_LIST", new[] { "NOTIFY_EVENT_MISSION_LIST_R", "NOTIFY_MISSION_LIST_R" } },
 			{ "GET_EVENT_LIST", new[] { "NOTIFY_WORK_TYPE_EVENT_LIST_R" } },
 			{ "GET_EVENT_DETAIL", new[] { "NOTIFY_EVENT_WORK_LIST_R" } },
@@ -255,6 +256,10 @@ namespace GameServer
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b, c = user.SlotResults.GetValueOrDefault(s.a) }).ToArray();
+				}
+				if (type == typeof(JsonGachaOrder[]) || type == typeof(JsonGachaInfo[]) || type == typeof(JsonGachaReward[]))
+				{
+					return GachaList(type, user);
 				}
 				if (type == typeof(JsonLoginBonusData[]))
 				{

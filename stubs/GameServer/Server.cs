@@ -515,6 +515,8 @@ namespace GameServer
 					picture.picture_id = (uint)evolution.NextPictureId;
 					break;
 				}
+			case "GACHA_RUN":
+				return RunGacha(user, requestParam);
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
@@ -549,6 +551,7 @@ namespace GameServer
 			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
 			user.Group.deck_id = 1;
 			GiveIdols(user);
+			GiveGachaRoom(user);
 			mUsers[uuid] = user;
 			return user;
 		}
@@ -593,6 +596,14 @@ namespace GameServer
 				}
 			}
 			deck.c = members.ToArray();
+			// The other deck slots start with the same members (the costume list reads every deck's members).
+			foreach (JsonDeckData other in user.Decks.Values)
+			{
+				if (other != deck)
+				{
+					other.c = Array.ConvertAll(deck.c, m => new JsonDeckCharData { c = m.c, p = m.p, u = m.u });
+				}
+			}
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
 			// costume of the masters. And the works that the schedule offers the player from the start: the lessons.
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;

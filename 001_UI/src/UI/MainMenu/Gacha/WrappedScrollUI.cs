@@ -25,7 +25,7 @@ namespace UI.MainMenu.Gacha
 
         public WrappedScrollUI(GameObject gameObject, string name)
         {
-            mRoot = gameObject;
+            mRoot = gameObject.FindGameObjectWithLog(name);
             mUIWrapContent = mRoot.GetComponentInChildrenWithLog<UIWrapContent>();
             mCenterOnChildUI = new Common.UI.CenterOnChildUI(mRoot.GetComponentInChildrenWithLog<UICenterOnChild>());
 
