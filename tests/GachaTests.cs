@@ -54,6 +54,9 @@ namespace Tests
 			// The draw effect's screen is made at once, and waits hidden for a draw's data.
 			Assert.False(EngineLoop.Roots.Single(go => go.name == "GachaEffectUIRoot").activeSelf);
 			Assert.Equal("Premium Gacha", title.text);
+			// The prices: the user's first single draw at its discount, ten draws at the order's price.
+			Assert.Equal("25", play.mHost.Find(info + "Gacha1Button/Text").GetComponent<UILabel>().text);
+			Assert.Equal("450", play.mHost.Find(info + "Gacha10Button/Text").GetComponent<UILabel>().text);
 
 			// The first single draw at its discount price, then ten draws at the ten's price: 500 - 25 - 450.
 			Draw(play, "Gacha1Button", user);
@@ -66,6 +69,7 @@ namespace Tests
 			// A single draw now costs 50: refused with its message, nothing taken.
 			play.Do("tap " + info + "Gacha1Button");
 			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Contains(LordaNia.MoneyTypeUtils.ToName(MONEY_TYPE.PAY), play.mHost.Find("SystemUIRoot/MessageBox/Background/Message").GetComponent<UILabel>().text);
 			Assert.Null(play.mHost.Find("GachaUIRoot/Front/CheckGachaDialog/Base/OkButton"));
 			Assert.Equal(25u, user.Player.pay_money);
 
