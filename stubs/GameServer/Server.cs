@@ -406,6 +406,7 @@ namespace GameServer
 						found = CreateUser(login.u, string.Empty, 0, string.Empty);
 					}
 					session.User = found;
+					LogIn(name, found);
 					return RESULT_CODE.SUCCESS;
 				}
 			}
@@ -419,6 +420,9 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			}
 			user.Keep(requestParam);
+			ApplySchedule(name, user, requestParam);
+			HoldEvents(user);
+			CountEnds(name, requestParam, user);
 			switch (name)
 			{
 			case "SET_USER_NAME":
@@ -451,20 +455,29 @@ namespace GameServer
 			case "ACTION_SET_SCHEDULES":
 				user.Schedules = Replies.Field(requestParam, "schedule_list") as JsonSetScheduleData[] ?? new JsonSetScheduleData[0];
 				break;
-			case "ACTION_END_WORK":
-				// The work of the slot last started (ACTION_DO_SCHEDULE) ends with the client's rank.
-				object slot;
-				if (user.Values.TryGetValue("slot_id", out slot))
-				{
-					user.SlotResults[Convert.ToByte(slot)] = Replies.Int(requestParam, "work_result_type");
-				}
-				break;
+			case "ACTION_END_EVENT_LIVE":
+				return EndEventLive(user, requestParam);
+			case "GET_RANKING_DETAIL":
+				return RankingDetail(user, requestParam);
+			case "GET_SERIAL_CODE_REWARD":
+				return TakeSerialCode(user, requestParam);
 			case "ACTION_TUTORIAL_MODIFY":
 				user.Player.tutorial_id |= ((TUTORIAL_FLAG)Replies.Int(requestParam, "tutorial_flag")).ToBit();
 				break;
 			case "GET_LOGIN_BONUS":
-				user.LoginBonuses.RemoveAll(b => b.login_bonus_id == Replies.UInt(requestParam, "login_bonus_id"));
-				break;
+			case "GET_MISSION_LIST":
+			case "CHECK_PRESENT":
+			case "GET_PRESENT":
+			case "GET_PRESENT_ALL":
+			case "DELETE_PRESENT":
+			case "DELETE_PRESENT_ALL":
+			case "GET_FRIEND_LIST":
+			case "GET_OTHER_PLAYER_DATA":
+			case "FRIEND_JOIN_REQUEST":
+			case "FRIEND_JOIN_ACCEPT":
+			case "FRIEND_DELETE":
+			case "FRIEND_CONFIRM":
+				return ApplyHome(name, requestParam, user);
 			case "ACTION_COSTUME_ENHANCEMENT":
 				{
 					// The fabrics are used up; the base takes the experience and burst skill level the client worked out.
@@ -517,6 +530,21 @@ namespace GameServer
 				}
 			case "GACHA_RUN":
 				return RunGacha(user, requestParam);
+			case "SET_BILLING_BIRTH_YEAR_MONTH":
+				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
+				break;
+			case "ACTION_BUY_GAME_SHOP":
+				return BuyGameShop(user, requestParam);
+			case "ACTION_BUY_TICKET_SHOP":
+				return BuyTicketShop(user, requestParam);
+			case "ACTION_BUY_RECOVER":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.Recovery);
+			case "ACTION_BUY_ADDITION_COSTUME":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionCostume);
+			case "ACTION_BUY_ADDITION_ITEM":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionItem);
+			case "ACTION_BUY_ADDITION_PICTURE":
+				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionPicture);
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
@@ -537,7 +565,7 @@ namespace GameServer
 			user.Player.user_id = id;
 			user.Player.user_name = userName ?? string.Empty;
 			user.Player.address_id = addressId;
-			user.Player.search_id = id.ToString("D9");
+			user.Player.search_id = id.ToString("D8");
 			user.Player.level = 1;
 			// A plain starting amount of currency (the masters name none): crystals for a few draws and purchases, and money.
 			user.Player.pay_money = 500;
@@ -552,6 +580,7 @@ namespace GameServer
 			user.Group.deck_id = 1;
 			GiveIdols(user);
 			GiveGachaRoom(user);
+			GiveFirstDay(user);
 			mUsers[uuid] = user;
 			return user;
 		}
