@@ -528,6 +528,8 @@ namespace GameServer
 					picture.picture_id = (uint)evolution.NextPictureId;
 					break;
 				}
+			case "GACHA_RUN":
+				return RunGacha(user, requestParam);
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
 				break;
@@ -577,6 +579,7 @@ namespace GameServer
 			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
 			user.Group.deck_id = 1;
 			GiveIdols(user);
+			GiveGachaRoom(user);
 			GiveFirstDay(user);
 			mUsers[uuid] = user;
 			return user;
@@ -622,6 +625,14 @@ namespace GameServer
 				}
 			}
 			deck.c = members.ToArray();
+			// The other deck slots start with the same members (the costume list reads every deck's members).
+			foreach (JsonDeckData other in user.Decks.Values)
+			{
+				if (other != deck)
+				{
+					other.c = Array.ConvertAll(deck.c, m => new JsonDeckCharData { c = m.c, p = m.p, u = m.u });
+				}
+			}
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
 			// costume of the masters. And the works that the schedule offers the player from the start: the lessons.
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;
