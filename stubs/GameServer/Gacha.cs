@@ -84,6 +84,9 @@ namespace GameServer
 					user.GachaRewards.Add(new GachaReward((uint)drawn.LineupId, (uint)drawn.GachaRewardId, (uint)drawn.ItemCount, (byte)(Give(user, drawn) ? 1 : 0)));
 				}
 			}
+			// Each prize brings a ticket for the ticket shop (the draw's result shows the tickets it gave: ticket_count).
+			user.Tickets += (uint)user.GachaRewards.Count;
+			user.Values["ticket_count"] = user.GachaRewards.Count;
 			return RESULT_CODE.SUCCESS;
 		}
 
