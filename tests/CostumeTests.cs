@@ -1,3 +1,5 @@
+using System.Linq;
+using LordaNia;
 using UnityEngine;
 using Xunit;
 
@@ -5,20 +7,6 @@ namespace Tests
 {
 	public class CostumeTests
 	{
-		/// <summary>
-		/// The game reads a top, bottom and shoe on every deck: the player's decks wear the starter costumes (deck 1's,
-		/// as the costume screen's Validate gives the others).
-		/// </summary>
-		internal static void WearStarterCostumes(Play play)
-		{
-			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
-			LiveTests.GiveStarterDeck(user, 100);
-			for (uint deckId = 2; deckId <= 7; deckId++)
-			{
-				user.Deck(deckId).c = user.Deck(1).c;
-			}
-		}
-
 		[Fact]
 		public void TheCostumeScreenOpensAtTheMainDeckWithWhatItsMemberWears()
 		{
@@ -27,7 +15,6 @@ namespace Tests
 				return;
 			}
 			var play = Play.LoginToHome();
-			WearStarterCostumes(play);
 			// As the menu's Costume button does, once its slide is out.
 			Common.LevelLoader.Load("CostumeUI");
 			string costume = "CostumeUIRoot/Costume2DRoot/Back/Base/";
@@ -39,6 +26,45 @@ namespace Tests
 			Assert.Equal("300", play.mHost.Find(costume + "CostumeUI/Appeal/Text").GetComponent<UILabel>().text);
 		}
 
+		/// <summary>
+		/// Deck 2 paged in (a new user's every deck has the first's members), its centre's top changed for the right
+		/// idol's (costume 302; the list shows the newest first), and the screen left: deck 2's members all wear it (a
+		/// top is the unit's), still after a new login, and deck 1 keeps its own.
+		/// </summary>
+		[Fact]
+		public void ACostumeChangedOnDeckTwoIsStillWornAfterANewLogin()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			Common.LevelLoader.Load("CostumeUI");
+			string costume = "CostumeUIRoot/Costume2DRoot/Back/";
+			play.Shown(costume + "Base/CostumeUI/Appeal/Text");
+			play.Do("wait 1");
+			play.Do("tap " + costume + "Base/Arrows/RightArrow");
+			play.Do("tap " + costume + "Base/CostumeUI/AccentCostume/CostumeIcon/Top/CostumeCardUI");
+			play.TapWhenShown("CostumeListUIRoot/Back/Base/CostumeList/ScrollView/0000/CostumeCardUI");
+			play.Shown(costume + "Base/CostumeUI/Appeal/Text");
+			play.Do("wait 1");
+			play.Do("tap " + costume + "Title/BackButton");
+			play.Shown("HomeUIRoot");
+
+			GameServer.Server server = play.mServer;
+			play = new Play("TitleUI", server.Url + "/");
+			play.mServer = server;
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			play.Shown("HomeUIRoot");
+			Common.LevelLoader.Load("CostumeUI");
+			play.Shown(costume + "Base/CostumeUI/Appeal/Text");
+			Assert.Equal("2", play.mHost.Find(costume + "Base/DeckNumber/Current").GetComponent<UILabel>().text);
+			var decks = CostumeDeckListManager.DeckList.List;
+			Assert.All(decks.FindAtDeckId(2).deck_char_list, m => Assert.Equal(302, m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
+			Assert.Equal(new[] { 102, 202, 302 }, decks.FindAtDeckId(1).deck_char_list.Select(m => m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
+		}
+
 		[Fact]
 		public void TheCostumeTopOpensTheCostumeListOverItself()
 		{
@@ -47,7 +73,6 @@ namespace Tests
 				return;
 			}
 			var play = Play.LoginToHome();
-			WearStarterCostumes(play);
 			// As the menu's Combine button does, once its slide is out.
 			Common.LevelLoader.Load("CostumeTopUI");
 			play.Do("wait 3");
@@ -60,7 +85,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheSubMenusCostumeBookListsTheMastersCostumesButTheHairAndCountsThoseGot()
+		public void TheSubMenusCostumeBookListsTheMastersCostumesButTheHairAndCountsThoseOwned()
 		{
 			if (Play.RunsInOwnProcess())
 			{
@@ -76,8 +101,8 @@ namespace Tests
 			string top = "CostumeBookUIRoot/Back/Base/TopUI/";
 			play.Shown(top + "CostumeList/ScrollView/0008");
 
-			// The shipped master's nine costumes other than hair; a new player has got none of them.
-			Assert.Equal("0", play.mHost.Find(top + "CostumeCountBase/Current").GetComponent<UILabel>().text);
+			// The shipped master's nine costumes other than hair; a new player owns them all (each idol's own).
+			Assert.Equal("9", play.mHost.Find(top + "CostumeCountBase/Current").GetComponent<UILabel>().text);
 			Assert.Equal("9", play.mHost.Find(top + "CostumeCountBase/Max").GetComponent<UILabel>().text);
 			Assert.Null(play.mHost.Find("SubMenuUIRoot"));
 		}

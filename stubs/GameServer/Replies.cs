@@ -230,6 +230,10 @@ namespace GameServer
 				{
 					return user.Works.Select(Serializer.push_work_data).ToArray();
 				}
+				if (type == typeof(JsonCostumeRecordData[]))
+				{
+					return user.SendCostumeRecords();
+				}
 				if (type == typeof(JsonPictureData[]))
 				{
 					return user.Pictures.Select(Serializer.push_picture_data).ToArray();
@@ -242,9 +246,9 @@ namespace GameServer
 				{
 					return user.Friends.Select(Serializer.push_friend_data).ToArray();
 				}
-				if (type == typeof(JsonPictureDeckData[]))
+				if (type == typeof(JsonPictureDeckData[]) && !user.Values.ContainsKey(field.Name))
 				{
-					// One empty picture deck beside each deck (the player's deck slots).
+					// One empty picture deck beside each deck (the player's deck slots), until the player sets them (ACTION_SET_PICTURE_DECK).
 					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
 				}
 				if (type == typeof(JsonStoryData[]) && field.Name == "main_story_log_list")
@@ -465,6 +469,11 @@ namespace GameServer
 			foreach (JsonDeckUnitData unit in units)
 			{
 				DeckChar(unit.d, unit.c).p = unit.p;
+			}
+			// Each deck sent comes whole: a member it no longer holds has been changed for another.
+			foreach (JsonDeckData deck in units.Select(u => Deck(u.d)).Distinct())
+			{
+				deck.c = deck.c.Where(m => units.Any(u => u.d == deck.d && u.c == m.c)).ToArray();
 			}
 		}
 

@@ -328,6 +328,7 @@ namespace GameServer
 			object requestParam = Replies.ParseRequest(name, json);
 			RESULT_CODE result = Apply(name, requestParam, session);
 			UserRecord user = session.User;
+			user?.NoteCostumeRecords();
 
 			StringBuilder frames = new StringBuilder();
 			// Notifies first: the reply's handler goes on with the data already set.
@@ -358,11 +359,6 @@ namespace GameServer
 				string version = string.Join(".", Get(form, "ver").ToCharArray());
 				Replies.Set(reply, "android_version", version);
 				Replies.Set(reply, "ios_version", version);
-			}
-			if (name == "ACTION_COSTUME_ENHANCEMENT")
-			{
-				// The burst skill level the client sent (a byte in the reply); never a big success.
-				Replies.Set(reply, "after_burst_skill_level", (byte)Replies.UInt(requestParam, "after_burst_skill_level"));
 			}
 			frames.Append(Replies.Frame((RPC)Enum.Parse(typeof(RPC), name + "_R"), reply));
 			return frames.ToString();
@@ -466,55 +462,11 @@ namespace GameServer
 				user.LoginBonuses.RemoveAll(b => b.login_bonus_id == Replies.UInt(requestParam, "login_bonus_id"));
 				break;
 			case "ACTION_COSTUME_ENHANCEMENT":
-				{
-					// The fabrics are used up; the base takes the experience and burst skill level the client worked out.
-					CostumeData costume = user.Costumes.Find(c => c.costume_uniq_id == Replies.UInt(requestParam, "src_costume_uniq_id"));
-					if (costume == null)
-					{
-						return RESULT_CODE.ERROR_COSTUME_NOT_FOUND;
-					}
-					uint[] fabrics = Replies.Field(requestParam, "dst_costume_uniq_id_list") as uint[] ?? new uint[0];
-					user.Costumes.RemoveAll(c => Array.IndexOf(fabrics, c.costume_uniq_id) >= 0);
-					costume.exp = Replies.UInt(requestParam, "after_exp");
-					costume.burst_skill_level = Replies.UInt(requestParam, "after_burst_skill_level");
-					user.Player.free_money = Replies.UInt(requestParam, "after_money");
-					break;
-				}
+				return EnhanceCostume(user, requestParam);
 			case "ACTION_COSTUME_EVOLUTION":
-				{
-					// The costume becomes the one its evolution master names, from level 1 with no exp (its burst skill level stays).
-					CostumeData costume = user.Costumes.Find(c => c.costume_uniq_id == Replies.UInt(requestParam, "src_costume_uniq_id"));
-					if (CostumeEvolutionTable.Items == null)
-					{
-						CostumeEvolutionTable.Load();
-					}
-					CostumeEvolutionMst evolution = costume == null ? null : CostumeEvolutionTable.FindAtCostumeId((int)costume.costume_id);
-					if (evolution == null)
-					{
-						return RESULT_CODE.ERROR_COSTUME_NOT_FOUND;
-					}
-					costume.costume_id = (uint)evolution.NextCostumeId;
-					costume.level = 1;
-					costume.exp = 0;
-					user.Player.free_money = Replies.UInt(requestParam, "after_money");
-					break;
-				}
+				return EvolveCostume(user, requestParam);
 			case "ACTION_PICTURE_EVOLUTION":
-				{
-					// The picture becomes the one its evolution master names.
-					PictureData picture = user.Pictures.Find(p => p.picture_uniq_id == Replies.UInt(requestParam, "src_picture_uniq_id"));
-					if (PictureEvolutionTable.Items == null)
-					{
-						PictureEvolutionTable.Load();
-					}
-					PictureEvolutionMst evolution = picture == null ? null : PictureEvolutionTable.Find((int)picture.picture_id);
-					if (evolution == null)
-					{
-						return RESULT_CODE.ERROR_GENERIC;
-					}
-					picture.picture_id = (uint)evolution.NextPictureId;
-					break;
-				}
+				return EvolvePicture(user, requestParam);
 			case "ACTION_END_STORY":
 				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
@@ -541,7 +493,7 @@ namespace GameServer
 			user.Player.pay_money = 500;
 			user.Player.free_money = 10000;
 			user.Group.group_name = string.Empty;
-			// The player's deck slots, empty (the costume screen pages through seven: CostumeUIRoot.DECK_MAX).
+			// The player's deck slots (the costume screen pages through seven: CostumeUIRoot.DECK_MAX), each given its members by GiveIdols.
 			for (uint deckId = 1; deckId <= 7; deckId++)
 			{
 				user.Deck(deckId);
@@ -556,7 +508,7 @@ namespace GameServer
 		/// <summary>
 		/// A new player's idols, which the client reads before any screen has set them (the tutorial's first live plays
 		/// deck 1, whose members must wear a top, bottom and shoe; the centre select lists the characters): each
-		/// character of the masters wearing its own first hair, top, bottom and shoe, the first three in deck 1 as left,
+		/// character of the masters wearing its own first hair, top, bottom and shoe, the first three in every deck as left,
 		/// centre and right, the centre's top as the deck's accent; with room for costumes and the lessons to work.
 		/// </summary>
 		private static void GiveIdols(UserRecord user)
@@ -593,6 +545,7 @@ namespace GameServer
 				}
 			}
 			deck.c = members.ToArray();
+			user.WearOnEveryDeck(deck);
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
 			// costume of the masters. And the works that the schedule offers the player from the start: the lessons.
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;
