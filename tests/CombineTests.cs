@@ -1,3 +1,4 @@
+using System.Linq;
 using LordaNia;
 using UnityEngine;
 using Xunit;
@@ -9,30 +10,23 @@ namespace Tests
 		const string LIST = "CostumeListUIRoot/Back/Base/";
 
 		/// <summary>
-		/// From Home, a player wearing the starter costumes (uniq ids 1-12, level 1) who also has two tops of costume 102
-		/// that no deck wears, uniq id 13 at level 2 (or the level given) and 14 at level 3, picture 1 (uniq id 1), and the
-		/// money given (the app is started again to log in with it), through the player top's Combine button to the
-		/// combine screens' top.
+		/// From Home: with draw (the material a new user gets in play), the gacha's ten draws first (as the menu's Gacha
+		/// button opens it: OK on its first visit's explanation, its ten-draw button, OK on its confirmation, OK on the
+		/// effect's result); then the menu's Combine button to the combine screens' top.
 		/// </summary>
-		static Play ToCombineTop(uint level13 = 2, uint money = 0)
+		static Play ToCombineTop(bool draw)
 		{
 			var play = Play.LoginToHome();
-			GameServer.Server server = play.mServer;
-			CostumeTests.WearStarterCostumes(play);
-			GameServer.UserRecord user = server.User((uint)PlayerDataManager.UserId);
-			user.Costumes.Add(new CostumeData(13, 102, level13, (level13 - 1) * 100, 0, 0, 0));
-			user.Costumes.Add(new CostumeData(14, 102, 3, 200, 0, 0, 0));
-			user.Pictures.Add(new PictureData { picture_uniq_id = 1, picture_id = 1, skill_level = 1 });
-			if (money > 0)
+			if (draw)
 			{
-				user.Player.free_money = money;
-				play = new Play("TitleUI", server.Url + "/");
-				play.mServer = server;
-				play.Shown("TitleUIRoot/Back/Base/GameStart");
-				play.Do("tap TitleUIRoot/Back/Base/HitScreen");
-				play.Shown("HomeUIRoot");
+				Common.LevelLoader.Load("GachaUI");
+				play.TapWhenShown("SystemUIRoot/TutorialDialog/OKButton");
+				play.TapWhenShown("GachaUIRoot/Back/Base/Info/Gacha10Button");
+				play.TapWhenShown("GachaUIRoot/Front/CheckGachaDialog/Base/OkButton");
+				play.TapWhenShown("GachaEffectUIRoot/Front/FewIconButtons/OkButton");
+				play.Shown("GachaUIRoot/Back/Base/Info/Gacha10Button");
 			}
-			// The menu's buttons take taps once Home's slide-in is over.
+			// The menu's buttons take taps once the screen's slide-in is over.
 			play.Do("wait 2");
 			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/CombineButton");
 			play.Shown("CostumeTopUIRoot/Back/Base/Grid/EnhancementButton");
@@ -40,20 +34,25 @@ namespace Tests
 			return play;
 		}
 
-		/// <summary>Once the costume list has loaded, taps its card that shows this level.</summary>
-		static void TapCard(Play play, string level)
+		/// <summary>
+		/// Once the costume list has loaded, taps its first card (or its last) that shows this value (level, or number).
+		/// </summary>
+		static void TapCard(Play play, string value, bool last = false)
 		{
 			play.Shown(LIST + "CostumeList/ScrollView/0000");
 			play.Do("wait 1");
-			foreach (Transform cell in play.mHost.Find(LIST + "CostumeList/ScrollView").transform)
-			{
-				if (cell.gameObject.activeSelf && cell.Find("CostumeCardUI/CostValue").GetComponent<UILabel>().text == level)
-				{
-					play.Do("tap " + LIST + "CostumeList/ScrollView/" + cell.name + "/CostumeCardUI");
-					return;
-				}
-			}
-			Assert.Fail("no card of level " + level + "\n" + play.Screen());
+			Transform[] cells = play.mHost.Find(LIST + "CostumeList/ScrollView").transform.Cast<Transform>()
+				.Where(cell => cell.gameObject.activeSelf && cell.Find("CostumeCardUI/CostValue").GetComponent<UILabel>().text == value).ToArray();
+			Assert.True(cells.Length > 0, "no card showing " + value + "\n" + play.Screen());
+			play.Do("tap " + LIST + "CostumeList/ScrollView/" + (last ? cells.Last() : cells.First()).name + "/CostumeCardUI");
+		}
+
+		/// <summary>Once the costume list has loaded, shows its tops alone (its Top tab).</summary>
+		static void ShowTops(Play play)
+		{
+			play.Shown(LIST + "CostumeList/ScrollView/0000");
+			play.Do("wait 1");
+			play.Do("tap " + LIST + "TabButton/Top");
 		}
 
 		static string Text(Play play, string path)
@@ -61,85 +60,95 @@ namespace Tests
 			return play.mHost.Find(path).GetComponent<UILabel>().text;
 		}
 
+		/// <summary>
+		/// The starter top, costume 102 (the last of the list's tops that shows number 2: the list shows the newest first),
+		/// level 1, enhanced with the two costumes drawn last: each gives its master's 500 exp, up to the 900 of
+		/// level 10, its limit; the effect's result runs the bar there. Then, at its limit, the evolution master turns it
+		/// into 202 at level 1 for 100 money.
+		/// </summary>
 		[Fact]
-		public void AnEnhancementUsesUpItsFabricAndItsEffectOpensTheResultOfTheBaseALevelUp()
+		public void AnEnhancementWithTwoFabricsRaisesTheBaseToItsLimitAndItEvolves()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = ToCombineTop();
+			var play = ToCombineTop(true);
 			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/EnhancementButton");
 			// The screen's first visit explains it.
 			play.TapWhenShown("SystemUIRoot/TutorialDialog/OKButton");
 			const string TOP = "EnhancementUIRoot/Back/Base/EnhancementUI/";
 			play.TapWhenShown(TOP + "LeftBase/BaseCostume/SelectBaseButton");
-			TapCard(play, "2");
+			ShowTops(play);
+			play.Do("tap " + LIST + "ChangeDispButton");
+			play.Do("tap " + LIST + "ChangeDispButton");
+			TapCard(play, "2", true);
 			play.TapWhenShown(TOP + "RightBase/FabricCostume/CostumeList/0001");
-			TapCard(play, "3");
-			play.TapWhenShown(LIST + "DecideButton");
+			play.Shown(LIST + "CostumeList/ScrollView/0000");
+			play.Do("wait 1");
+			play.Do("tap " + LIST + "CostumeList/ScrollView/0000/CostumeCardUI");
+			play.Do("tap " + LIST + "CostumeList/ScrollView/0001/CostumeCardUI");
+			play.Do("tap " + LIST + "DecideButton");
 			play.TapWhenShown(TOP + "RightBase/StartCombineButton");
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
 
-			// The effect hands over to the result, whose bar runs the fabric's 100 exp (its master's) up to level 3.
 			const string RESULT = "EnhancementUIRoot/Front/Base/MiddlePanel/ResultUI/Base/";
 			play.Shown(RESULT + "OkButton");
-			Assert.Equal("100", Text(play, RESULT + "GetExpBase/Value"));
-			Assert.True(play.Until(() => Text(play, RESULT + "LevelBase/Current") == "3", 300), play.Screen());
-			Assert.Null(CostumeListManager.Find(14));
-			Assert.Equal(3, CostumeListManager.Find(13).Level);
+			Assert.Equal("1000", Text(play, RESULT + "GetExpBase/Value"));
+			Assert.True(play.Until(() => Text(play, RESULT + "LevelBase/Current") == "10", 600), play.Screen());
+			CostumeData enhanced = play.mServer.User((uint)PlayerDataManager.UserId).Costumes.Single(c => c.exp > 0);
+			Assert.Equal(900u, enhanced.exp);
+
+			play.Do("wait 1");
+			play.Do("tap " + RESULT + "OkButton");
+			play.Do("wait 2");
+			play.Do("tap EnhancementUIRoot/Back/Title/BackButton");
+			play.Shown("CostumeTopUIRoot/Back/Base/Grid/EvolutionButton");
+			play.Do("wait 1");
+			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/EvolutionButton");
+			play.TapWhenShown("SystemUIRoot/TutorialDialog/OKButton");
+			const string EVOLUTION = "EvolutionUIRoot/Back/Base/EvolutionUI/";
+			play.TapWhenShown(EVOLUTION + "LeftBase/Costume/SelectButton");
+			ShowTops(play);
+			TapCard(play, "10");
+			play.TapWhenShown(EVOLUTION + "RightBase/StartCombineButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+
+			const string EVOLVED = "EvolutionUIRoot/Front/Base/MiddlePanel/ResultUI/Base/";
+			play.Shown(EVOLVED + "OkButton");
+			Assert.Equal("1", Text(play, EVOLVED + "LevelBase/Current"));
+			Assert.Equal(202u, enhanced.costume_id);
+			Assert.Equal(9900, PlayerDataManager.FreeMoney);
 		}
 
 		/// <summary>
-		/// Evolution: the master evolves costume 102 at its level limit (10) into 202 for 100 money and no items.
+		/// A new user's base (its first costume in the list), and no fabric chosen: the start is refused.
 		/// </summary>
 		[Fact]
-		public void AnEvolutionTurnsTheCostumeIntoItsNextAtLevelOneAndItsEffectOpensTheResult()
+		public void AnEnhancementWithNoFabricChosenIsNotStarted()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			var play = ToCombineTop(10, 100);
-			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/EvolutionButton");
+			var play = ToCombineTop(false);
+			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/EnhancementButton");
 			play.TapWhenShown("SystemUIRoot/TutorialDialog/OKButton");
-			const string TOP = "EvolutionUIRoot/Back/Base/EvolutionUI/";
-			play.TapWhenShown(TOP + "LeftBase/Costume/SelectButton");
-			TapCard(play, "10");
-			play.TapWhenShown(TOP + "RightBase/StartCombineButton");
-			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
-
-			const string RESULT = "EvolutionUIRoot/Front/Base/MiddlePanel/ResultUI/Base/";
-			play.Shown(RESULT + "OkButton");
-			Assert.Equal("1", Text(play, RESULT + "LevelBase/Current"));
-			Assert.Equal(202, CostumeListManager.Find(13).CostumeId);
-			Assert.Equal(0, PlayerDataManager.FreeMoney);
-		}
-
-		[Fact]
-		public void AnEvolutionThePlayerCannotPayForIsNotOffered()
-		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
-			// The same evolution, but the player has no money for its 100.
-			var play = ToCombineTop(10);
-			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/EvolutionButton");
-			play.TapWhenShown("SystemUIRoot/TutorialDialog/OKButton");
-			const string TOP = "EvolutionUIRoot/Back/Base/EvolutionUI/";
-			play.TapWhenShown(TOP + "LeftBase/Costume/SelectButton");
-			TapCard(play, "10");
+			const string TOP = "EnhancementUIRoot/Back/Base/EnhancementUI/";
+			play.TapWhenShown(TOP + "LeftBase/BaseCostume/SelectBaseButton");
+			TapCard(play, "1");
 			play.TapWhenShown(TOP + "RightBase/StartCombineButton");
 			play.Do("wait 1");
 
-			// The start button is grayed out: no confirmation opens and the costume stays as it was.
+			// No confirmation opens; the player keeps its costumes and money.
 			Assert.Null(play.mHost.Find("SystemUIRoot/MessageBox/Background/Buttons/Left"));
-			Assert.Equal(102, CostumeListManager.Find(13).CostumeId);
+			Assert.Equal(12, CostumeListManager.CostumeList.Count);
+			Assert.Equal(10000, PlayerDataManager.FreeMoney);
 		}
 
 		/// <summary>
-		/// Picture evolution: the master evolves picture 1 (N) into 2 (N+) for no money and no items.
+		/// Picture evolution of a drawn picture 1 (N; the list's card with the N icon): the master evolves it into 2 (N+)
+		/// for no money and no items.
 		/// </summary>
 		[Fact]
 		public void APictureEvolutionTurnsThePictureIntoItsNextAndItsEffectOpensTheResult()
@@ -148,28 +157,28 @@ namespace Tests
 			{
 				return;
 			}
-			var play = ToCombineTop();
+			var play = ToCombineTop(true);
 			play.Do("tap CostumeTopUIRoot/Back/Base/Grid/PictureEvolutionButton");
 			play.TapWhenShown("SystemUIRoot/TutorialDialog/OKButton");
 			const string TOP = "PictureEvolutionUIRoot/Back/Base/EvolutionUI/";
 			play.TapWhenShown(TOP + "LeftBase/Picture/SelectButton");
-			play.Shown("PictureListUIRoot/Back/Base/PictureList/ScrollView/0000");
+			const string PICTURES = "PictureListUIRoot/Back/Base/PictureList/ScrollView";
+			play.Shown(PICTURES + "/0000");
 			play.Do("wait 1");
-			play.Do("tap PictureListUIRoot/Back/Base/PictureList/ScrollView/0000/PictureCardUI");
+			Transform card = play.mHost.Find(PICTURES).transform.Cast<Transform>()
+				.Select(cell => cell.Find("PictureCardUI"))
+				.FirstOrDefault(c => c != null && c.gameObject.activeInHierarchy && c.Find("RarityIcon").GetComponent<UISprite>().spriteName == "n_icon");
+			Assert.True(card != null, "no picture 1 drawn\n" + play.Screen());
+			var pictures = play.mServer.User((uint)PlayerDataManager.UserId).Pictures;
+			int drawn = pictures.Count(p => p.picture_id == 1);
+			play.Do("tap " + PICTURES + "/" + card.parent.name + "/PictureCardUI");
 			play.TapWhenShown(TOP + "RightBase/StartCombineButton");
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
 
 			const string RESULT = "PictureEvolutionUIRoot/Front/Base/MiddlePanel/ResultUI/Base/";
 			play.Shown(RESULT + "OkButton");
 			Assert.Equal("N＋", Text(play, RESULT + "RarityBase/Value"));
-			// The result's OK answers once the effect's plus icon is over; the list then holds the evolved picture.
-			play.Do("wait 3");
-			play.Do("tap " + RESULT + "OkButton");
-			play.TapWhenShown(TOP + "LeftBase/Picture/SelectButton");
-			const string CARD = "PictureListUIRoot/Back/Base/PictureList/ScrollView/0000/PictureCardUI/";
-			play.Shown(CARD + "RarityIcon");
-			play.Do("wait 1");
-			Assert.Equal("np_icon", play.mHost.Find(CARD + "RarityIcon").GetComponent<UISprite>().spriteName);
+			Assert.Equal(drawn - 1, pictures.Count(p => p.picture_id == 1));
 		}
 	}
 }

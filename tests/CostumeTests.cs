@@ -1,4 +1,3 @@
-using System.Linq;
 using LordaNia;
 using UnityEngine;
 using Xunit;
@@ -62,7 +61,7 @@ namespace Tests
 			Assert.Equal("2", play.mHost.Find(costume + "Base/DeckNumber/Current").GetComponent<UILabel>().text);
 			var decks = CostumeDeckListManager.DeckList.List;
 			Assert.All(decks.FindAtDeckId(2).deck_char_list, m => Assert.Equal(302, m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
-			Assert.Equal(new[] { 102, 202, 302 }, decks.FindAtDeckId(1).deck_char_list.Select(m => m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
+			Assert.All(decks.FindAtDeckId(1).deck_char_list, m => Assert.Equal(102, m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
 		}
 
 		[Fact]

@@ -64,11 +64,11 @@ namespace GameServer
 		private static RESULT_CODE EvolveCostume(UserRecord user, object request)
 		{
 			CostumeData costume = user.Costumes.Find(c => c.costume_uniq_id == Replies.UInt(request, "src_costume_uniq_id"));
-			CostumeEvolutionMst evolution = costume == null ? null : Masters.CostumeEvolution(costume.costume_id);
-			if (evolution == null)
+			if (costume == null || Masters.CostumeEvolution(costume.costume_id) == null)
 			{
 				return RESULT_CODE.ERROR_COSTUME_NOT_FOUND;
 			}
+			CostumeEvolutionMst evolution = Masters.CostumeEvolution(costume.costume_id);
 			if (costume.level < Masters.Costume(costume.costume_id).LevelLimit)
 			{
 				return RESULT_CODE.ERROR_NOT_COSTUME_LEVEL_MAX;
@@ -90,13 +90,9 @@ namespace GameServer
 		{
 			PictureData picture = user.Pictures.Find(p => p.picture_uniq_id == Replies.UInt(request, "src_picture_uniq_id"));
 			PictureEvolutionMst evolution = picture == null ? null : Masters.PictureEvolution(picture.picture_id);
-			if (evolution == null)
+			if (evolution == null || !Pay(user, evolution.LostMoney))
 			{
-				return RESULT_CODE.ERROR_UNDER_PICURE;
-			}
-			if (!Pay(user, evolution.LostMoney))
-			{
-				return RESULT_CODE.ERROR_UNDER_FREE_MONEY;
+				return evolution == null ? RESULT_CODE.ERROR_UNDER_PICURE : RESULT_CODE.ERROR_UNDER_FREE_MONEY;
 			}
 			picture.picture_id = (uint)evolution.NextPictureId;
 			return RESULT_CODE.SUCCESS;
@@ -174,15 +170,21 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Every deck of a new user has the members of the first (each its own copy): the client reads a top, bottom
-		/// and shoe on every deck (DeckDataExtensions.GetEquippingCostumeUniqIdList, CostumeDeckListManager.GetCostOverDeckId).
+		/// Every deck of a new user has the members of the first (each its own copy), the unit in its first member's top,
+		/// bottom and shoe (the deck's accent its top), each member in her own hair: the client reads a top, bottom and
+		/// shoe on every deck (DeckDataExtensions.GetEquippingCostumeUniqIdList, CostumeDeckListManager.GetCostOverDeckId),
+		/// the deck's as the first it finds (DeckCharDataExtensions.GetCostumeUniqList), and changes one for the whole
+		/// unit (DeckList.SetCostume).
 		/// </summary>
 		public void WearOnEveryDeck(JsonDeckData first)
 		{
+			Func<uint, COSTUME_TYPE> type = u => CostumeTable.Find((int)Costumes.Find(c => c.costume_uniq_id == u).costume_id).CostumeType;
+			uint[] outfit = first.c[0].u.Where(u => type(u) != COSTUME_TYPE.HAIR).ToArray();
+			first.a = Costumes.Find(c => c.costume_uniq_id == outfit.First(u => type(u) == COSTUME_TYPE.TOP)).costume_id;
 			foreach (JsonDeckData deck in Decks.Values)
 			{
 				deck.a = first.a;
-				deck.c = first.c.Select(m => new JsonDeckCharData { c = m.c, p = m.p, u = (uint[])m.u.Clone() }).ToArray();
+				deck.c = first.c.Select(m => new JsonDeckCharData { c = m.c, p = m.p, u = m.u.Where(u => type(u) == COSTUME_TYPE.HAIR).Concat(outfit).ToArray() }).ToArray();
 			}
 		}
 	}

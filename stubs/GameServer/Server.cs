@@ -508,8 +508,9 @@ namespace GameServer
 		/// <summary>
 		/// A new player's idols, which the client reads before any screen has set them (the tutorial's first live plays
 		/// deck 1, whose members must wear a top, bottom and shoe; the centre select lists the characters): each
-		/// character of the masters wearing its own first hair, top, bottom and shoe, the first three in every deck as left,
-		/// centre and right, the centre's top as the deck's accent; with room for costumes and the lessons to work.
+		/// character of the masters with its own first hair, top, bottom and shoe, the first three in every deck as left,
+		/// centre and right (in the first's top, bottom and shoe, its top the deck's accent); with room for costumes and
+		/// the lessons to work.
 		/// </summary>
 		private static void GiveIdols(UserRecord user)
 		{
@@ -534,10 +535,6 @@ namespace GameServer
 					}
 					user.Costumes.Add(new CostumeData(uniq, (uint)costume.CostumeId, 1, 0, 0, 0, 0));
 					worn.Add(uniq++);
-					if (type == COSTUME_TYPE.TOP && members.Count == 1)
-					{
-						deck.a = (uint)costume.CostumeId;
-					}
 				}
 				if (members.Count < 3)
 				{

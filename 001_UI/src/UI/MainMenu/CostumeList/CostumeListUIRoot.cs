@@ -593,6 +593,7 @@ namespace UI.MainMenu.CostumeList
 			// mCanSelectCostumeType means no restriction on that field.
 			return costumeList
 				.Where(c => charId == 0 || c.CostumeMst.OwnershipCharId == charId)
+				.Where(c => c.CostumeType.ContainsAny(mSelectedCostumeType.Value.ToCostumeTypeList()))
 				.Where(c => filter.mCostumeType == COSTUME_TYPE.SIZEOF || c.CostumeType == filter.mCostumeType)
 				.Where(c => filter.mAttributeType == ATTRIBUTE_TYPE.SIZEOF || c.AttributeType == filter.mAttributeType)
 				.Where(c => filter.mRarityType == RARITY_TYPE.SIZEOF || c.RarityType.ContainsAny(filter.mRarityType.ToRarityTypeList()))
