@@ -8,7 +8,8 @@ namespace GameServer
 {
 	public partial class Server
 	{
-		private static readonly Random mGachaRandom = new Random();
+		/// <summary>The draws' random picks, from a fixed seed: a server started anew draws the same again, so runs are repeatable.</summary>
+		private static readonly Random mGachaRandom = new Random(0);
 
 		/// <summary>
 		/// Room for the costumes one run of each shipped order gives (the gacha refuses a draw that would overfill the
