@@ -73,6 +73,7 @@ namespace GameServer
 			{ "GET_OTHER_PLAYER_DATA", new[] { "NOTIFY_OTHER_FRIEND_DATA_R" } },
 			{ "GET_GACHA_INFO", new[] { "NOTIFY_GACHA_INFO_R" } },
 			{ "GET_GACHA_ORDER", new[] { "NOTIFY_GACHA_INFO_R", "NOTIFY_GACHA_ORDER_LIST_R" } },
+			{ "GACHA_RUN", new[] { "NOTIFY_GACHA_REWARD_LIST_R" } },
 			{ "GET_MISSION_LIST", new[] { "NOTIFY_EVENT_MISSION_LIST_R", "NOTIFY_MISSION_LIST_R" } },
 			{ "GET_EVENT_LIST", new[] { "NOTIFY_WORK_TYPE_EVENT_LIST_R" } },
 			{ "GET_EVENT_DETAIL", new[] { "NOTIFY_EVENT_WORK_LIST_R" } },
@@ -208,6 +209,11 @@ namespace GameServer
 				{
 					return shop;
 				}
+				object home = HomeValue(field, user);
+				if (home != null)
+				{
+					return home;
+				}
 				object arcade = ArcadeValue(field, user);
 				if (arcade != null)
 				{
@@ -241,6 +247,10 @@ namespace GameServer
 				{
 					return user.Works.Select(Serializer.push_work_data).ToArray();
 				}
+				if (type == typeof(JsonCostumeRecordData[]))
+				{
+					return user.SendCostumeRecords();
+				}
 				if (type == typeof(JsonPictureData[]))
 				{
 					return user.Pictures.Select(Serializer.push_picture_data).ToArray();
@@ -253,9 +263,9 @@ namespace GameServer
 				{
 					return user.Friends.Select(Serializer.push_friend_data).ToArray();
 				}
-				if (type == typeof(JsonPictureDeckData[]))
+				if (type == typeof(JsonPictureDeckData[]) && !user.Values.ContainsKey(field.Name))
 				{
-					// One empty picture deck beside each deck (the player's deck slots).
+					// One empty picture deck beside each deck (the player's deck slots), until the player sets them (ACTION_SET_PICTURE_DECK).
 					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
 				}
 				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyStoryListR))
@@ -270,6 +280,10 @@ namespace GameServer
 				if (type == typeof(JsonScheduleData[]) && user.Schedules != null)
 				{
 					return user.Schedules.Select(s => new JsonScheduleData { a = s.a, b = s.b, c = user.SlotResults.GetValueOrDefault(s.a) }).ToArray();
+				}
+				if (type == typeof(JsonGachaOrder[]) || type == typeof(JsonGachaInfo[]) || type == typeof(JsonGachaReward[]))
+				{
+					return GachaList(type, user);
 				}
 				if (type == typeof(JsonLoginBonusData[]))
 				{
@@ -480,6 +494,11 @@ namespace GameServer
 			foreach (JsonDeckUnitData unit in units)
 			{
 				DeckChar(unit.d, unit.c).p = unit.p;
+			}
+			// Each deck sent comes whole: a member it no longer holds has been changed for another.
+			foreach (JsonDeckData deck in units.Select(u => Deck(u.d)).Distinct())
+			{
+				deck.c = deck.c.Where(m => units.Any(u => u.d == deck.d && u.c == m.c)).ToArray();
 			}
 		}
 

@@ -5,7 +5,6 @@
 // has used is used.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using LordaNia;
 using SydeRel;
@@ -43,9 +42,7 @@ namespace GameServer
 			{
 				return RESULT_CODE.ERROR_API_SERIAL_CODE_ALREADY_USED;
 			}
-			string date = DateTime.UtcNow.AddHours(9).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
-			user.Presents.Add(new PresentData((ulong)user.Presents.Count + 1, (byte)PRESENT_TYPE.ADMIN, string.Empty, code, string.Empty, string.Empty,
-				(byte)cells[1].Parse<ITEM_TYPE>(), cells[2].ToUInt(), cells[3].ToUInt(), (byte)DISP_FLAG.NON, date));
+			user.AddPresent(cells[1].Parse<ITEM_TYPE>(), cells[2].ToUInt(), cells[3].ToUInt(), code, string.Empty);
 			return RESULT_CODE.SUCCESS;
 		}
 	}
@@ -54,7 +51,5 @@ namespace GameServer
 	{
 		/// <summary>The serial codes the user has used (none at creation).</summary>
 		public readonly HashSet<string> SerialCodes = new HashSet<string>();
-		/// <summary>The presents waiting in the user's present box (none at creation).</summary>
-		public readonly List<PresentData> Presents = new List<PresentData>();
 	}
 }
