@@ -80,7 +80,7 @@ namespace Tests
 			var play = ToMusicSelect();
 
 			const string BASE = "LiveMusicSelectUIRoot/Back/Base/";
-			Assert.Null(play.mHost.Find(BASE + "Grp_MusicList/ScrollView/0001"));
+			Assert.NotNull(play.mHost.Find(BASE + "Grp_MusicList/ScrollView/0001"));
 			Assert.Equal(1, LiveScene.StoryModeSettings.SelectDeckID);
 			Assert.Equal("Lv1", play.mHost.Find(BASE + "Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite/LevelLabel").GetComponent<UILabel>().text);
 		}

@@ -7,18 +7,13 @@ namespace Tests
 	public class LiveTests
 	{
 		/// <summary>
-		/// What a player has once started, beside the idols the server gives a new user (characters 1-3 of the shipped
-		/// masters wearing costumes c01-c04, in deck 1 left, centre, right): the group's cohesion and song 99999 for each
-		/// of them.
+		/// What a player has once started, beside the idols and songs the server gives a new user (characters 1-3 of the
+		/// shipped masters wearing costumes c01-c04, in deck 1 left, centre, right): the group's cohesion.
 		/// </summary>
 		internal static void GiveStarterDeck(GameServer.UserRecord user, uint cohesion)
 		{
 			// The group's cohesion is the live's life.
 			user.Group.cohesion = cohesion;
-			for (uint c = 1; c <= 3; c++)
-			{
-				user.Musics.Add(new MusicData(99999, c, 1, 0, new[] { new MusicLevelData((int)MUSIC_RANK.EASY, 0, 0, 0, 1) }));
-			}
 		}
 
 		/// <summary>From Home, deck 1 into the live of music 99999 (its shipped score: two markers), with the live's settings as the live menu leaves them.</summary>

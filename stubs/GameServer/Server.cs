@@ -604,6 +604,7 @@ namespace GameServer
 			{
 				user.Works.Add(new WorkData((uint)work.WorkId, 0, 0, 1, 0));
 			}
+			GiveSongs(user);
 		}
 
 		/// <summary>One client session (the Cookie).</summary>
