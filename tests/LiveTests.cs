@@ -1,3 +1,7 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using LordaNia;
 using UnityEngine;
 using Xunit;
@@ -6,107 +10,157 @@ namespace Tests
 {
 	public class LiveTests
 	{
+		private const string RESULT = "LiveResultUIRoot/Back/Base/";
+		private const string MUSIC = "LiveMusicSelectUIRoot/Back/Base/";
+
 		/// <summary>
-		/// What a player has once started, beside the idols and songs the server gives a new user (characters 1-3 of the
-		/// shipped masters wearing costumes c01-c04, in deck 1 left, centre, right): the group's cohesion.
+		/// What other jobs' tests gave a started player: the group's cohesion (the server now gives a new group its rank's
+		/// cohesion, and the songs of the music master).
 		/// </summary>
 		internal static void GiveStarterDeck(GameServer.UserRecord user, uint cohesion)
 		{
-			// The group's cohesion is the live's life.
 			user.Group.cohesion = cohesion;
 		}
 
-		/// <summary>From Home, deck 1 into the live of music 99999 (its shipped score: two markers), with the live's settings as the live menu leaves them.</summary>
-		internal static Play StartLive(uint cohesion = 100)
+		/// <summary>
+		/// From the schedule, the next slot given the live work the server opened to the user (20001) and the day gone on
+		/// (the progress button) into the live's support select.
+		/// </summary>
+		internal static void ToSupportSelect(Play play, string slot)
 		{
-			var play = Play.LoginToHome();
-			GiveStarterDeck(play.mServer.User((uint)PlayerDataManager.UserId), cohesion);
-			LiveScene.CommonSettings.LiveMode = LiveScene.LIVE_MODE.STORY;
-			LiveScene.CommonSettings.UniqMusicID = 99999;
-			LiveScene.CommonSettings.UsableItemIdList = new int[0];
-			LiveScene.StoryModeSettings.LiveUniqID = 99999;
-			LiveScene.StoryModeSettings.SelectDeckID = 1;
-			// The live menu has the server's song list (LiveMusicDataManager) before the live starts.
-			bool listed = false;
-			LiveMusicDataManager.SendGetLiveList(() => listed = true);
-			Assert.True(play.Until(() => listed));
-			UI.FadeManager.FadeOut(Common.LevelLoader.LoadLive);
-			return play;
-		}
-
-		[Fact]
-		public void TheLiveLoadsItsScoreAndTheRhythmGameJudgesTheMarkersNotTapped()
-		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
-			var play = StartLive();
-
-			Assert.True(play.Until(() => Object.FindObjectOfType<UI.LiveGame.LiveGameManager>() != null && Object.FindObjectOfType<UI.LiveGame.LiveGameManager>().State == UI.LiveGame.LiveRhythmGame.STATE_TYPE.PLAY, 3000), play.Screen());
-			Assert.True(play.Until(() => UI.RhythmGame.RhythmGameStatus.JudgeCount.Miss == 2, 600), "misses: " + UI.RhythmGame.RhythmGameStatus.JudgeCount.Miss);
-			// Each miss takes a damage from the life the group's cohesion gave.
-			Assert.Equal(90, UI.RhythmGame.RhythmGameStatus.Life.Current);
-			Assert.Equal("Live", Application.loadedLevelName);
-		}
-
-		[Fact]
-		public void TheSchedulesLiveIsPlayedToItsSongsEndReportedToTheServerAndItsResultLeadsBackToTheSchedule()
-		{
-			if (Play.RunsInOwnProcess())
-			{
-				return;
-			}
-			// A started player (songs, room for costumes, a friend to support) whose works are the live 20001 of the
-			// shipped work master (live 99999).
-			var play = Play.LoginToHome();
-			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
-			GiveStarterDeck(user, 100);
-			user.Player.costume_max = 100;
-			user.Works.Add(new WorkData(20001, 0, 0, 1, 0));
-			user.Friends.Add(new FriendData(2, (byte)FRIEND_STATUS.FRIEND, 0, 0, new PlayerSummaryData(2, "Friend", 3, 13, string.Empty, "000000002", "2026/01/01 00:00:00"), new CostumeData(1, 202, 1, 0, 0, 0, 0)));
-			bool read = false;
-			PlayerDataManager.SetLatestPlayerData(() => read = true);
-			Assert.True(play.Until(() => read));
-			// As the menu's Schedule button does, once its slide is out: the first day's slot gets the live, the day
-			// goes on into the live's menu (support, deck, song; its difficulty and OK start it).
-			Common.LevelLoader.Load("ScheduleUI");
-			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");
+			play.TapWhenShown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/" + slot + "/Base/Frame");
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/TabButtonList/Live");
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/TopUI/ProgressButton");
+			play.Shown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
+		}
+
+		/// <summary>A new user from Home into the schedule, as the menu's Schedule button does once its slide is out.</summary>
+		internal static Play ToSchedule()
+		{
+			var play = Play.LoginToHome();
+			Common.LevelLoader.Load("ScheduleUI");
+			return play;
+		}
+
+		/// <summary>The support select's first player, the deck check's OK, the song at that place of the list, EASY and OK: the live starts.</summary>
+		private static void StartLive(Play play, string song)
+		{
 			play.TapWhenShown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
 			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
-			play.TapWhenShown("LiveMusicSelectUIRoot/Back/Base/Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite");
+			// Once loaded (it may be left then), the list centres on its first song; a tap on a banner centres on that one.
+			play.Shown(MUSIC + "Grp_MusicList/ScrollView/" + song + "/Bunner");
+			Assert.True(play.Until(() => (bool)Get(Object.FindObjectOfType<UI.LiveMenu.LiveMusicSelectUIRoot>(), "CanEscape")));
+			play.Do("tap " + MUSIC + "Grp_MusicList/ScrollView/" + song + "/Bunner");
+			play.TapWhenShown(MUSIC + "Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite");
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+			Assert.True(play.Until(() => Object.FindObjectOfType<UI.LiveGame.LiveGameManager>() != null, 3000), play.Screen());
+		}
 
-			// The live ends when its song does (its files came with the first loading); the live's end is reported
-			// (ACTION_END_LIVE: the two markers let pass), then its result shows.
-			const string RESULT = "LiveResultUIRoot/Back/Base/";
-			play.Shown(RESULT + "OkButton", 2400);
-			JsonScoreData[] scores = user.Values["score_list"] as JsonScoreData[];
-			Assert.Equal(2u, System.Array.Find(scores, c => c.j == (int)JUDGE_TYPE.MISS).c);
-			Assert.Equal("2", play.mHost.Find(RESULT + "ResultUI/MissBase/Value").GetComponent<UILabel>().text);
-			Assert.Equal("100%", play.mHost.Find(RESULT + "ResultUI/MissBase/Rate").GetComponent<UILabel>().text);
-			play.Do("tap " + RESULT + "OkButton");
-			Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
+		private static object Get(object obj, string name)
+		{
+			const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			FieldInfo field = obj.GetType().GetField(name, ALL);
+			return field != null ? field.GetValue(obj) : obj.GetType().GetProperty(name, ALL).GetValue(obj);
+		}
+
+		/// <summary>
+		/// Plays the rhythm game as a player does until the live is over: the first `touched` markers are touched on their
+		/// side when their just time comes (a pair on both sides at once, a hold let go at its end), the rest let pass.
+		/// </summary>
+		private static void PlayLive(Play play, int touched, System.Func<bool> over)
+		{
+			var done = new HashSet<object>();
+			var releases = new List<KeyValuePair<long, string>>();
+			Assert.True(play.Until(() =>
+			{
+				var manager = Object.FindObjectOfType<UI.LiveGame.LiveGameManager>();
+				object game = manager == null ? null : Get(manager, "mLiveGame");
+				if (game != null)
+				{
+					long now = (long)Get(game, "mNowTime");
+					var due = ((IList)Get(game, "mMarkerList")).Cast<object>().Where(m => (long)Get(m, "JustTime") <= now && done.Count < touched && done.Add(m)).ToList();
+					foreach (object marker in due)
+					{
+						string side = "LiveGameManagerParent/TouchArea_" + ((UI.RhythmGame.DIR_TYPE)Get(marker, "Dir") == UI.RhythmGame.DIR_TYPE.LEFT ? "L" : "R");
+						play.Do("press " + side);
+						bool hold = (UI.RhythmGame.MARKER_TYPE)Get(marker, "MarkerType") == UI.RhythmGame.MARKER_TYPE.HOLD;
+						releases.Add(new KeyValuePair<long, string>(hold ? (long)Get(marker, "JustTime") + (long)Get(marker, "HoldTime") : now, side));
+					}
+					foreach (var release in releases.Where(r => r.Key <= now).ToList())
+					{
+						play.Do("release " + release.Value);
+						releases.Remove(release);
+					}
+				}
+				return over();
+			}, 6000), play.Screen());
 		}
 
 		[Fact]
-		public void ALiveWhoseLifeRunsOutOffersToContinue()
+		public void TheSchedulesLivesArePlayedWithTwoSongsTheirRewardsFollowTheScoreAndTheResultLeadsBackToTheSchedule()
 		{
 			if (Play.RunsInOwnProcess())
 			{
 				return;
 			}
-			// Life 10: the two untouched markers take it all.
-			var play = StartLive(10);
+			var play = ToSchedule();
+			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
+			int[] fans = new int[2];
+			int[] exps = new int[2];
+			// The second song touched through, then the first song with one of its two markers let pass.
+			foreach (int live in new[] { 0, 1 })
+			{
+				ToSupportSelect(play, live == 0 ? "0000" : "0001");
+				uint fanCount = user.Group.fan_count, exp = user.Player.exp, money = user.Player.free_money;
+				StartLive(play, live == 0 ? "0001" : "0000");
+				PlayLive(play, live == 0 ? 99 : 1, () => play.mHost.Find(RESULT + "OkButton") != null);
+				play.Shown(RESULT + "OkButton", 2400);
 
+				// The server's rewards are the work reward master's row for the rank of the score the client sent (live 99999's
+				// borders), and what the result shows.
+				Assert.Equal(live == 0 ? 99995u : 99999u, (uint)user.Values["music_uniq_id"]);
+				uint score = (uint)user.Values["score"];
+				WORK_RESULT_TYPE rank = score >= 760 ? WORK_RESULT_TYPE.S : score >= 600 ? WORK_RESULT_TYPE.A : score >= 400 ? WORK_RESULT_TYPE.B : score >= 200 ? WORK_RESULT_TYPE.C : WORK_RESULT_TYPE.D;
+				WorkRewardMst reward = WorkRewardMstExtensions.Find(WorkRewardTable.Items, 20001, rank);
+				fans[live] = (int)(user.Group.fan_count - fanCount);
+				exps[live] = (int)(user.Player.exp - exp);
+				Assert.Equal(reward.AddFanCount, fans[live]);
+				Assert.Equal(reward.AddPlayerExp, exps[live]);
+				Assert.InRange(user.Player.free_money - money, (uint)reward.AddFreeMoneyMin, (uint)reward.AddFreeMoney);
+				Assert.Equal("+" + fans[live] + "人", play.mHost.Find(RESULT + "CommonResultUI/SupporterBase/AddNum").GetComponent<UILabel>().text);
+				Assert.Equal("+" + exps[live], play.mHost.Find(RESULT + "CommonResultUI/ExpBase/AddNum").GetComponent<UILabel>().text);
+				Assert.Equal((int)rank, user.SlotResults[(byte)(live + 1)]);
+
+				play.Do("tap " + RESULT + "OkButton");
+				Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
+			}
+			Assert.True(fans[0] > fans[1], "fans " + fans[0] + " then " + fans[1]);
+		}
+
+		[Fact]
+		public void ALiveLetRunWithNoTouchEndsInTheGameOverWhoseContinueTakesTheStarsFromTheServer()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = ToSchedule();
+			ToSupportSelect(play, "0000");
+			StartLive(play, "0000");
+
+			// The group's cohesion (the live's life) runs out with the markers let pass.
 			const string CHECK = "LiveGameOverUIRoot/LiveContinueCheckUI/Base/";
-			play.Shown(CHECK + "Title");
+			play.Shown(CHECK + "OkButton", 3000);
 			Assert.Equal("LIFEがなくなりました", play.mHost.Find(CHECK + "Title").GetComponent<UILabel>().text);
-			Assert.NotNull(play.mHost.Find(CHECK + "CancelButton"));
 			Assert.Equal(0, UI.RhythmGame.RhythmGameStatus.Life.Current);
+			Assert.Equal("500個", play.mHost.Find(CHECK + "UseStarLabels/StarNum").GetComponent<UILabel>().text);
+
+			// The continue's stars (crystals) are taken by the server; the live goes on with its life back.
+			play.Do("tap " + CHECK + "OkButton");
+			Assert.True(play.Until(() => UI.RhythmGame.RhythmGameStatus.Life.Current > 0, 600));
+			Assert.Equal(400u, play.mServer.User((uint)PlayerDataManager.UserId).Player.pay_money);
+			Assert.Equal(400L, PlayerDataManager.PayMoney);
 		}
 	}
 }

@@ -238,6 +238,10 @@ namespace GameServer
 				{
 					return user.Musics.Select(Serializer.push_music_data).ToArray();
 				}
+				if (type == typeof(JsonFriendData[]) && request != null && request.GetType().Name == "CJsonSendParamGetLiveList")
+				{
+					return user.Supports.Select(Serializer.push_friend_data).ToArray();
+				}
 				if (type == typeof(JsonFriendData[]))
 				{
 					return user.Friends.Select(Serializer.push_friend_data).ToArray();

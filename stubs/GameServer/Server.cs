@@ -419,8 +419,16 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			}
 			user.Keep(requestParam);
+			user.Player.last_updated = Clock();
 			switch (name)
 			{
+			case "GET_LIVE_LIST":
+				user.Supports = SupportCandidates(user);
+				break;
+			case "ACTION_END_LIVE":
+				return EndLive(user, requestParam);
+			case "ACTION_CONTINUE_LIVE":
+				return ContinueLive(user, requestParam);
 			case "SET_USER_NAME":
 				user.Player.user_name = Replies.Field(requestParam, "user_name") as string ?? user.Player.user_name;
 				break;
@@ -549,6 +557,7 @@ namespace GameServer
 			// The group plays its first deck until the player picks another (SET_MAIN_DECK): deck ids start at 1.
 			user.Group.deck_id = 1;
 			GiveIdols(user);
+			GiveGroup(user);
 			mUsers[uuid] = user;
 			return user;
 		}
@@ -557,7 +566,7 @@ namespace GameServer
 		/// A new player's idols, which the client reads before any screen has set them (the tutorial's first live plays
 		/// deck 1, whose members must wear a top, bottom and shoe; the centre select lists the characters): each
 		/// character of the masters wearing its own first hair, top, bottom and shoe, the first three in deck 1 as left,
-		/// centre and right, the centre's top as the deck's accent; with room for costumes and the lessons to work.
+		/// centre and right, the centre's top as the deck's accent; with room for costumes and the works open to it.
 		/// </summary>
 		private static void GiveIdols(UserRecord user)
 		{
@@ -594,13 +603,14 @@ namespace GameServer
 			}
 			deck.c = members.ToArray();
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
-			// costume of the masters. And the works that the schedule offers the player from the start: the lessons.
+			// costume of the masters. And the works that the schedule offers the player from the start: those the work master
+			// opens to all (open id 0, no event; the client adds the rest itself).
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;
 			if (WorkTable.Items == null)
 			{
 				WorkTable.Load();
 			}
-			foreach (WorkMst work in Array.FindAll(WorkTable.Items, w => w.WorkType == WORK_TYPE.LESSON))
+			foreach (WorkMst work in Array.FindAll(WorkTable.Items, w => w.OpenId == 0 && w.EventId == 0 && w.WorkType != WORK_TYPE.REST))
 			{
 				user.Works.Add(new WorkData((uint)work.WorkId, 0, 0, 1, 0));
 			}

@@ -318,7 +318,7 @@ namespace UnityEngine
 		public bool castShadows { get { return mCastShadows; } set { mCastShadows = value; } }
 		public bool receiveShadows { get { return mReceiveShadows; } set { mReceiveShadows = value; } }
 
-		/// <summary>A placeholder model's renderer holds its material asset: a blank one named after the model.</summary>
+		/// <summary>A placeholder model's renderer holds its material asset: a blank one named after the model, with a blank texture.</summary>
 		private Material[] SharedMaterials
 		{
 			get
@@ -327,6 +327,7 @@ namespace UnityEngine
 				{
 					Material blank = (Material)Resources.CreateBlank(typeof(Material));
 					blank.name = mGameObject.name;
+					blank.mainTexture = (Texture)Resources.CreateBlank(typeof(Texture2D));
 					mSharedMaterials = new Material[] { blank };
 				}
 				return mSharedMaterials;
