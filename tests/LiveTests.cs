@@ -131,6 +131,8 @@ namespace Tests
 				Assert.Equal("+" + fans[live] + "人", play.mHost.Find(RESULT + "CommonResultUI/SupporterBase/AddNum").GetComponent<UILabel>().text);
 				Assert.Equal("+" + exps[live], play.mHost.Find(RESULT + "CommonResultUI/ExpBase/AddNum").GetComponent<UILabel>().text);
 				Assert.Equal((int)rank, user.SlotResults[(byte)(live + 1)]);
+				// The first clear of live 99999 opens the works of its work pack row's group (20002); the next, none.
+				Assert.Equal(live == 0 ? new uint[] { 20002 } : new uint[0], ScheduleListManager.WorkIdList.ToArray());
 
 				play.Do("tap " + RESULT + "OkButton");
 				Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());

@@ -71,8 +71,8 @@ namespace GameServer
 		/// master's row of the work and rank gives the fans (up to the group's limit), the player's exp (its level from the
 		/// player level master), the money (its least and a share of the rest by the score's way to S) and the deck's
 		/// confidence; the live reward master gives the centre's dance exp on the song (its dance rank from the music rank
-		/// master). The slot, the work and the song's level keep the result; the notifies carry the money got and the
-		/// work's first reward on its first clear.
+		/// master). The slot, the work and the song's level keep the result; the notifies carry the money got, the
+		/// work's first reward on its first clear and the works the clear opened.
 		/// </summary>
 		private static RESULT_CODE EndLive(UserRecord user, object request)
 		{
@@ -137,6 +137,24 @@ namespace GameServer
 				done.high_score = Math.Max(done.high_score, (uint)score);
 				done.work_result_type = Math.Max(done.work_result_type, (int)result);
 			}
+			// A cleared live opens the works of the groups its work pack rows name (NOTIFY_WORK_OPEN_LIST_R).
+			if (WorkPackTable.Items == null)
+			{
+				WorkPackTable.Load();
+			}
+			List<uint> opened = new List<uint>();
+			if (rank >= live.LiveClearRank)
+			{
+				foreach (WorkPackMst pack in WorkPackTable.Items.Where(p => p.WorkOpenType == WORK_OPEN_TYPE.LIVE_CLEAR && p.TypeId == live.LiveId && p.OpenType == OPEN_TYPE.WORK))
+				{
+					foreach (WorkMst open in WorkTable.Items.Where(w => w.OpenId == pack.OpenId && w.EventId == 0 && !user.Works.Exists(u => u.work_id == w.WorkId)))
+					{
+						user.Works.Add(new WorkData((uint)open.WorkId, 0, 0, 1, 0));
+						opened.Add((uint)open.WorkId);
+					}
+				}
+			}
+			user.Values["work_id_list"] = opened.ToArray();
 			GetItemData firstReward = first && work.FirstRewardItemType != ITEM_TYPE.NON ? new GetItemData((int)work.FirstRewardItemType, (uint)work.FirstRewardItemId, (uint)work.FirstRewardItemCount, 1) : new GetItemData();
 			user.Values["first_reward"] = Serializer.push_get_item_data(firstReward);
 			return RESULT_CODE.SUCCESS;
