@@ -23,7 +23,7 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// From the schedule, the next slot given the live work the server opened to the user (20001) and the day gone on
+		/// From the schedule, the next slot given the first live work the server opened to the user and the day gone on
 		/// (the progress button) into the live's support select.
 		/// </summary>
 		internal static void ToSupportSelect(Play play, string slot)
