@@ -419,8 +419,16 @@ namespace GameServer
 			ApplySchedule(name, user, requestParam);
 			HoldEvents(user);
 			CountEnds(name, requestParam, user);
+			user.Player.last_updated = Clock();
 			switch (name)
 			{
+			case "GET_LIVE_LIST":
+				user.Supports = SupportCandidates(user);
+				break;
+			case "ACTION_END_LIVE":
+				return EndLive(user, requestParam);
+			case "ACTION_CONTINUE_LIVE":
+				return ContinueLive(user, requestParam);
 			case "SET_USER_NAME":
 				user.Player.user_name = Replies.Field(requestParam, "user_name") as string ?? user.Player.user_name;
 				break;
@@ -542,6 +550,7 @@ namespace GameServer
 			GiveIdols(user);
 			GiveGachaRoom(user);
 			GiveFirstDay(user);
+			GiveGroup(user);
 			mUsers[uuid] = user;
 			return user;
 		}
@@ -585,13 +594,14 @@ namespace GameServer
 			deck.c = members.ToArray();
 			user.WearOnEveryDeck(deck);
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
-			// costume of the masters. And the works that the schedule offers the player from the start: the lessons.
+			// costume of the masters. And the works that the schedule offers the player from the start: those the work master
+			// opens to all (open id 0, no event; the client adds the rest itself).
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;
 			if (WorkTable.Items == null)
 			{
 				WorkTable.Load();
 			}
-			foreach (WorkMst work in Array.FindAll(WorkTable.Items, w => w.WorkType == WORK_TYPE.LESSON))
+			foreach (WorkMst work in Array.FindAll(WorkTable.Items, w => w.OpenId == 0 && w.EventId == 0 && w.WorkType != WORK_TYPE.REST))
 			{
 				user.Works.Add(new WorkData((uint)work.WorkId, 0, 0, 1, 0));
 			}
