@@ -10,8 +10,7 @@ namespace GameServer
 	{
 		/// <summary>
 		/// A new group at the first idol rank of the rank master (char_param: rank 0), with that rank's fan limit and its full
-		/// cohesion (the life of a story live); its decks without members wear deck 1's members and accent (the deck
-		/// check lists all seven decks and reads each one's members and accent).
+		/// cohesion (the life of a story live).
 		/// </summary>
 		private static void GiveGroup(UserRecord user)
 		{
@@ -23,12 +22,6 @@ namespace GameServer
 			user.Group.rank = (uint)first.IdolRank;
 			user.Group.fan_max = (uint)first.FanLimit;
 			user.Group.cohesion = (uint)first.CohesionLimit;
-			JsonDeckData deck1 = user.Deck(1);
-			foreach (JsonDeckData deck in user.Decks.Values.Where(d => d.c.Length == 0))
-			{
-				deck.a = deck1.a;
-				deck.c = deck1.c.Select(m => new JsonDeckCharData { c = m.c, p = m.p, u = m.u }).ToArray();
-			}
 		}
 
 		/// <summary>
