@@ -9,17 +9,11 @@ namespace GameServer
 	public partial class Server
 	{
 		/// <summary>
-		/// A new group's first day, with room for the fans of its rank (char_param).
+		/// A new group's first day (its rank's room for fans: GiveGroup).
 		/// </summary>
 		private static void GiveFirstDay(UserRecord user)
 		{
-			if (CharParamTable.Items == null)
-			{
-				CharParamTable.Load();
-			}
 			user.Group.day = 1;
-			CharParamMst limit = CharParamTable.FindAtIdolRank((int)user.Group.rank);
-			user.Group.fan_max = limit == null ? 0u : (uint)limit.FanLimit;
 		}
 
 		/// <summary>
