@@ -80,6 +80,11 @@ namespace Tests
 			play.Shown(DECK + "OkButton");
 			Assert.Equal("frame_rank_1", play.mHost.Find(DECK + "RankingBar").GetComponent<UISprite>().spriteName);
 			Assert.Equal("chara_icon_chara02", play.mHost.Find(DECK + "Character0/Icon").GetComponent<UISprite>().spriteName);
+
+			// The reward tab: the reward master's tiers, the first (1st place) with the points of the user there.
+			play.Do("tap EventRankingUIRoot/Back/Base/Information/Panel/Frame/RewardListButton");
+			play.Shown("EventRankingUIRoot/Back/Base/List/Reward/ScrollView/WrapContent/0001");
+			Assert.Equal("1234", HomeTests.Label(play, "EventRankingUIRoot/Back/Base/List/Reward/ScrollView/WrapContent/0000/RewardTarget/TargetPoint"));
 		}
 	}
 }

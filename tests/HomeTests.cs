@@ -65,6 +65,9 @@ namespace Tests
 			// The player level master gives level 1 its energy and friend maxima.
 			Assert.Equal(10, PlayerDataManager.EnergyMax);
 			Assert.Equal(10, PlayerDataManager.FriendMax);
+			// Home's load brings the server's comment list: each idol's line for the portrait's speech bubble.
+			play.Shown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			Assert.Equal("Good morning! Shall we practise together today?", PlayerDataManager.GetCharacterComment(1));
 		}
 
 		[Fact]

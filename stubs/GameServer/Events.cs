@@ -3,7 +3,8 @@
 // events.csv, one event a line: event_type (EVENT_TYPE name), event_id, week_type, title, desc, banner_id, banner_link,
 // banner_sort, is_ranking. Each runs through the server's day (Japan time, as the client reads the server clock), with
 // the works of the work master that name its event_id. A ranking event ranks the users on the server by the points
-// their lives for it earned (a live's score), the most first.
+// their lives for it earned (a live's score), the most first; its reward tiers (Master/round_ranking_reward) show the
+// points of the users at their places.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -83,6 +84,24 @@ namespace GameServer
 		{
 			RankingData row = Ranking(eventId).Find(r => r.user_id == user.Player.user_id);
 			return new JsonRankingPoint { a = row.rank, b = row.event_point };
+		}
+
+		/// <summary>
+		/// GET_RANKING_POINT_LIST: for each reward tier of the event (Master/round_ranking_reward), the place and points of
+		/// the user at its lowest place, or at its top where the ranking does not reach so far (NOTIFY_RANKING_POINT_LIST_R).
+		/// </summary>
+		private RESULT_CODE RankingPoints(UserRecord user, object requestParam)
+		{
+			uint eventId = Replies.UInt(requestParam, "event_id");
+			if (RoundRankingRewardTable.Items == null)
+			{
+				RoundRankingRewardTable.Load();
+			}
+			List<RankingData> ranking = Ranking(eventId);
+			user.Values["ranking_point_list"] = RoundRankingRewardTable.Items.Where(t => t.EventId == eventId)
+				.Select(t => ranking.Find(r => r.rank == t.DownNumber) ?? ranking.Find(r => r.rank == t.UpNumber)).Where(r => r != null)
+				.Select(r => new JsonRankingPoint { a = r.rank, b = r.event_point }).ToArray();
+			return RESULT_CODE.SUCCESS;
 		}
 
 		/// <summary>

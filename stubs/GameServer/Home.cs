@@ -1,8 +1,10 @@
 // Stand-in of the game's server: Home's missions, friends, present box and login bonus, kept per user and changed by
-// the shipped masters (Master/mission, login_bonus_*, player_level) and what the client sent.
+// the shipped masters (Master/mission, login_bonus_*, player_level) and what the client sent; the idols' comments of
+// the portrait's speech bubble (a plain shipped list, char_comments.csv: char_id, comment, voice_name, lot).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using LordaNia;
@@ -319,6 +321,11 @@ namespace GameServer
 			if (field.Name == "not_get_present_id_list")
 			{
 				return user.PresentsNotGot.Select(id => id.ToString(CultureInfo.InvariantCulture)).ToArray();
+			}
+			if (field.FieldType == typeof(JsonCharCommentData[]))
+			{
+				return File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "char_comments.csv")).Select(row => row.Split(','))
+					.Select(c => Serializer.push_char_comment_data(new CharCommentData(c[0].ToUInt(), c[1], c[2], c[3].ToUInt()))).ToArray();
 			}
 			return null;
 		}

@@ -463,6 +463,8 @@ namespace GameServer
 				return EndEventLive(user, requestParam);
 			case "GET_RANKING_DETAIL":
 				return RankingDetail(user, requestParam);
+			case "GET_RANKING_POINT_LIST":
+				return RankingPoints(user, requestParam);
 			case "GET_SERIAL_CODE_REWARD":
 				return TakeSerialCode(user, requestParam);
 			case "ACTION_TUTORIAL_MODIFY":
