@@ -99,12 +99,12 @@ namespace Tests
 			}
 			var play = ToSchedule();
 			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
-			int[] fans = new int[2];
-			int[] exps = new int[2];
-			// The second song touched through, then the first song with one of its two markers let pass.
-			foreach (int live in new[] { 0, 1 })
+			int[] fans = new int[3];
+			int[] exps = new int[3];
+			// The second song touched through, then the first song with one of its two markers let pass, twice.
+			foreach (int live in new[] { 0, 1, 2 })
 			{
-				ToSupportSelect(play, live == 0 ? "0000" : "0001");
+				ToSupportSelect(play, "000" + live);
 				uint fanCount = user.Group.fan_count, exp = user.Player.exp, money = user.Player.free_money;
 				StartLive(play, live == 0 ? "0001" : "0000");
 				PlayLive(play, live == 0 ? 99 : 1, () => play.mHost.Find(RESULT + "OkButton") != null);
@@ -128,6 +128,13 @@ namespace Tests
 				Assert.Equal(live == 0 ? new uint[] { 20002 } : new uint[0], ScheduleListManager.WorkIdList.ToArray());
 
 				play.Do("tap " + RESULT + "OkButton");
+				// The third clears the missions of three works and of three lives: each one's dialog opens over the result.
+				foreach (string mission in live < 2 ? new string[0] : new[] { "ワークを3回クリアしよう", "ライブを3回クリアしよう" })
+				{
+					play.Shown("SystemUIRoot/MissionClearDialog/Base/OkButton");
+					Assert.Equal(mission, play.mHost.Find("SystemUIRoot/MissionClearDialog/Base/Comment").GetComponent<UILabel>().text);
+					play.Do("tap SystemUIRoot/MissionClearDialog/Base/OkButton");
+				}
 				Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
 			}
 			Assert.True(fans[0] > fans[1], "fans " + fans[0] + " then " + fans[1]);

@@ -85,6 +85,11 @@ namespace UnityEngine
 				// The screens' root prefabs are saved inactive: every loader of one turns it on
 				// (SetActive(true), or ChangeActive when the screen opens).
 				prefab.mActiveSelf = !name.EndsWith("UIRoot");
+				// Its objects that ship Placeholders files (scripts its content gave them) are built with it.
+				foreach (string child in ShippedFolders("Placeholders/" + name))
+				{
+					prefab.transform.Find(child);
+				}
 				asset = prefab;
 			}
 			else if (typeof(Component).IsAssignableFrom(type))
@@ -141,6 +146,13 @@ namespace UnityEngine
 			{
 				return document.RootElement.ValueKind == JsonValueKind.Array ? document.RootElement.GetArrayLength() : 0;
 			}
+		}
+
+		/// <summary>The folders below the folder at path that hold shipped JSON files, as paths from it, or none.</summary>
+		internal static string[] ShippedFolders(string path)
+		{
+			string folder = ResourcesFolder == null ? null : Path.Combine(ResourcesFolder, path);
+			return folder != null && Directory.Exists(folder) ? Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Where(d => Directory.GetFiles(d, "*.json").Length > 0).Select(d => Path.GetRelativePath(folder, d).Replace('\\', '/')).ToArray() : new string[0];
 		}
 
 		/// <summary>The names of the JSON files shipped in the folder at path (without .json), or none.</summary>
