@@ -128,12 +128,12 @@ namespace Tests
 				Assert.Equal(live == 0 ? new uint[] { 20002 } : new uint[0], ScheduleListManager.WorkIdList.ToArray());
 
 				play.Do("tap " + RESULT + "OkButton");
-				// The third clears the missions of three works and of three lives: each one's dialog opens over the result.
-				foreach (string mission in live < 2 ? new string[0] : new[] { "ワークを3回クリアしよう", "ライブを3回クリアしよう" })
+				// The third clears the mission of three works: its dialog opens over the result, then the one of the mission it opened.
+				foreach (string dialog in live < 2 ? new string[0] : new[] { "MissionClearDialog", "MissionOpenDialog" })
 				{
-					play.Shown("SystemUIRoot/MissionClearDialog/Base/OkButton");
-					Assert.Equal(mission, play.mHost.Find("SystemUIRoot/MissionClearDialog/Base/Comment").GetComponent<UILabel>().text);
-					play.Do("tap SystemUIRoot/MissionClearDialog/Base/OkButton");
+					play.Shown("SystemUIRoot/" + dialog + "/Base/OkButton");
+					Assert.Equal(dialog == "MissionClearDialog" ? "ワークを3回クリアしよう" : "ライブを3回クリアしよう", play.mHost.Find("SystemUIRoot/" + dialog + "/Base/Comment").GetComponent<UILabel>().text);
+					play.Do("tap SystemUIRoot/" + dialog + "/Base/OkButton");
 				}
 				Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
 			}

@@ -344,7 +344,7 @@ namespace GameServer
 		public DateTime LoginDay;
 		public readonly Dictionary<uint, LoginBonusData> LoginBonusCounts = new Dictionary<uint, LoginBonusData>();
 
-		/// <summary>The user's missions: every mission of the master, none cleared at first.</summary>
+		/// <summary>The user's missions: every mission of the master that no other opens, none cleared at first.</summary>
 		public List<MissionData> MissionList()
 		{
 			if (MissionTable.Items == null)
@@ -353,18 +353,18 @@ namespace GameServer
 			}
 			if (mMissions.Count == 0)
 			{
-				mMissions.AddRange(MissionTable.Items.Select(m => new MissionData((uint)m.MissionId, 0, (int)DISP_FLAG.NON)));
+				mMissions.AddRange(MissionTable.Items.Where(m => m.OpenMissionId == 0).Select(m => new MissionData((uint)m.MissionId, 0, (int)DISP_FLAG.NON)));
 			}
 			return mMissions;
 		}
 
 		/// <summary>
 		/// Counts one more for the missions of that clear type (and first param, when given) not cleared yet; one
-		/// that reaches its third param is cleared and its rewards go to the present box.
+		/// that reaches its third param is cleared, its rewards go to the present box and the missions it opens are added.
 		/// </summary>
 		public void CountMissions(MISSION_CLEAR_TYPE clearType, string param1 = null)
 		{
-			foreach (MissionData mission in MissionList().Where(m => m.disp_flag != (int)DISP_FLAG.GET))
+			foreach (MissionData mission in MissionList().Where(m => m.disp_flag != (int)DISP_FLAG.GET).ToList())
 			{
 				MissionMst mst = MissionTable.Find((int)mission.mission_id);
 				if (mst.MissionClearType != clearType || (param1 != null && mst.Param1 != param1))
@@ -377,7 +377,9 @@ namespace GameServer
 					continue;
 				}
 				mission.disp_flag = (int)DISP_FLAG.GET;
-				MissionClears.Add(new MissionClearData(mission.mission_id, new uint[0]));
+				uint[] opened = MissionTable.FindAllAtOpenMissionId((int)mission.mission_id).Select(m => (uint)m.MissionId).ToArray();
+				mMissions.AddRange(opened.Select(id => new MissionData(id, 0, (int)DISP_FLAG.NON)));
+				MissionClears.Add(new MissionClearData(mission.mission_id, opened));
 				MissionsUnseen++;
 				string message = "ミッション「" + mst.Desc + "」達成の報酬です";
 				AddPresent(mst.ItemType1, (uint)mst.ItemId1, (uint)mst.ItemCount1, "ミッション達成報酬", message);
