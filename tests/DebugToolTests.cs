@@ -23,7 +23,7 @@ namespace Tests
 			play.Do("frames 55");
 			for (int bar = 0; bar < 5; bar++)
 			{
-				play.Do("tap TouchArea_" + (bar == 1 ? "L" : "R"));
+				play.Do("tap TimingAdjustUIRoot/TouchArea_" + (bar == 1 ? "L" : "R"));
 				play.Do("frames 72");
 			}
 			const string ADJUST = "TimingAdjustUIRoot/AdjustCheckDialog/Base/";
@@ -32,6 +32,9 @@ namespace Tests
 			play.Do("tap " + ADJUST + "SaveButton");
 			play.Shown("OptionUIRoot/Base/ScrollUI/ScrollView/AlignTimingButton");
 			Assert.Equal(30, UI.RhythmGame.RhythmGameParam.JudgeTimeOffset);
+			// The timing screen's touch areas and markers went with it.
+			Assert.Null(play.mHost.Find("TouchArea_L"));
+			Assert.Null(play.mHost.Find("MarkerRoot"));
 
 			// A new start of the app reads the offset back from the device's save.
 			Common.GameSaveDataManager.JudgeTimeOffset = 0;

@@ -110,8 +110,10 @@ namespace Tests
 			play.TapWhenShown("ShopPayUIRoot/Back/Base/ScrollUI/ScrollView/ShopPayItem/BuyButton");
 			play.TapWhenShown(FRONT + "PurchaseConfirmationWindow/Base/YesButton");
 
-			// The store answers unpaid: the purchase ends in a box, nothing is added.
+			// The store knows the product, the server gives the purchase its transaction and the store ends it cancelled
+			// (unpaid): the server hears the cancel, the box tells of it, nothing is added.
 			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Equal("購入をキャンセルしました。", HomeTests.Label(play, "SystemUIRoot/MessageBox/Background/Message"));
 			Assert.Equal(500, PlayerDataManager.PayMoney);
 			Assert.Equal(500u, server.User((uint)PlayerDataManager.UserId).Player.pay_money);
 

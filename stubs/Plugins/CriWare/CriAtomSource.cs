@@ -26,7 +26,7 @@ public class CriAtomSource : MonoBehaviour
 
 	private Status mStatus = Status.Stop;
 	private bool mIsPaused;
-	private long mTime;
+	private double mTime;
 	private long mLength;
 	private float mLastRealtime;
 
@@ -40,7 +40,7 @@ public class CriAtomSource : MonoBehaviour
 	/// </summary>
 	public long time
 	{
-		get { return mTime; }
+		get { return (long)mTime; }
 	}
 
 	public void Play()
@@ -88,7 +88,7 @@ public class CriAtomSource : MonoBehaviour
 			return;
 		}
 
-		mTime += (long)(delta * 1000f);
+		mTime += delta * 1000.0;
 		if (mTime < mLength)
 		{
 			return;

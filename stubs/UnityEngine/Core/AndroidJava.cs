@@ -154,7 +154,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// The billing plugin: it starts up, but the store sells nothing (unpaid).
+		/// The billing plugin: it starts up and knows the products asked for, but every purchase ends cancelled (unpaid).
 		/// </summary>
 		private static class BillingHelper
 		{
@@ -168,10 +168,14 @@ namespace UnityEngine
 					SendMessageToObject(kObjectName, "OnInitSuccess", "init");
 					break;
 				case "GetDetail":
-					SendMessageToObject(kObjectName, "OnGetDetailFailure", "unpaid: no store");
+					// Each product asked for is known: "id|title|price|description|type".
+					foreach (string id in Convert.ToString(args[0]).Split(','))
+					{
+						SendMessageToObject(kObjectName, "OnGetDetailSuccess", id + "||||inapp");
+					}
 					break;
 				case "Buy":
-					SendMessageToObject(kObjectName, "OnBuyFailure", "unpaid: no store");
+					SendMessageToObject(kObjectName, "OnBuyCancel", "unpaid: no store");
 					break;
 				default:
 					Debug.LogWarning("BillingHelper: no method " + methodName);

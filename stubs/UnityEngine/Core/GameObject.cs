@@ -494,8 +494,9 @@ namespace UnityEngine
 			{
 				return null;
 			}
-			// One that a placeholder screen kept over loads asks for is its own (the next load would take a root away).
-			if (asker != null && asker.gameObject.mIsPlaceholder && asker.gameObject.mDontDestroyOnLoad)
+			// One that a placeholder screen kept over loads asks for is its own (the next load would take a root away), and so is
+			// one that a screen whose content ships as Placeholders files asks for (not content built on demand itself).
+			if (asker != null && asker.gameObject.mIsPlaceholder && (asker.gameObject.mDontDestroyOnLoad || !asker.gameObject.mIsSceneContent && Resources.Ships("Placeholders/" + asker.name)))
 			{
 				return asker.Find(path).gameObject;
 			}

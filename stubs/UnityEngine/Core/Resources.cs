@@ -150,6 +150,12 @@ namespace UnityEngine
 			return folder != null && Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json").Select(Path.GetFileNameWithoutExtension).ToArray() : new string[0];
 		}
 
+		/// <summary>Whether a folder ships at path.</summary>
+		internal static bool Ships(string path)
+		{
+			return ResourcesFolder != null && Directory.Exists(Path.Combine(ResourcesFolder, path));
+		}
+
 		/// <summary>A blank instance: its parameterless constructor if it has one, else no constructor run.</summary>
 		internal static Object CreateBlank(Type type)
 		{
