@@ -142,6 +142,12 @@ namespace Tests
 			play.Shown(SEARCH + "Result/ReutnButton");
 			Assert.Equal(SystemDialogTable.GetMessage(SYSTEM_DIALOG_ID.SUB_MENU_031), Label(play, SEARCH + "Result/ErrorLog"));
 			Assert.Null(play.mHost.Find(SEARCH + "Result/FriendListElement"));
+			// The next search is answered with its own player, not one behind.
+			play.Do("tap " + SEARCH + "Result/ReutnButton");
+			play.Do("type " + SEARCH + "Search/KeyInputSpace 00000001");
+			play.Do("tap " + SEARCH + "Search/SearchButton");
+			play.Shown(SEARCH + "Result/FriendListElement/PlayerNameFrame/PlayerName");
+			Assert.Equal("Rival", Label(play, SEARCH + "Result/FriendListElement/PlayerNameFrame/PlayerName"));
 		}
 	}
 }

@@ -24,6 +24,8 @@ namespace Tests
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/WorkSelectUI/Base/ScrollUI/ScrollView/0000/Base/Frame");
 			play.TapWhenShown("ScheduleUIRoot/Front/Base/TopUI/ProgressButton");
 			play.Shown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
+			// The player's last play, on the clock the client reads: minutes ago, not negative.
+			Assert.Matches("^[0-9]+分前$", play.mHost.Find("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/LastPlayBase/Value").GetComponent<UILabel>().text);
 		}
 
 		/// <summary>A new user from Home into the schedule, as the menu's Schedule button does once its slide is out.</summary>

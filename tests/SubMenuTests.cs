@@ -55,7 +55,7 @@ namespace Tests
 			Assert.NotEqual(0u, Common.GameSaveDataManager.WrongSerialCodeTime);
 			// The code's item waits in the present box, once.
 			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
-			Assert.Single(user.Presents, p => p.title + " " + p.item_type + " " + p.item_count == "WELCOME-STAGE 2 100");
+			Assert.Single(user.Presents, p => p.title + " " + p.item_type + " " + p.item_count + " " + p.message == "WELCOME-STAGE 2 100 シリアルコード「WELCOME-STAGE」の報酬です");
 		}
 
 		private static void Opens(string entry, string shown)

@@ -1,7 +1,7 @@
 // Stand-in of the game's server: the events it holds (a plain shipped list, events.csv), their works and rankings.
 //
 // events.csv, one event a line: event_type (EVENT_TYPE name), event_id, week_type, title, desc, banner_id, banner_link,
-// banner_sort, is_ranking. Each runs through the server's day (Japan time, as the client reads the server clock), with
+// banner_sort, is_ranking. Each runs through the server's day (on the local clock, as the client reads it), with
 // the works of the work master that name its event_id. A ranking event ranks the users on the server by the points
 // their lives for it earned (a live's score), the most first.
 using System;
@@ -17,7 +17,6 @@ namespace GameServer
 	public partial class Server
 	{
 		private const uint DAY_SECONDS = 24 * 60 * 60;
-		private const uint JAPAN_OFFSET_SECONDS = 9 * 60 * 60;
 
 		private static List<EventInfo> mShippedEvents;
 
@@ -49,8 +48,7 @@ namespace GameServer
 		/// </summary>
 		private void HoldEvents(UserRecord user)
 		{
-			uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-			uint open = (now + JAPAN_OFFSET_SECONDS) / DAY_SECONDS * DAY_SECONDS - JAPAN_OFFSET_SECONDS;
+			uint open = (uint)new DateTimeOffset(DateTime.Today).ToUnixTimeSeconds();
 			if (WorkTable.Items == null)
 			{
 				WorkTable.Load();

@@ -13,12 +13,13 @@ namespace GameServer
 
 		/// <summary>
 		/// Room for the costumes one run of each shipped order gives (the gacha refuses a draw that would overfill the
-		/// room: GACHA_010), beside the room a new user has for its own costumes.
+		/// room: GACHA_010), beside the room a new user has for its own costumes; as much for the pictures.
 		/// </summary>
 		private static void GiveGachaRoom(UserRecord user)
 		{
 			LoadGachaTables();
 			user.Player.costume_max += (uint)GachaOrderTable.Items.Sum(o => o.GetSumLineupNum());
+			user.Player.picture_max += (uint)GachaOrderTable.Items.Sum(o => o.GetSumLineupNum());
 		}
 
 		internal static void LoadGachaTables()

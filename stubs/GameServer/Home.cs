@@ -66,15 +66,12 @@ namespace GameServer
 				return RESULT_CODE.SUCCESS;
 			case "GET_OTHER_PLAYER_DATA":
 				{
-					// The other player whose search id was typed (the player's own is no other player).
+					// The other player whose search id was typed (the player's own is no other player); none found: a
+					// player of no user id (the client's INVALID_USER_ID), so the client's handler of each search has its notify.
 					string searchId = Replies.Field(requestParam, "search_id") as string;
 					UserRecord other = mUsers.Values.FirstOrDefault(u => u != user && u.Player.search_id == searchId);
-					if (other == null)
-					{
-						return RESULT_CODE.ERROR_PLAYER_NOT_FOUND;
-					}
-					FriendData known = user.FindFriend(other.Player.user_id);
-					user.Values["friend_data"] = Serializer.push_friend_data(other.AsFriend(known == null ? FRIEND_STATUS.NONE : (FRIEND_STATUS)known.friend_status));
+					FriendData known = other == null ? null : user.FindFriend(other.Player.user_id);
+					user.Values["friend_data"] = Serializer.push_friend_data(other == null ? new FriendData() : other.AsFriend(known == null ? FRIEND_STATUS.NONE : (FRIEND_STATUS)known.friend_status));
 					return RESULT_CODE.SUCCESS;
 				}
 			case "FRIEND_JOIN_REQUEST":

@@ -64,8 +64,8 @@ namespace GameServer
 		/// master's row of the work and rank gives the fans (up to the group's limit), the player's exp (its level from the
 		/// player level master), the money (its least and a share of the rest by the score's way to S) and the deck's
 		/// confidence; the live reward master gives the centre's dance exp on the song (its dance rank from the music rank
-		/// master). The slot, the work and the song's level keep the result; the notifies carry the money got, the
-		/// work's first reward on its first clear and the works the clear opened.
+		/// master). The work and the song's level keep the result (the slot's end: ApplySchedule); the notifies carry the
+		/// money got, the work's first reward on its first clear and the works the clear opened.
 		/// </summary>
 		private static RESULT_CODE EndLive(UserRecord user, object request)
 		{
@@ -118,11 +118,6 @@ namespace GameServer
 				level.disp_flag = (int)DISP_FLAG.LOOK;
 			}
 
-			object slot;
-			if (user.Values.TryGetValue("slot_id", out slot))
-			{
-				user.SlotResults[Convert.ToByte(slot)] = (int)result;
-			}
 			WorkData done = user.Works.Find(w => w.work_id == work.WorkId);
 			bool first = done != null && done.work_result_type < (int)WORK_RESULT_TYPE.D;
 			if (done != null)
@@ -172,10 +167,10 @@ namespace GameServer
 			return RESULT_CODE.SUCCESS;
 		}
 
-		/// <summary>The server clock as the client reads it (CTimeManager: "yyyy/MM/dd HH:mm:ss", Japan time).</summary>
+		/// <summary>The server clock as the client reads it: "yyyy/MM/dd HH:mm:ss", on the local clock (UnixTime.NowDateTime).</summary>
 		public static string Clock()
 		{
-			return DateTime.UtcNow.AddHours(9).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+			return DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>

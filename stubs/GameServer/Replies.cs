@@ -325,8 +325,7 @@ namespace GameServer
 			}
 			if (field.Name == "server_utc" && type == typeof(string))
 			{
-				// The server clock as the client reads it (CTimeManager: "yyyy/MM/dd HH:mm:ss", Japan time).
-				return DateTime.UtcNow.AddHours(9).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+				return Server.Clock();
 			}
 			if (user != null && type == typeof(string) && field.Name == "user_name")
 			{

@@ -42,7 +42,7 @@ namespace GameServer
 			{
 				return RESULT_CODE.ERROR_API_SERIAL_CODE_ALREADY_USED;
 			}
-			user.AddPresent(cells[1].Parse<ITEM_TYPE>(), cells[2].ToUInt(), cells[3].ToUInt(), code, string.Empty);
+			user.AddPresent(cells[1].Parse<ITEM_TYPE>(), cells[2].ToUInt(), cells[3].ToUInt(), code, "シリアルコード「" + code + "」の報酬です");
 			return RESULT_CODE.SUCCESS;
 		}
 	}

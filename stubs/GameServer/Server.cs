@@ -564,10 +564,11 @@ namespace GameServer
 		/// </summary>
 		private static void GiveIdols(UserRecord user)
 		{
-			if (CharTable.Items == null || CostumeTable.Items == null)
+			if (CharTable.Items == null || CostumeTable.Items == null || PictureTable.Items == null)
 			{
 				CharTable.Load();
 				CostumeTable.Load();
+				PictureTable.Load();
 			}
 			JsonDeckData deck = user.Deck(1);
 			List<JsonDeckCharData> members = new List<JsonDeckCharData>();
@@ -594,9 +595,10 @@ namespace GameServer
 			deck.c = members.ToArray();
 			user.WearOnEveryDeck(deck);
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
-			// costume of the masters. And the works that the schedule offers the player from the start: those the work master
+			// costume of the masters; as much for the pictures. And the works that the schedule offers the player from the start: those the work master
 			// opens to all (open id 0, no event; the client adds the rest itself).
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;
+			user.Player.picture_max = (uint)PictureTable.Items.Length;
 			if (WorkTable.Items == null)
 			{
 				WorkTable.Load();
