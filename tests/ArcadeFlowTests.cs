@@ -33,9 +33,15 @@ namespace Tests
 
 			play.TapWhenShown(TOP + "CostumeSetting/ChangeButton");
 			play.TapWhenShown(TUTORIAL_OK);
+			// An empty name is refused and the screen stays as it was: the typed name then leaves it.
+			play.TapWhenShown("ArcadeCostumeUIRoot/Costume2DRoot/Back/Title/BackButton");
+			play.Shown(OK);
+			Assert.Equal("グループ名を入力してください。", Text(play, "SystemUIRoot/MessageBox/Background/Message"));
+			play.TapWhenShown(OK);
 			play.Do("type ArcadeCostumeUIRoot/Costume2DRoot/Back/Base/UnitUI/ChangeGroupNameButton Tester");
 			play.TapWhenShown("ArcadeCostumeUIRoot/Costume2DRoot/Back/Title/BackButton");
 			play.TapWhenShown(OK);
+			Assert.Equal("Tester", play.mServer.User((uint)PlayerDataManager.UserId).Group.group_name);
 
 			play.TapWhenShown(TOP + "MonitorSetSetting/ChangeButton");
 			play.TapWhenShown(TUTORIAL_OK);

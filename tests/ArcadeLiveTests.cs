@@ -84,6 +84,10 @@ namespace Tests
 			play.Do("tap " + TOP + "ReadyButton");
 			play.Shown("SystemUIRoot/ArcadeEnergyLackDialog/Window/CloseButton");
 			Assert.Equal("ArcadeTopScene", Application.loadedLevelName);
+			// Crystals buy the energy back: the confirm box's OK, then the recovery's message once it has closed.
+			play.TapWhenShown("SystemUIRoot/ArcadeEnergyLackDialog/Window/PayMoneyButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+			Assert.True(play.Until(() => HomeTests.Label(play, "SystemUIRoot/MessageBox/Background/Message") == "アーケードエナジーを回復しました。"), play.Screen());
 		}
 	}
 }

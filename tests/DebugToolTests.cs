@@ -137,8 +137,6 @@ namespace Tests
 
 			play.Do("tap StandingPictureTest/Base/CharBase/Right");
 			Assert.Equal("Idol2", HomeTests.Label(play, "StandingPictureTest/Base/CharBase/Label"));
-			play.Do("tap StandingPictureTest/Base/ClothesBase/Right");
-			play.Do("tap StandingPictureTest/Base/ClothesBase/Left");
 			Assert.Equal("Idol2Clothes", HomeTests.Label(play, "StandingPictureTest/Base/ClothesBase/Label"));
 			play.Do("tap StandingPictureTest/Base/CharBase/Left");
 			play.Do("tap StandingPictureTest/Base/CharBase/Left");

@@ -55,8 +55,13 @@ namespace Tests
 			{
 				return;
 			}
+			string loads = string.Empty;
+			Application.logMessageReceived += (text, stackTrace, type) => loads += text.StartsWith("WebView") ? text : string.Empty;
 			var play = Play.LoginToHome();
 			play.Shown("PlayerTopUIRoot/Top/UserStatusUI/LevelLabel");
+			// The day's notice dialog loads the notice list from the server.
+			play.Shown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			Assert.Contains("load " + Common.Settings.GlobalSettings.GetNoticeURL(0), loads);
 
 			Assert.Equal("HomeScene", Application.loadedLevelName);
 			Assert.NotNull(play.mHost.Find("HomeUIRoot/Back/Base/Right/PresentButton"));

@@ -117,10 +117,10 @@ namespace Test
             mSelectedCharIdIndex.mChanged += () => mSelectCharUI.SetText(CharName);
             mSelectedCharIdIndex.mChanged += () => mCharacterImageUI.SetDisp(CharId, true, () => { });
             mSelectedCharIdIndex.mChanged += () => mSelectedFacialType.Value = FacialType.NORMAL;
-            mSelectedCharIdIndex.mChanged += () => mSelectedClothesIndex.Value = 0;
             mSelectedCharIdIndex.mChanged += () => mClothesNameList = CharClothesTable.Items.GetClothesNameList(CharId);
-            mSelectedCharIdIndex.mChanged += () => mSelectedAccIndex.Value = 0;
+            mSelectedCharIdIndex.mChanged += () => mSelectedClothesIndex.Value = 0;
             mSelectedCharIdIndex.mChanged += () => mAccNameList = CharAccTable.Items.GetAccNameList(CharId);
+            mSelectedCharIdIndex.mChanged += () => mSelectedAccIndex.Value = 0;
 
             mSelectedFacialType.mChanged += () => mSelectFaceUI.SetText(FacialName);
             mSelectedFacialType.mChanged += () => mCharacterImageUI.SetFace(mSelectedFacialType.Value, null);

@@ -1,20 +1,21 @@
 using System;
 using UnityEngine;
 using SydeRel;
+using WebViewLibrary;
 
 namespace Common.UI
 {
 	/// <summary>
-	/// The notice dialog: Open shows the notice list, Open(id) one notice, Open(text) the given
-	/// content (a page or message). mOpened runs each time it opens; its close button closes it and
-	/// raises ClosedAct.
+	/// The notice dialog, a web view: Open shows the notice list and Open(id) one notice (the pages
+	/// of GlobalSettings.GetNoticeURL), Open(url) the page a link gives. mOpened runs each time it
+	/// opens; its close button hides the web view, closes it and raises ClosedAct.
 	/// </summary>
 	public class NoticeDialogUI
 	{
-		const string NOTICE_LIST = "";
+		const int NOTICE_LIST = 0;
 
 		readonly GameObject mGameObject;
-		readonly NullableLabelUI mContentLabelUI;
+		readonly IWebView mWebView;
 		readonly NullableLabelUI mTitleLabelUI;
 
 		public Action ClosedAct;
@@ -23,7 +24,8 @@ namespace Common.UI
 		public NoticeDialogUI(GameObject parent, string path)
 		{
 			mGameObject = parent.FindGameObjectWithLog(path);
-			mContentLabelUI = new NullableLabelUI(mGameObject, "Content");
+			mWebView = WebViewCreator.Create(mGameObject.transform);
+			mWebView.SetMarginsFromWidget(mGameObject.FindComponentWithLog<UIWidget>("WebViewArea"), ScreenSize.DEFAULT_SIZE);
 			mTitleLabelUI = new NullableLabelUI(mGameObject, "Title");
 			var closeButtonUI = new WidgetUI(mGameObject, "CloseButton");
 			closeButtonUI.SetClickedSE(IdolButtonType.CLOSE_WINDOW);
@@ -38,20 +40,21 @@ namespace Common.UI
 
 		public void Open(int noticeId)
 		{
-			Open(noticeId.ToString());
+			Open(Settings.GlobalSettings.GetNoticeURL(noticeId));
 		}
 
 		/// <summary>
 		/// A null title leaves the title label as it is.
 		/// </summary>
-		public void Open(string content, string title = null)
+		public void Open(string url, string title = null)
 		{
 			if (title != null)
 			{
 				mTitleLabelUI.SetText(title);
 			}
-			mContentLabelUI.SetText(content);
 			mGameObject.SetActive(true);
+			mWebView.LoadURL(url);
+			mWebView.SafeSetVisibility(true);
 			if (mOpened != null)
 			{
 				mOpened();
@@ -65,6 +68,7 @@ namespace Common.UI
 
 		void Close()
 		{
+			mWebView.SafeSetVisibility(false);
 			mGameObject.SetActive(false);
 			if (ClosedAct != null)
 			{

@@ -131,7 +131,7 @@ namespace UI.ArcadeEnergyLackDialog {
 				string energyConfirmMsg = SystemDialogTable.FormatWith(SYSTEM_DIALOG_ID.SUB_MENU_068, 100);
 				mWindowOpener.mClosed += () => {
 					MessageBox.MessageBoxManager.OpenOkCancelMessageBox(energyConfirmMsg,
-						onReleasedOkButton:() => {
+						onClosedFromOkButton:() => {
 							// The result message and mClose follow whatever isSuccess reports,
 							// since the flag is not checked.
 							PlayerDataManager.SendBuyRecoveryArcade(isSuccess => {

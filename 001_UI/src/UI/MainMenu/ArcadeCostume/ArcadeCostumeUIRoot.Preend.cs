@@ -11,8 +11,8 @@ namespace UI.MainMenu.ArcadeCostume
         /// <param name="onCompleted">閉じるアニメーションを流した後の処理</param>
         private void Preend(Action onCompleted = null)
         {
-            // The back button, escape and every top menu button lead here; only the first call
-            // runs, and input stays blocked from then on.
+            // The back button, escape and every top menu button lead here; one call runs at a
+            // time, and input stays blocked unless the group name is refused (Send).
             if (mIsStartedPreend)
             {
                 return;

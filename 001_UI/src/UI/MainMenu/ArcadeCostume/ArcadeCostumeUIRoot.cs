@@ -572,7 +572,25 @@ namespace UI.MainMenu.ArcadeCostume
 
         private void Send(Action onEnded)
         {
-            GroupDataManager.SendSetGroupName(mGroupName.Value, onEnded);
+            // A refused name (empty, or an NG word) opens its box and leaves the screen as it was,
+            // so the user can type a name and leave again.
+            Action onRefused = () =>
+            {
+                mIsStartedPreend = false;
+                mIsEnded = false;
+                CanEscape = true;
+            };
+            if (mGroupName.Value.IsNullOrWhiteSpace())
+            {
+                onRefused();
+                UI.MessageBox.MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_016);
+                return;
+            }
+            GroupDataManager.SendSetGroupName(mGroupName.Value, onEnded, () =>
+            {
+                onRefused();
+                UI.MessageBox.MessageBoxManager.OpenOkMessageBox(SYSTEM_DIALOG_ID.SYSTEM_017);
+            });
         }
 
         private void PreEnd()
