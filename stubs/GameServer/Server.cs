@@ -419,6 +419,10 @@ namespace GameServer
 			ApplySchedule(name, user, requestParam);
 			HoldEvents(user);
 			CountEnds(name, requestParam, user);
+			if (name == "ACTION_END_LIVE" || name == "ACTION_END_EVENT_LIVE" || name == "ACTION_END_ARCADE_LIVE")
+			{
+				SpendLiveItems(user, requestParam);
+			}
 			user.Player.last_updated = Clock();
 			switch (name)
 			{
@@ -496,6 +500,8 @@ namespace GameServer
 				return EndArcadeLive(user, requestParam);
 			case "ACTION_BUY_ARCADE_RECOVER":
 				return BuyArcadeRecover(user);
+			case "ACTION_USE_ITEM":
+				return UseItem(user, requestParam);
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
 				break;

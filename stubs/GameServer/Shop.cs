@@ -108,6 +108,63 @@ namespace GameServer
 			}
 			return RESULT_CODE.SUCCESS;
 		}
+
+		/// <summary>
+		/// An item used from the item list (ACTION_USE_ITEM): one of it down; the energy drink (RECOVER) fills the energy,
+		/// the arcade drink (RECOVER_ARCADE) the arcade energy, each by its item master's effect param over what has come
+		/// back by the client's rule (a point each 300 seconds; the arcade's each hour), up to its most, from now.
+		/// </summary>
+		private static RESULT_CODE UseItem(UserRecord user, object requestParam)
+		{
+			if (ItemTable.Items == null || PlayerLevelTable.Items == null)
+			{
+				ItemTable.Load();
+				PlayerLevelTable.Load();
+			}
+			JsonUseItemData use = Replies.Field(requestParam, "use_item") as JsonUseItemData;
+			ItemData item = use == null ? null : user.Items.Find(i => i.item_id == use.b && i.item_count > 0);
+			ItemMst mst = item == null ? null : ItemTable.Find((int)item.item_id);
+			if (mst == null)
+			{
+				return RESULT_CODE.ERROR_UNDER_ITEM;
+			}
+			uint now = NowUnixTime();
+			uint add = (uint)SydeRel.StringParseExtensions.ToIntOrDefault(mst.EffectParam);
+			uint Refill(uint energy, uint since, uint seconds, uint most) => Math.Min(most, energy + (now > since ? (now - since) / seconds : 0) + add);
+			switch (mst.ItemEffectType)
+			{
+			case ITEM_EFFECT_TYPE.RECOVER:
+				user.Player.energy = Refill(user.Player.energy, user.Player.recovery_time_ut, 300, (uint)PlayerLevelTable.GetEnergyLimit(user.Player));
+				user.Player.recovery_time_ut = now;
+				break;
+			case ITEM_EFFECT_TYPE.RECOVER_ARCADE:
+				user.Player.arcade_energy = Refill(user.Player.arcade_energy, user.Player.arcade_recovery_time_ut, ARCADE_RECOVERY_SECONDS, ARCADE_ENERGY_MAX);
+				user.Player.arcade_recovery_time_ut = now;
+				break;
+			default:
+				return RESULT_CODE.ERROR_ITEM_USE_UNABLE;
+			}
+			item.item_count--;
+			return RESULT_CODE.SUCCESS;
+		}
+
+		/// <summary>
+		/// The live items a live's end (ACTION_END_LIVE, ACTION_END_ARCADE_LIVE, ACTION_END_EVENT_LIVE's score) reports
+		/// used, one each, taken from the record as the client takes them (LiveScene.UseItemApply).
+		/// </summary>
+		private static void SpendLiveItems(UserRecord user, object requestParam)
+		{
+			object score = Replies.Field(requestParam, "live_score");
+			JsonUseItemData[] used = (score == null ? Replies.Field(requestParam, "use_item_list") : Replies.Field(score, "e")) as JsonUseItemData[];
+			foreach (JsonUseItemData use in used ?? new JsonUseItemData[0])
+			{
+				ItemData item = user.Items.Find(i => i.item_id == use.b && i.item_count > 0);
+				if (item != null)
+				{
+					item.item_count--;
+				}
+			}
+		}
 	}
 
 	public static partial class Replies
@@ -126,6 +183,11 @@ namespace GameServer
 			if (field.FieldType == typeof(JsonPlayerTicketData))
 			{
 				return Serializer.push_player_ticket_data(new PlayerTicketData(user.Player.user_id, user.Tickets));
+			}
+			if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyAfterEnergyR) || field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyAfterArcadeEnergyR))
+			{
+				// The energy and arcade energy (and their recovery times) the record holds after an item's use.
+				return typeof(PlayerData).GetField(field.Name).GetValue(user.Player);
 			}
 			if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyItemListR))
 			{

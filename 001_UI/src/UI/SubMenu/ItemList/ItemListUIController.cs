@@ -287,12 +287,12 @@ namespace UI.SubMenu.ItemList
 
                 // Rounds up: 5 items give 2 full rows plus 1 partial, so limit 3.
                 int limit = itemList.Count / CONTAINER_COUNT + ((0 < itemList.Count % CONTAINER_COUNT) ? 1 : 0);
+                // Cleared before ClearAndCreate, so only the new copies' icons, registered through
+                // mCreatedItem, are left.
+                mScrollIconList.Clear();
                 mScrollViewController.SetLimit(limit);
                 mScrollViewController.ClearAndCreate(scrollItem, CREATE_CONTAINER_NUM);
                 mScrollViewController.ResetPositionDelay();
-                // Clearing after ClearAndCreate leaves only icons registered later, through
-                // mCreatedItem.
-                mScrollIconList.Clear();
             };
             mSelectTabTypeChangeAct += restart;
             mItemListChangeAct += restart;
