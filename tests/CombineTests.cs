@@ -110,6 +110,10 @@ namespace Tests
 			const string EVOLUTION = "EvolutionUIRoot/Back/Base/EvolutionUI/";
 			play.TapWhenShown(EVOLUTION + "LeftBase/Costume/SelectButton");
 			ShowTops(play);
+			// At level 10 its appeal is the master's 100 and the costume growth master's 90.
+			play.Do("wait 1");
+			Assert.Contains(play.mHost.Find(LIST + "CostumeList/ScrollView").transform.Cast<Transform>(), cell => cell.gameObject.activeSelf
+				&& cell.Find("CostumeCardUI/CostValue").GetComponent<UILabel>().text == "10" && cell.Find("CostumeCardUI/AppealValue").GetComponent<UILabel>().text == "190");
 			TapCard(play, "10");
 			play.TapWhenShown(EVOLUTION + "RightBase/StartCombineButton");
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");

@@ -25,9 +25,10 @@ namespace Tests
 			play.Shown(INFO + "Detail/Label");
 			Assert.StartsWith("Play the event's live: its score counts as event points.\nThe ranking", play.mHost.Find(INFO + "Detail/Label").GetComponent<UILabel>().text);
 			Assert.NotNull(play.mHost.Find(INFO + "RankingButton"));
-			// The event's one work of the work master (60001): a rank 1 live, not seen yet.
+			// The event's one work of the work master (60001): a rank 1 live, named, not seen yet.
 			const string CARD = "EventDetailUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/";
 			Assert.Equal("1", play.mHost.Find(CARD + "Frame/Header/Lv").GetComponent<UILabel>().text);
+			Assert.Equal("イベントライブ１：ウィークリーステージ", play.mHost.Find(CARD + "Frame/Contents/Title").GetComponent<UILabel>().text);
 			Assert.Equal("icon_live", play.mHost.Find(CARD + "Frame/Contents/WorkIcon").GetComponent<UISprite>().spriteName);
 			Assert.NotNull(play.mHost.Find(CARD + "NewIcon"));
 			Assert.Null(play.mHost.Find("EventDetailUIRoot/Back/Base/ScrollUI/ScrollView/0001"));

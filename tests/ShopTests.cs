@@ -33,6 +33,7 @@ namespace Tests
 			play.TapWhenShown(ROW + "0000/BuyButton");
 			Assert.Null(play.mHost.Find("ShopUIRoot"));
 			Assert.Equal("Energy Drink", play.mHost.Find(ROW + "0000/Name").GetComponent<UILabel>().text);
+			Assert.Equal("Arcade Drink", play.mHost.Find(ROW + "0003/Name").GetComponent<UILabel>().text);
 			play.TapWhenShown("ShopLineUpUIRoot/Front/PurchaseConfirmationWindow/Base/YesButton");
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
 

@@ -28,6 +28,14 @@ namespace GameServer
 			switch (name)
 			{
 			case "ACTION_DO_SCHEDULE":
+				if (PlayerLevelTable.Items == null)
+				{
+					PlayerLevelTable.Load();
+				}
+				// The energy's recovery time as the client moves it (PlayerDataManager.SetEnergy): on by whole periods of
+				// 300 seconds, or from now when the gauge was full.
+				uint now = NowUnixTime(), since = user.Player.recovery_time_ut;
+				user.Player.recovery_time_ut = user.Player.energy == PlayerLevelTable.GetEnergyLimit(user.Player) ? now : since + (now - since) / 300 * 300;
 				user.Player.free_money = Replies.UInt(requestParam, "after_money");
 				user.Player.energy = Replies.UInt(requestParam, "after_energy");
 				break;

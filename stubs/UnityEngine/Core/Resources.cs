@@ -143,11 +143,15 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>The names of the JSON files shipped in the folder at path (without .json), or none.</summary>
-		internal static string[] ShippedNames(string path)
+		/// <summary>The names of the JSON files shipped in the folder at path (without .json), or of its folders; or none.</summary>
+		internal static string[] ShippedNames(string path, bool folders = false)
 		{
 			string folder = ResourcesFolder == null ? null : Path.Combine(ResourcesFolder, path);
-			return folder != null && Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json").Select(Path.GetFileNameWithoutExtension).ToArray() : new string[0];
+			if (folder == null || !Directory.Exists(folder))
+			{
+				return new string[0];
+			}
+			return folders ? Directory.GetDirectories(folder).Select(Path.GetFileName).ToArray() : Directory.GetFiles(folder, "*.json").Select(Path.GetFileNameWithoutExtension).ToArray();
 		}
 
 		/// <summary>A blank instance: its parameterless constructor if it has one, else no constructor run.</summary>

@@ -297,7 +297,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The scripts that the scene or prefab gave an object built on demand and that no code asks for ship as its
-		/// Placeholders files (Placeholders/&lt;hierarchy path&gt;/&lt;script class&gt;.json): the engine adds them.
+		/// Placeholders files (Placeholders/&lt;hierarchy path&gt;/&lt;script class&gt;.json): the engine adds them. Its
+		/// children there (folders of their own: what code searches for rather than finds by name) are built with it.
 		/// </summary>
 		internal static void AddShippedScripts(GameObject built)
 		{
@@ -314,6 +315,10 @@ namespace UnityEngine
 				{
 					built.AddComponent(type);
 				}
+			}
+			foreach (string child in Resources.ShippedNames("Placeholders/" + path, true))
+			{
+				built.transform.Find(child);
 			}
 		}
 

@@ -70,11 +70,11 @@ namespace UI.SubMenu.ItemList
         }
         
         /// <summary>
-        /// The defaults give a single pick from every tab, opening the detail view on tap, with no
-        /// callbacks and HOME music.
+        /// The defaults give a single pick from every tab, opening the detail view on tap (Send), with
+        /// no callbacks and HOME music.
         /// </summary>
         public ItemListUIRootData() : this(
-            eSelectIconEventType.OpenDetail,
+            eSelectIconEventType.Send,
             1,
             ITEM_EFFECT_TYPE.NON,
             false,
