@@ -501,6 +501,7 @@ namespace GameServer
 			case "ACTION_BUY_ARCADE_RECOVER":
 				return BuyArcadeRecover(user);
 			case "ACTION_USE_ITEM":
+			case "ACTION_USE_ITEM_EXTRA":
 				return UseItem(user, requestParam);
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;

@@ -110,9 +110,10 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// An item used from the item list (ACTION_USE_ITEM): one of it down; the energy drink (RECOVER) fills the energy,
-		/// the arcade drink (RECOVER_ARCADE) the arcade energy, each by its item master's effect param over what has come
-		/// back by the client's rule (a point each 300 seconds; the arcade's each hour), up to its most, from now.
+		/// An item used from the item list (ACTION_USE_ITEM; ACTION_USE_ITEM_EXTRA for the arcade's): one of it down; the
+		/// energy drink (RECOVER) fills the energy, the arcade drink (RECOVER_ARCADE) the arcade energy, each by its item
+		/// master's effect param over what has come back by the client's rule (a point each 300 seconds; the arcade's each
+		/// hour), up to its most, from now.
 		/// </summary>
 		private static RESULT_CODE UseItem(UserRecord user, object requestParam)
 		{

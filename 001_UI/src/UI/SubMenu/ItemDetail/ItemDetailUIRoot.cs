@@ -40,9 +40,9 @@ namespace UI.SubMenu.ItemDetail
 			};
 			mDetailWindow.mUseButtonClicked = () =>
 			{
-				// Defaults to NON, meaning the stamina gauge; only the recover-choice path can
-				// switch it to ARCADE.
-				var useType = ITEM_USE_TYPE.NON;
+				// NON means the stamina gauge; an arcade recovery item refills the arcade gauge
+				// (ARCADE), and the recover-choice path can switch to it.
+				var useType = mItemData.ItemEffectType == ITEM_EFFECT_TYPE.RECOVER_ARCADE ? ITEM_USE_TYPE.ARCADE : ITEM_USE_TYPE.NON;
 				var taskList = new SyncTaskList();
 				// First task asks which gauge to refill for recover-choice items; other items skip
 				// straight on.
