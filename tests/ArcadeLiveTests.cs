@@ -84,6 +84,22 @@ namespace Tests
 			play.Do("tap " + TOP + "ReadyButton");
 			play.Shown("SystemUIRoot/ArcadeEnergyLackDialog/Window/CloseButton");
 			Assert.Equal("ArcadeTopScene", Application.loadedLevelName);
+
+			// An arcade drink bought in the shop's lineup: the dialog's item button, the item list, its detail's use fill the energy.
+			play.Do("tap SystemUIRoot/ArcadeEnergyLackDialog/Window/CloseButton");
+			play.Do("wait 1");
+			Common.LevelLoader.LoadShopLineUpUI();
+			play.TapWhenShown("ShopLineUpUIRoot/Back/Base/ScrollView/0003/BuyButton");
+			play.TapWhenShown("ShopLineUpUIRoot/Front/PurchaseConfirmationWindow/Base/YesButton");
+			play.TapWhenShown(OK);
+			Common.LevelLoader.Load("ArcadeTopUI");
+			play.TapWhenShown(TOP + "ReadyButton");
+			play.TapWhenShown("SystemUIRoot/ArcadeEnergyLackDialog/Window/ItemButton");
+			play.TapWhenShown("ItemListUIRoot/Back/Base/ItemScroll/ScrollView/0000/Item1/ItemCardUI");
+			play.TapWhenShown("ItemDetailUIRoot/Front/ItemDetail/Panel/UseButton");
+			play.TapWhenShown("ItemDetailUIRoot/Front/Panel/ItemUse/Panel/UseButton");
+			play.TapWhenShown(OK);
+			Assert.Equal(5, PlayerDataManager.ArcadeEnergy);
 		}
 	}
 }
