@@ -419,6 +419,10 @@ namespace GameServer
 			ApplySchedule(name, user, requestParam);
 			HoldEvents(user);
 			CountEnds(name, requestParam, user);
+			if (name == "ACTION_END_LIVE" || name == "ACTION_END_EVENT_LIVE" || name == "ACTION_END_ARCADE_LIVE")
+			{
+				SpendLiveItems(user, requestParam);
+			}
 			user.Player.last_updated = Clock();
 			switch (name)
 			{
@@ -498,6 +502,9 @@ namespace GameServer
 				return EndArcadeLive(user, requestParam);
 			case "ACTION_BUY_ARCADE_RECOVER":
 				return BuyArcadeRecover(user);
+			case "ACTION_USE_ITEM":
+			case "ACTION_USE_ITEM_EXTRA":
+				return UseItem(user, requestParam);
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
 				break;
@@ -566,11 +573,12 @@ namespace GameServer
 		/// </summary>
 		private static void GiveIdols(UserRecord user)
 		{
-			if (CharTable.Items == null || CostumeTable.Items == null || PictureTable.Items == null)
+			if (CharTable.Items == null || CostumeTable.Items == null || PictureTable.Items == null || ItemTable.Items == null)
 			{
 				CharTable.Load();
 				CostumeTable.Load();
 				PictureTable.Load();
+				ItemTable.Load();
 			}
 			JsonDeckData deck = user.Deck(1);
 			List<JsonDeckCharData> members = new List<JsonDeckCharData>();
@@ -597,10 +605,11 @@ namespace GameServer
 			deck.c = members.ToArray();
 			user.WearOnEveryDeck(deck);
 			// Room for the costumes (the schedule's work refuses to start with the room full): one place for each
-			// costume of the masters; as much for the pictures. And the works that the schedule offers the player from the start: those the work master
+			// costume of the masters, and so for the pictures and the items. And the works that the schedule offers the player from the start: those the work master
 			// opens to all (open id 0, no event; the client adds the rest itself).
 			user.Player.costume_max = (uint)CostumeTable.Items.Length;
 			user.Player.picture_max = (uint)PictureTable.Items.Length;
+			user.Player.item_max = (uint)ItemTable.Items.Length;
 			if (WorkTable.Items == null)
 			{
 				WorkTable.Load();

@@ -86,7 +86,7 @@ namespace UnityEngine
 				// (SetActive(true), or ChangeActive when the screen opens).
 				prefab.mActiveSelf = !name.EndsWith("UIRoot");
 				// Its objects that ship Placeholders files (scripts its content gave them) are built with it.
-				foreach (string child in ShippedFolders("Placeholders/" + name))
+				foreach (string child in ShippedNames("Placeholders/" + name, true))
 				{
 					prefab.transform.Find(child);
 				}
@@ -148,18 +148,15 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>The folders below the folder at path that hold shipped JSON files, as paths from it, or none.</summary>
-		internal static string[] ShippedFolders(string path)
+		/// <summary>The names of the JSON files shipped in the folder at path (without .json), or of its folders; or none.</summary>
+		internal static string[] ShippedNames(string path, bool folders = false)
 		{
 			string folder = ResourcesFolder == null ? null : Path.Combine(ResourcesFolder, path);
-			return folder != null && Directory.Exists(folder) ? Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Where(d => Directory.GetFiles(d, "*.json").Length > 0).Select(d => Path.GetRelativePath(folder, d).Replace('\\', '/')).ToArray() : new string[0];
-		}
-
-		/// <summary>The names of the JSON files shipped in the folder at path (without .json), or none.</summary>
-		internal static string[] ShippedNames(string path)
-		{
-			string folder = ResourcesFolder == null ? null : Path.Combine(ResourcesFolder, path);
-			return folder != null && Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json").Select(Path.GetFileNameWithoutExtension).ToArray() : new string[0];
+			if (folder == null || !Directory.Exists(folder))
+			{
+				return new string[0];
+			}
+			return folders ? Directory.GetDirectories(folder).Select(Path.GetFileName).ToArray() : Directory.GetFiles(folder, "*.json").Select(Path.GetFileNameWithoutExtension).ToArray();
 		}
 
 		/// <summary>Whether a folder ships at path.</summary>
