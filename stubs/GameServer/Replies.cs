@@ -219,6 +219,11 @@ namespace GameServer
 				{
 					return arcade;
 				}
+				object invite = InviteValue(field, user);
+				if (invite != null)
+				{
+					return invite;
+				}
 				if (type == typeof(JsonUserData))
 				{
 					return Serializer.push_user_data(user.User);

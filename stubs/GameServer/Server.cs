@@ -379,6 +379,11 @@ namespace GameServer
 					{
 						return RESULT_CODE.ERROR_USER_CREATE;
 					}
+					RESULT_CODE invited = Invite(auth.i);
+					if (invited != RESULT_CODE.SUCCESS)
+					{
+						return invited;
+					}
 					session.User = CreateUser(auth.u, auth.n, auth.a, auth.i);
 					return RESULT_CODE.SUCCESS;
 				}
