@@ -23,12 +23,21 @@ namespace Tests
 			Assert.Equal("1", play.mHost.Find(costume + "DeckNumber/Current").GetComponent<UILabel>().text);
 			Assert.Equal("7", play.mHost.Find(costume + "DeckNumber/Max").GetComponent<UILabel>().text);
 			Assert.Equal("300", play.mHost.Find(costume + "CostumeUI/Appeal/Text").GetComponent<UILabel>().text);
+			// The deck's picture slots, all five numbered (the server answers each deck with its five slots).
+			play.Do("wait 1");
+			play.Do("tap " + costume + "CostumeUI/PictureSetButton");
+			play.Shown(costume + "PictureUI/PictureList/0005/0005/Number");
+			for (int slot = 1; slot <= 5; slot++)
+			{
+				Assert.Equal(slot.ToString(), play.mHost.Find(costume + "PictureUI/PictureList/000" + slot + "/000" + slot + "/Number").GetComponent<UILabel>().text);
+			}
 		}
 
 		/// <summary>
 		/// Deck 2 paged in (a new user's every deck has the first's members), its centre's top changed for the right
-		/// idol's (costume 302; the list shows the newest first), and the screen left: deck 2's members all wear it (a
-		/// top is the unit's), still after a new login, and deck 1 keeps its own.
+		/// idol's (costume 302; the list shows the newest first, and its sort says so), and the screen left: deck 2's
+		/// members all wear it (a top is the unit's), still after a new login, and deck 1 keeps its own; every picture
+		/// deck still has its five slots.
 		/// </summary>
 		[Fact]
 		public void ACostumeChangedOnDeckTwoIsStillWornAfterANewLogin()
@@ -44,7 +53,9 @@ namespace Tests
 			play.Do("wait 1");
 			play.Do("tap " + costume + "Base/Arrows/RightArrow");
 			play.Do("tap " + costume + "Base/CostumeUI/AccentCostume/CostumeIcon/Top/CostumeCardUI");
-			play.TapWhenShown("CostumeListUIRoot/Back/Base/CostumeList/ScrollView/0000/CostumeCardUI");
+			play.Shown("CostumeListUIRoot/Back/Base/CostumeList/ScrollView/0000/CostumeCardUI");
+			Assert.Equal("並び替え：入手順（新しい順）", play.mHost.Find("CostumeListUIRoot/Back/Base/SortButton").GetComponent<UILabel>().text);
+			play.Do("tap CostumeListUIRoot/Back/Base/CostumeList/ScrollView/0000/CostumeCardUI");
 			play.Shown(costume + "Base/CostumeUI/Appeal/Text");
 			play.Do("wait 1");
 			play.Do("tap " + costume + "Title/BackButton");
@@ -62,6 +73,8 @@ namespace Tests
 			var decks = CostumeDeckListManager.DeckList.List;
 			Assert.All(decks.FindAtDeckId(2).deck_char_list, m => Assert.Equal(302, m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
 			Assert.All(decks.FindAtDeckId(1).deck_char_list, m => Assert.Equal(102, m.GetCostumeData(COSTUME_TYPE.TOP).CostumeId));
+			Assert.Equal(7, PictureDeckListManager.List.Count);
+			Assert.All(PictureDeckListManager.List, d => Assert.Equal(5, d.picture_uniq_id_list.Length));
 		}
 
 		[Fact]

@@ -73,6 +73,8 @@ namespace Tests
 			// Home's load brings the server's comment list: each idol's line for the portrait's speech bubble.
 			play.Shown("HomeUIRoot/Front/NoticeDialog/CloseButton");
 			Assert.Equal("Good morning! Shall we practise together today?", PlayerDataManager.GetCharacterComment(1));
+			// And the server's feed lines, which the top bar's ticker runs one after another.
+			Assert.StartsWith("Welcome! Take on works in the schedule to win your group new fans.    The Weekly Live Event", Label(play, "PlayerTopUIRoot/Bottom/Telop/TelopLabel1"));
 		}
 
 		[Fact]

@@ -51,6 +51,16 @@ namespace Tests
 			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
 			Assert.Null(play.mHost.Find("ShopLineUpUIRoot/Front/PurchaseConfirmationWindow/Base"));
 			Assert.Equal(10000u, user.Player.free_money);
+
+			// The drink seen in the sub menu's item list (its detail opened): the server keeps it seen, new no more at the next login.
+			play.Do("tap SystemUIRoot/MessageBox/Background/Buttons/Center");
+			play.Do("wait 2");
+			play.Do("tap PlayerTopUIRoot/Bottom/ShortCutButton/SubMenuButton");
+			play.TapWhenShown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/ItemList");
+			play.Shown("ItemListUIRoot/Back/Base/ItemScroll/ScrollView/0000/Item0/NewIcon");
+			play.Do("tap ItemListUIRoot/Back/Base/ItemScroll/ScrollView/0000/Item0/ItemCardUI");
+			play.Shown("ItemDetailUIRoot/Front/ItemDetail/Panel/CloseButton");
+			Assert.True(HomeTests.Waiting(play, () => user.Items.Single(i => i.item_id == 1).disp_flag == (int)DISP_FLAG.LOOK, 5));
 		}
 
 		[Fact]

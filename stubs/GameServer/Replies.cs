@@ -269,8 +269,12 @@ namespace GameServer
 				}
 				if (type == typeof(JsonPictureDeckData[]) && !user.Values.ContainsKey(field.Name))
 				{
-					// One empty picture deck beside each deck (the player's deck slots), until the player sets them (ACTION_SET_PICTURE_DECK).
-					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[0] }).ToArray();
+					// One picture deck of five empty slots (the client's SelectedPictureDeckList) beside each deck, until the player sets them (ACTION_SET_PICTURE_DECK).
+					return user.Decks.Keys.Select(d => new JsonPictureDeckData { a = (byte)d, b = new uint[5] }).ToArray();
+				}
+				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyFeedListR))
+				{
+					return FeedLines();
 				}
 				if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyStoryListR))
 				{

@@ -219,7 +219,7 @@ namespace GameServer
 			}
 			if (pathAndQuery.Contains("tips="))
 			{
-				return "[]";
+				return TipIds();
 			}
 			if (pathAndQuery.EndsWith("/AssetBundle/AssetBundleVersionList.csv"))
 			{
@@ -505,6 +505,9 @@ namespace GameServer
 			case "ACTION_USE_ITEM":
 			case "ACTION_USE_ITEM_EXTRA":
 				return UseItem(user, requestParam);
+			case "CHECK_ITEM":
+				user.CheckItem(Replies.Field(requestParam, "item_uniq_id") as string);
+				break;
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
 				break;
