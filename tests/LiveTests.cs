@@ -103,6 +103,7 @@ namespace Tests
 			GameServer.UserRecord user = play.mServer.User((uint)PlayerDataManager.UserId);
 			int[] fans = new int[3];
 			int[] exps = new int[3];
+			int[] grades = { 3, 4, 4 };
 			// The second song touched through, then the first song with one of its two markers let pass, twice.
 			foreach (int live in new[] { 0, 1, 2 })
 			{
@@ -128,6 +129,13 @@ namespace Tests
 				Assert.Equal((int)rank, user.SlotResults[(byte)(live + 1)]);
 				// The first clear of live 99999 opens the works of its work pack row's group (20002); the next, none.
 				Assert.Equal(live == 0 ? new uint[] { 20002 } : new uint[0], ScheduleListManager.WorkIdList.ToArray());
+				// Work stars: live 20001's S gives its 3, past the first reward's 2 (an energy drink, into the present box);
+				// live 20002's B its 1, reaching the second's 4 (a Score Up); that B again adds none. The result shows the
+				// stars still needed for the next reward (4, then 6).
+				Assert.Equal(live == 0 ? WORK_RESULT_TYPE.S : WORK_RESULT_TYPE.B, rank);
+				Assert.Equal((uint)grades[live], user.Player.work_grade);
+				Assert.Equal(live == 0 ? "1" : "2", play.mHost.Find(RESULT + "ResultUI/NextBase/StarCount").GetComponent<UILabel>().text);
+				Assert.Equal(live == 0 ? new uint[] { 1 } : new uint[] { 1, 3 }, user.Presents.Where(p => p.item_type == (byte)ITEM_TYPE.CONSUMABLE).Select(p => p.item_id).ToArray());
 
 				play.Do("tap " + RESULT + "OkButton");
 				// The third clears the mission of three works: its dialog opens over the result, then the one of the mission it opened.
@@ -138,6 +146,7 @@ namespace Tests
 					play.Do("tap SystemUIRoot/" + dialog + "/Base/OkButton");
 				}
 				Assert.True(play.Until(() => Object.FindObjectOfType<UI.MainMenu.Schedule.ScheduleUIRoot>() != null), play.Screen());
+				Assert.Equal(grades[live], PlayerDataManager.WorkGrade);
 			}
 			Assert.True(fans[0] > fans[1], "fans " + fans[0] + " then " + fans[1]);
 		}

@@ -429,6 +429,9 @@ namespace GameServer
 			case ITEM_TYPE.FRIEND_POINT:
 				Player.friend_point += count;
 				return true;
+			case ITEM_TYPE.CONSUMABLE:
+				Give(type, itemId, count);
+				return true;
 			case ITEM_TYPE.COSTUME:
 				if (Player.costume_max < Costumes.Count + count)
 				{

@@ -122,6 +122,7 @@ namespace GameServer
 			bool first = done != null && done.work_result_type < (int)WORK_RESULT_TYPE.D;
 			if (done != null)
 			{
+				user.AddWorkGrade(work, done.work_result_type, result);
 				done.high_score = Math.Max(done.high_score, (uint)score);
 				done.work_result_type = Math.Max(done.work_result_type, (int)result);
 			}

@@ -137,6 +137,7 @@ namespace GameServer
 				WorkData kept = Works.Find(w => w.work_id == work.WorkId);
 				if (kept != null)
 				{
+					AddWorkGrade(work, kept.work_result_type, rank);
 					kept.high_score = Math.Max(kept.high_score, score);
 					kept.work_result_type = Math.Max(kept.work_result_type, (int)rank);
 				}

@@ -236,6 +236,14 @@ namespace UI.LiveMenu
 				data.mGoodCount, data.mGoodRate,
 				data.mMissCount, data.mMissRate);
 			mResultUI.SetNextNeedStarCount(data.mNextNeedStarCount);
+			if (data.mNextStarRewardMst != null)
+			{
+				mResultUI.SetNextReward(data.mNextStarRewardMst.ItemType, data.mNextStarRewardMst.ItemId, data.mNextStarRewardMst.ItemCount);
+			}
+			else
+			{
+				mResultUI.ShowOffReward();
+			}
 			mResultUI.SetNewRecordActive(data.mHighScore < data.mScore);
 			mResultUI.SetScoreGauge(0f);
 

@@ -696,10 +696,9 @@ namespace UI.RhythmGame
             if (nextRewardMst != null)
             {
                 data.mNextStarRewardMst = nextRewardMst;
-                // This count is the gap between the threshold after the play and the threshold
-                // before it, not between the new star count and the threshold. It reads
-                // curRewardMst, which is null when no threshold lies above curStarNum.
-                data.mNextNeedStarCount = nextRewardMst.WorkGradeCount - curRewardMst.WorkGradeCount;	// 次のランクまでに必要な星数を表示
+                // The stars still needed after the play. For example, a threshold of 10 with 7
+                // stars held after the play gives 3.
+                data.mNextNeedStarCount = nextRewardMst.WorkGradeCount - nextStarNum;	// 次のランクまでに必要な星数を表示
             }
         }
 
@@ -942,11 +941,11 @@ namespace UI.RhythmGame
 		int GetRankToStar( LIVE_CLEAR_RANK rank )
 		{
 			int star = 0;
-			// For clear ranks the count runs C = 1, B = 2, A or better = 3, so the enum values
-			// must rise with better ranks, the opposite order from WORK_RESULT_TYPE.
-			if( rank>=LIVE_CLEAR_RANK.C ){ star ++; }
-			if( rank>=LIVE_CLEAR_RANK.B ){ star ++; }
+			// For clear ranks the count runs S = 3, A = 2, B = 1 and below that 0, as for the
+			// result type it is kept as (the work's best, WorkResultTypeUtils.ToStarCount).
+			if( rank>=LIVE_CLEAR_RANK.S ){ star ++; }
 			if( rank>=LIVE_CLEAR_RANK.A ){ star ++; }
+			if( rank>=LIVE_CLEAR_RANK.B ){ star ++; }
 			return star;
 		}
 
