@@ -39,7 +39,7 @@ namespace Tests
 		}
 
 		/// <summary>The support select's first player, the deck check's OK, the song at that place of the list, EASY and OK: the live starts.</summary>
-		private static void StartLive(Play play, string song)
+		internal static void StartLive(Play play, string song)
 		{
 			play.TapWhenShown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
 			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
@@ -63,7 +63,7 @@ namespace Tests
 		/// Plays the rhythm game as a player does until the live is over: the first `touched` markers are touched on their
 		/// side when their just time comes (a pair on both sides at once, a hold let go at its end), the rest let pass.
 		/// </summary>
-		private static void PlayLive(Play play, int touched, System.Func<bool> over)
+		internal static void PlayLive(Play play, int touched, System.Func<bool> over)
 		{
 			var done = new HashSet<object>();
 			var releases = new List<KeyValuePair<long, string>>();

@@ -289,7 +289,7 @@ namespace GameServer
 			if (field.FieldType == typeof(JsonNoticeData))
 			{
 				int waiting = user.Presents.Count(p => p.item_type != (byte)ITEM_TYPE.NON && p.disp_flag != (byte)DISP_FLAG.GET);
-				return Serializer.push_notice_data(new NoticeData { Present = waiting, FriendRequest = user.FriendAccepts.Count, Mission = user.MissionsUnseen });
+				return Serializer.push_notice_data(new NoticeData { Present = waiting, FriendRequest = user.FriendAccepts.Count, Mission = user.MissionsUnseen, SpecialStory = user.SpecialStoriesUnseen });
 			}
 			if (field.DeclaringType == typeof(GameClientProtocol.RecvParamNotifyFriendRequestListR))
 			{

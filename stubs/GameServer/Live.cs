@@ -102,6 +102,7 @@ namespace GameServer
 			{
 				chara.confidence = Math.Min(chara.confidence + (chara.char_id == centre ? reward.AddCenterConfidence : reward.AddOtherConfidence), limits == null ? int.MaxValue : limits.ConfidenceLimit);
 			}
+			user.ReleaseSpecialStories();
 
 			MusicMst played = MusicTable.FindAtMusicUniqId((int)Convert.ToUInt32(user.Values.GetValueOrDefault("music_uniq_id", 0u)));
 			MusicData song = played == null ? null : user.Musics.Find(m => m.music_id == played.MusicId && m.char_id == centre);

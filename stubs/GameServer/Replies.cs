@@ -276,6 +276,10 @@ namespace GameServer
 				{
 					return DayStories(user);
 				}
+				if (type == typeof(JsonSpStoryData[]))
+				{
+					return SpecialStoryLog(user);
+				}
 				if (type == typeof(JsonStoryData[]) && field.Name == "main_story_log_list")
 				{
 					// The stories the player has read through (ACTION_END_STORY), shown as seen.

@@ -131,6 +131,7 @@ namespace GameServer
 					chara.expressive = raise(chara.expressive, lessonAmount(lesson == null ? 0f : lesson.Expressive), l => l.ExpressiveLimit);
 					members.Add(new LessonCharParamData(chara.char_id, (uint)chara.expressive));
 				}
+				ReleaseSpecialStories();
 				Values["lesson_param_data"] = Serializer.push_lesson_param_data(new LessonParamData(Group.cohesion, members.ToArray()));
 				// The money over the row's least (the client shows the least plus this, up to the row's most).
 				Values["player_param_data"] = Serializer.push_player_param_data(new PlayerParamData((uint)Math.Max(0, reward.AddFreeMoney - reward.AddFreeMoneyMin)));

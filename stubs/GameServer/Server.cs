@@ -521,7 +521,7 @@ namespace GameServer
 			case "ACTION_BUY_ADDITION_PICTURE":
 				return BuyShopTop(user, UI.SubMenu.Shop.ShopTopUIPurchaseWindow.WindowType.AdditionPicture);
 			case "ACTION_END_STORY":
-				if (!user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
+				if (!ReadSpecialStory(user, Replies.UInt(requestParam, "story_id")) && !user.Stories.Contains(Replies.UInt(requestParam, "story_id")))
 				{
 					user.Stories.Add(Replies.UInt(requestParam, "story_id"));
 				}

@@ -697,7 +697,7 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Scene content the game's scenes share: its persistent object "Global" (a MonoBehaviour class of that
-		/// name, which keeps itself over loads) when none is alive, and its system UI and player top scenes; made
+		/// name, which keeps itself over loads) when none is alive, and its system UI, player top and reward acquire scenes; made
 		/// before the scene's root, so a screen that
 		/// drives things itself destroys it in its Awake.
 		/// </summary>
@@ -715,9 +715,9 @@ namespace UnityEngine
 				new GameObject("Global", false, true).AddComponent(global);
 			}
 			// The game's scenes after its start screens (which bring their own message boxes and destroy these
-			// roots) also hold its system UI and player top scenes, whose roots ("SystemUIRoot",
-			// "PlayerTopUIRoot") keep themselves over loads: loaded again when their root is gone.
-			foreach (string shared in new string[] { "SystemScene", "PlayerTopScene" })
+			// roots) also hold its system UI, player top and reward acquire scenes, whose roots ("SystemUIRoot",
+			// "PlayerTopUIRoot", "RewardAcquireUIRoot") keep themselves over loads: loaded again when their root is gone.
+			foreach (string shared in new string[] { "SystemScene", "PlayerTopScene", "RewardAcquireScene" })
 			{
 				if (Application.sLoadedLevelName == "LogoUI" || Application.sLoadedLevelName == "TitleUI")
 				{
