@@ -31,10 +31,10 @@ namespace GameServer
 
 	public sealed partial class UserRecord
 	{
-		/// <summary>CHECK_ITEM: the item (by its unique id, sent as text) is seen, and shows no new icon again.</summary>
-		public void CheckItem(string itemUniqId)
+		/// <summary>CHECK_ITEM: the item (by its unique id) is seen, and shows no new icon again.</summary>
+		public void CheckItem(uint itemUniqId)
 		{
-			ItemData item = Items.Find(i => i.item_uniq_id.ToString() == itemUniqId);
+			ItemData item = Items.Find(i => i.item_uniq_id == itemUniqId);
 			if (item != null && item.disp_flag == (int)DISP_FLAG.NON)
 			{
 				item.disp_flag = (int)DISP_FLAG.LOOK;

@@ -511,7 +511,7 @@ namespace GameServer
 			case "ACTION_USE_ITEM_EXTRA":
 				return UseItem(user, requestParam);
 			case "CHECK_ITEM":
-				user.CheckItem(Replies.Field(requestParam, "item_uniq_id") as string);
+				user.CheckItem(Replies.UInt(requestParam, "item_uniq_id"));
 				break;
 			case "SET_BILLING_BIRTH_YEAR_MONTH":
 				user.User.birth_year_month = Replies.Field(requestParam, "birth_year_month") as string ?? user.User.birth_year_month;
