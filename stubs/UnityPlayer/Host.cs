@@ -190,8 +190,10 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// drag PATH: drags the scroll view that holds that item and lets go with the item nearest the centre; the
-		/// view's UICenterOnChild centres on it (as NGUI does at the drag's end).
+		/// drag PATH: drags the scroll view that holds that item and lets go with it at the view's centre. A view's
+		/// UICenterOnChild centres on it (as NGUI does at the drag's end); a view without one moves its content by as much
+		/// (MoveRelative, so its wrap content reuses its rows) and, let go, is held within the content's ends
+		/// (RestrictWithinBounds). Content that all fits in the view does not move.
 		/// </summary>
 		private void DragToCentre(string path, TextWriter output)
 		{
@@ -203,17 +205,35 @@ namespace UnityPlayer
 			}
 			Transform item = target.transform;
 			// GetComponents: a placeholder would build a missing component on GetComponent.
-			while (item.parent != null && item.parent.GetComponents<UICenterOnChild>().Length == 0)
+			while (item.parent != null && item.parent.GetComponents<UICenterOnChild>().Length == 0 && item.parent.GetComponents<UIScrollView>().Length == 0)
 			{
 				item = item.parent;
 			}
 			if (item.parent == null)
 			{
-				output.WriteLine("not in a centring scroll view: {0}", path);
+				output.WriteLine("not in a scroll view: {0}", path);
 				return;
 			}
-			item.parent.GetComponents<UICenterOnChild>()[0].CenterOn(item);
-			output.WriteLine("dragged {0} to the centre", path);
+			UICenterOnChild[] centring = item.parent.GetComponents<UICenterOnChild>();
+			if (centring.Length > 0)
+			{
+				centring[0].CenterOn(item);
+				output.WriteLine("dragged {0} to the centre", path);
+				return;
+			}
+			UIScrollView view = item.parent.GetComponents<UIScrollView>()[0];
+			if (!view.GetShouldMove())
+			{
+				output.WriteLine("did not move {0}: its list all fits in the view", path);
+				return;
+			}
+			Vector4 clip = view.panel.finalClipRegion;
+			Vector3 offset = view.transform.InverseTransformPoint(target.transform.position) - new Vector3(clip.x, clip.y, 0f);
+			Vector3 before = view.transform.localPosition;
+			view.MoveRelative(new Vector3(view.canMoveHorizontally ? -offset.x : 0f, view.canMoveVertically ? -offset.y : 0f, 0f));
+			view.RestrictWithinBounds();
+			Vector3 moved = view.transform.localPosition - before;
+			output.WriteLine("dragged {0} towards the centre: the content moved by ({1:0}, {2:0})", path, moved.x, moved.y);
 		}
 
 		/// <summary>

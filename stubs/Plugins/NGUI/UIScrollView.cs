@@ -189,9 +189,9 @@ public class UIScrollView : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves the content back so the view does not show past its ends.
+	/// Moves the content back so the view does not show past its ends (as a drag's release does).
 	/// </summary>
-	void RestrictWithinBounds()
+	public void RestrictWithinBounds()
 	{
 		UIPanel p = panel;
 		Bounds b = bounds;
