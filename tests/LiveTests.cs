@@ -136,6 +136,14 @@ namespace Tests
 				Assert.Equal((uint)grades[live], user.Player.work_grade);
 				Assert.Equal(live == 0 ? "1" : "2", play.mHost.Find(RESULT + "ResultUI/NextBase/StarCount").GetComponent<UILabel>().text);
 				Assert.Equal(live == 0 ? new uint[] { 1 } : new uint[] { 1, 3 }, user.Presents.Where(p => p.item_type == (byte)ITEM_TYPE.CONSUMABLE).Select(p => p.item_id).ToArray());
+				// Once the OK button shows, a finger held on the next reward's icon opens that item's detail (a Score Up, then a gacha ticket).
+				play.Do("press " + RESULT + "ResultUI/NextBase/ItemCardUI");
+				play.Do("wait 1");
+				play.Do("release " + RESULT + "ResultUI/NextBase/ItemCardUI");
+				play.Shown("SystemUIRoot/ItemDetailDialog/Base/OkButton");
+				Assert.Equal(live == 0 ? "Score Up" : "Gacha Ticket", play.mHost.Find("SystemUIRoot/ItemDetailDialog/Base/ItemNameText").GetComponent<UILabel>().text);
+				play.Do("tap SystemUIRoot/ItemDetailDialog/Base/OkButton");
+				play.Shown(RESULT + "OkButton");
 
 				play.Do("tap " + RESULT + "OkButton");
 				// The third clears the mission of three works: its dialog opens over the result, then the one of the mission it opened.

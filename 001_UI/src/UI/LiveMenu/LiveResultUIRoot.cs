@@ -188,6 +188,8 @@ namespace UI.LiveMenu
 			tasks.AddTask(onEnded =>
 			{
 				mOkButtonUI.SetActive(true);
+				mResultUI.SetNextRewardPress(true);
+				mCommonResultUI.SetNextRewardPress(true);
 				mOkButtonUI.mClicked = () =>
 				{
 					mOkButtonUI.mClicked = null;
