@@ -129,6 +129,8 @@ namespace Tests
 				Assert.Equal((int)rank, user.SlotResults[(byte)(live + 1)]);
 				// The first clear of live 99999 opens the works of its work pack row's group (20002); the next, none.
 				Assert.Equal(live == 0 ? new uint[] { 20002 } : new uint[0], ScheduleListManager.WorkIdList.ToArray());
+				// The reward list: the row's items (live 20001's S, an energy drink; B, none).
+				Assert.Equal(live == 0 ? new[] { 1 } : new int[0], ScheduleListManager.WorkRewardList.Select(r => r.ItemId).ToArray());
 				// Work stars: live 20001's S gives its 3, past the first reward's 2 (an energy drink, into the present box);
 				// live 20002's B its 1, reaching the second's 4 (a Score Up); that B again adds none. The result shows the
 				// stars still needed for the next reward (4, then 6).

@@ -62,10 +62,10 @@ namespace GameServer
 		/// The end of the schedule's live (ACTION_END_LIVE) that the last ACTION_DO_SCHEDULE started, with the song the last
 		/// ACTION_BEGIN_LIVE played: the rank is the client's score against the live master's borders; the work reward
 		/// master's row of the work and rank gives the fans (up to the group's limit), the player's exp (its level from the
-		/// player level master), the money (its least and a share of the rest by the score's way to S) and the deck's
-		/// confidence; the live reward master gives the centre's dance exp on the song (its dance rank from the music rank
+		/// player level master), the money (its least and a share of the rest by the score's way to S), the deck's
+		/// confidence and its items; the live reward master gives the centre's dance exp on the song (its dance rank from the music rank
 		/// master). The work and the song's level keep the result (the slot's end: ApplySchedule); the notifies carry the
-		/// money got, the work's first reward on its first clear and the works the clear opened.
+		/// money got, the items, the work's first reward on its first clear and the works the clear opened.
 		/// </summary>
 		private static RESULT_CODE EndLive(UserRecord user, object request)
 		{
@@ -94,6 +94,7 @@ namespace GameServer
 			user.Player.free_money += money;
 			// The client shows the least money plus the amount the notify carries.
 			user.Values["player_param_data"] = Serializer.push_player_param_data(new PlayerParamData(money - (uint)reward.AddFreeMoneyMin));
+			user.GiveWorkRewardItems(reward);
 
 			JsonDeckData deck = user.Deck(Convert.ToUInt32(user.Values.GetValueOrDefault("deck_id", user.Group.deck_id)));
 			uint centre = deck.c.Where(m => m.p == (int)POSITION_TYPE.CENTER).Select(m => m.c).FirstOrDefault();

@@ -25,6 +25,7 @@ namespace GameServer
 		{
 			user.Values.Remove("lesson_param_data");
 			user.Values.Remove("player_param_data");
+			user.Values.Remove("work_reward_list");
 			switch (name)
 			{
 			case "ACTION_DO_SCHEDULE":
@@ -91,7 +92,7 @@ namespace GameServer
 		/// money and experience, the group its fans and the deck's members their confidence; a lesson's row of the
 		/// lesson param reward master raises the group's cohesion and the members' expressive by its base param
 		/// times each rate, within its add range; each up to its limit for the group's rank (char_param). The work
-		/// keeps its best rank and score. The lesson and player param rewards are kept for the end's notifies.
+		/// keeps its best rank and score. The lesson and player param rewards, and the row's items, are kept for the end's notifies.
 		/// </summary>
 		public void EndWork(byte slot, WORK_RESULT_TYPE rank, uint score)
 		{
@@ -135,6 +136,7 @@ namespace GameServer
 				Values["lesson_param_data"] = Serializer.push_lesson_param_data(new LessonParamData(Group.cohesion, members.ToArray()));
 				// The money over the row's least (the client shows the least plus this, up to the row's most).
 				Values["player_param_data"] = Serializer.push_player_param_data(new PlayerParamData((uint)Math.Max(0, reward.AddFreeMoney - reward.AddFreeMoneyMin)));
+				GiveWorkRewardItems(reward);
 				WorkData kept = Works.Find(w => w.work_id == work.WorkId);
 				if (kept != null)
 				{
@@ -144,6 +146,26 @@ namespace GameServer
 				}
 			}
 			EndSlot(slot, rank);
+		}
+
+		private static readonly Random mWorkRewardRandom = new Random(0);
+
+		/// <summary>
+		/// The items of a work reward master's row, each at its odds in a hundred, given to the user and kept for the
+		/// end's notify (NOTIFY_WORK_REWARD_R: the result's reward list).
+		/// </summary>
+		public void GiveWorkRewardItems(WorkRewardMst reward)
+		{
+			List<JsonGetItemData> items = new List<JsonGetItemData>();
+			foreach (Tuple<int, ITEM_TYPE, int, int> item in new[] { Tuple.Create(reward.RewardOdds1, reward.ItemType1, reward.ItemId1, reward.ItemCount1), Tuple.Create(reward.RewardOdds2, reward.ItemType2, reward.ItemId2, reward.ItemCount2), Tuple.Create(reward.RewardOdds3, reward.ItemType3, reward.ItemId3, reward.ItemCount3), Tuple.Create(reward.RewardOdds4, reward.ItemType4, reward.ItemId4, reward.ItemCount4), Tuple.Create(reward.RewardOdds5, reward.ItemType5, reward.ItemId5, reward.ItemCount5), Tuple.Create(reward.RewardOdds6, reward.ItemType6, reward.ItemId6, reward.ItemCount6) })
+			{
+				if (item.Item2 != ITEM_TYPE.NON && item.Item4 > 0 && mWorkRewardRandom.Next(100) < item.Item1)
+				{
+					Give(item.Item2, (uint)item.Item3, (uint)item.Item4);
+					items.Add(Serializer.push_get_item_data(new GetItemData((int)item.Item2, (uint)item.Item3, (uint)item.Item4, 1)));
+				}
+			}
+			Values["work_reward_list"] = items.ToArray();
 		}
 
 		/// <summary>
