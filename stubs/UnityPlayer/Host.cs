@@ -193,7 +193,7 @@ namespace UnityPlayer
 		/// drag PATH: drags the scroll view that holds that item and lets go with it at the view's centre. A view's
 		/// UICenterOnChild centres on it (as NGUI does at the drag's end); a view without one moves its content by as much
 		/// (MoveRelative, so its wrap content reuses its rows) and, let go, is held within the content's ends
-		/// (RestrictWithinBounds). Content that all fits in the view does not move.
+		/// (RestrictWithinBounds). Content that all fits in the view, on rows for all its items, does not move.
 		/// </summary>
 		private void DragToCentre(string path, TextWriter output)
 		{

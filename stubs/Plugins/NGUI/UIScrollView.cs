@@ -72,6 +72,16 @@ public class UIScrollView : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The first active T on the scroll view or below it, else null: unlike other placeholder content, a view holds
+	/// only what its code puts there (a window's opening asks each view whether a UICenterOnChild is below it).
+	/// </summary>
+	public new T GetComponentInChildren<T>()
+	{
+		T[] found = GetComponentsInChildren<T>();
+		return found.Length > 0 ? found[0] : default(T);
+	}
+
+	/// <summary>
 	/// Bounds of the content's widgets in the scroll view's space.
 	/// </summary>
 	public Bounds bounds
@@ -90,12 +100,15 @@ public class UIScrollView : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Whether the content is larger than the view along a direction the view can move in.
+	/// Whether the content is larger than the view along a direction the view can move in, or a wrap content below it
+	/// has a range of more items than its rows (they show the rest as the view moves).
 	/// </summary>
 	public bool GetShouldMove()
 	{
 		UIPanel p = panel;
 		if (p == null) return false;
+		UIWrapContent wrap = GetComponentInChildren<UIWrapContent>();
+		if (wrap != null && wrap.mChildren.Count > 0 && wrap.maxIndex - wrap.minIndex >= wrap.mChildren.Count) return true;
 		Bounds b = bounds;
 		Vector4 clip = p.finalClipRegion;
 		Vector2 soft = (p.clipping == UIPanel.Clipping.SoftClip) ? p.clipSoftness : Vector2.zero;
