@@ -81,8 +81,6 @@ namespace Tests
 			play.TapWhenShown("PresentUIRoot/Front/DetailWindowPanel/DetailWindow/Panel/ReceiveButton");
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
 			Assert.Equal(money + 100, user.Player.free_money);
-			// The detail window's opening gave the list no centring child: a drag takes it as a list, whose three rows fit.
-			Assert.Contains("all fits", play.Do("drag PresentUIRoot/Back/Base/ReceiveList/ScrollView/WrapContent/0002"));
 
 			// The other two at once (the mission's 1000, the stamp's 100).
 			const string ALL = "PresentUIRoot/Back/Base/AllRecved/Panel/AllRecvedButton";

@@ -12,7 +12,7 @@ namespace UnityPlayer
 {
 	/// <summary>
 	/// Boots the first scene and runs the commands of the player's console, one a line:
-	/// frames N, wait SECONDS, tap PATH, drag PATH, type PATH TEXT, slide PATH VALUE, show, load SCENE, quit.
+	/// frames N, wait SECONDS, tap PATH, drag PATH [X Y], type PATH TEXT, slide PATH VALUE, show, load SCENE, quit.
 	/// </summary>
 	public class Host
 	{
@@ -194,9 +194,12 @@ namespace UnityPlayer
 		/// UICenterOnChild centres on it (as NGUI does at the drag's end); a view without one moves its content by as much
 		/// (MoveRelative, so its wrap content reuses its rows) and, let go, is held within the content's ends
 		/// (RestrictWithinBounds). Content that all fits in the view, on rows for all its items, does not move.
+		/// drag PATH X Y: the finger moves the content by (X, Y) instead, as a swipe does, and lets go.
 		/// </summary>
-		private void DragToCentre(string path, TextWriter output)
+		private void DragToCentre(string rest, TextWriter output)
 		{
+			string[] words = rest.Split(' ');
+			string path = words[0];
 			GameObject target = Find(path);
 			if (target == null)
 			{
@@ -228,12 +231,16 @@ namespace UnityPlayer
 				return;
 			}
 			Vector4 clip = view.panel.finalClipRegion;
-			Vector3 offset = view.transform.InverseTransformPoint(target.transform.position) - new Vector3(clip.x, clip.y, 0f);
+			Vector3 by = new Vector3(clip.x, clip.y, 0f) - view.transform.InverseTransformPoint(target.transform.position);
+			if (words.Length == 3)
+			{
+				by = new Vector3(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture), 0f);
+			}
 			Vector3 before = view.transform.localPosition;
-			view.MoveRelative(new Vector3(view.canMoveHorizontally ? -offset.x : 0f, view.canMoveVertically ? -offset.y : 0f, 0f));
+			view.MoveRelative(new Vector3(view.canMoveHorizontally ? by.x : 0f, view.canMoveVertically ? by.y : 0f, 0f));
 			view.RestrictWithinBounds();
 			Vector3 moved = view.transform.localPosition - before;
-			output.WriteLine("dragged {0} towards the centre: the content moved by ({1:0}, {2:0})", path, moved.x, moved.y);
+			output.WriteLine("dragged {0}: the content moved by ({1:0}, {2:0})", path, moved.x, moved.y);
 		}
 
 		/// <summary>
