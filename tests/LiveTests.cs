@@ -126,6 +126,9 @@ namespace Tests
 				Assert.InRange(user.Player.free_money - money, (uint)reward.AddFreeMoneyMin, (uint)reward.AddFreeMoney);
 				Assert.Equal("+" + fans[live] + "人", play.mHost.Find(RESULT + "CommonResultUI/SupporterBase/AddNum").GetComponent<UILabel>().text);
 				Assert.Equal("+" + exps[live], play.mHost.Find(RESULT + "CommonResultUI/ExpBase/AddNum").GetComponent<UILabel>().text);
+				// Counted up from the start by the gain, the result ends at the fans and the experience still needed after the play.
+				Assert.Equal(user.Group.fan_count + "人", play.mHost.Find(RESULT + "CommonResultUI/SupporterBase/CurrentNum").GetComponent<UILabel>().text);
+				Assert.Equal((PlayerDataManager.NeedExp - user.Player.exp).ToString(), play.mHost.Find(RESULT + "CommonResultUI/ExpBase/CurrentNum").GetComponent<UILabel>().text);
 				Assert.Equal((int)rank, user.SlotResults[(byte)(live + 1)]);
 				// The first clear of live 99999 opens the works of its work pack row's group (20002); the next, none.
 				Assert.Equal(live == 0 ? new uint[] { 20002 } : new uint[0], ScheduleListManager.WorkIdList.ToArray());

@@ -69,6 +69,9 @@ namespace Tests
 			Assert.True(reward.AddFreeMoney > 0);
 			Assert.Equal(money + (uint)reward.AddFreeMoney, user.Player.free_money);
 			Assert.Equal(reward.AddFreeMoney.ToString(), play.mHost.Find(RESULT + "CommonResultUI/ParamBase/Coin/Label").GetComponent<UILabel>().text);
+			// It counts up from the start by the gain and ends at the fans and the experience still needed after the work.
+			Assert.Equal(user.Group.fan_count + "人", play.mHost.Find(RESULT + "CommonResultUI/SupporterBase/CurrentNum").GetComponent<UILabel>().text);
+			Assert.Equal((PlayerDataManager.NeedExp - user.Player.exp).ToString(), play.mHost.Find(RESULT + "CommonResultUI/ExpBase/CurrentNum").GetComponent<UILabel>().text);
 			play.Do("tap " + RESULT + "OkButton");
 			// Back on the schedule, the first day is done with that rank.
 			play.Shown("ScheduleUIRoot/Back/Base/TopUI/WorkList/ScrollUI/ScrollView/0000/Base/Frame");

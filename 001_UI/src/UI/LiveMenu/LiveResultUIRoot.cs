@@ -138,11 +138,11 @@ namespace UI.LiveMenu
 			{
 				int expMax = data.mExpMaxCount;
 				mCommonResultUI.mUpdatedSupporterGaugeFillAmount = value =>
-					mCommonResultUI.SetSupporterCurrentCount((int)Mathf.Lerp(data.mSupporterCurrentCount - data.mSupporterAddCount, data.mSupporterCurrentCount, value));
+					mCommonResultUI.SetSupporterCurrentCount((int)Mathf.Lerp(data.mSupporterCurrentCount, data.mSupporterCurrentCount + data.mSupporterAddCount, value));
 				mCommonResultUI.mUpdatedExpGaugeFillAmount = value =>
-					mCommonResultUI.SetExpNeedCount(Mathf.Max(0, expMax - (int)Mathf.Lerp(data.mExpCurrentCount - data.mExpAddCount, data.mExpCurrentCount, value)));
-				mCommonResultUI.PlaySupporterGauge(data.mSupporterCurrentCount, data.mSupporterMaxCount);
-				mCommonResultUI.PlayExpGauge(data.mExpCurrentCount, expMax);
+					mCommonResultUI.SetExpNeedCount(Mathf.Max(0, expMax - (int)Mathf.Lerp(data.mExpCurrentCount, data.mExpCurrentCount + data.mExpAddCount, value)));
+				mCommonResultUI.PlaySupporterGauge(data.mSupporterCurrentCount + data.mSupporterAddCount, data.mSupporterMaxCount);
+				mCommonResultUI.PlayExpGauge(data.mExpCurrentCount + data.mExpAddCount, expMax);
 				mCommonResultUI.PlayProductCount(onEnded);
 			});
 
@@ -250,11 +250,11 @@ namespace UI.LiveMenu
 			mResultUI.SetScoreGauge(0f);
 
 			mCommonResultUI.SetSupporterAddCount(data.mSupporterAddCount);
-			mCommonResultUI.SetSupporterCurrentCount(data.mSupporterCurrentCount - data.mSupporterAddCount);
-			mCommonResultUI.SetSupporterGauge(data.mSupporterMaxCount == 0 ? 0f : (float)(data.mSupporterCurrentCount - data.mSupporterAddCount) / data.mSupporterMaxCount);
+			mCommonResultUI.SetSupporterCurrentCount(data.mSupporterCurrentCount);
+			mCommonResultUI.SetSupporterGauge(data.mSupporterMaxCount == 0 ? 0f : (float)data.mSupporterCurrentCount / data.mSupporterMaxCount);
 			mCommonResultUI.SetExpAddCount(data.mExpAddCount);
-			mCommonResultUI.SetExpNeedCount(Mathf.Max(0, data.mExpMaxCount - (data.mExpCurrentCount - data.mExpAddCount)));
-			mCommonResultUI.SetExpGauge(data.mExpMaxCount == 0 ? 1f : (float)(data.mExpCurrentCount - data.mExpAddCount) / data.mExpMaxCount);
+			mCommonResultUI.SetExpNeedCount(Mathf.Max(0, data.mExpMaxCount - data.mExpCurrentCount));
+			mCommonResultUI.SetExpGauge(data.mExpMaxCount == 0 ? 1f : (float)data.mExpCurrentCount / data.mExpMaxCount);
 			mCommonResultUI.SetCoin(data.mCoin);
 			mCommonResultUI.SetConfidence(
 				data.mCenterCharId, data.mCenterCharConfidence,
