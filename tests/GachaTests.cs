@@ -82,6 +82,11 @@ namespace Tests
 			int listed = user.Costumes.Count(c => LordaNia.CostumeTable.Find((int)c.costume_id).CostumeType != COSTUME_TYPE.HAIR);
 			Assert.True(user.Costumes.Count > costumes);
 			Assert.Equal(listed.ToString(), play.mHost.Find("CostumeListUIRoot/Back/Base/ListNumber/Current").GetComponent<UILabel>().text);
+
+			// Its picture list shows the pictures drawn, none equipping: no picture deck holds one.
+			play.Do("tap CostumeListUIRoot/Back/Base/PictureListButton");
+			play.Shown("PictureListUIRoot/Back/Base/PictureList/ScrollView/0000/PictureCardUI");
+			Assert.DoesNotContain(play.mHost.Find("PictureListUIRoot/Back/Base/PictureList/ScrollView").GetComponentsInChildren<Transform>(), t => t.name == "Equipping");
 		}
 	}
 }

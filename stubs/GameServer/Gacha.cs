@@ -118,11 +118,11 @@ namespace GameServer
 			if (row.ItemType == ITEM_TYPE.PICTURE)
 			{
 				bool isNewPicture = !user.Pictures.Exists(p => p.picture_id == row.ItemId);
-				user.Pictures.Add(new PictureData(user.Pictures.Count == 0 ? 1 : user.Pictures.Max(p => p.picture_uniq_id) + 1, (uint)row.ItemId, 0, 0, 1));
+				user.Pictures.Add(new PictureData(++user.LastUniqId, (uint)row.ItemId, 0, 0, 1));
 				return isNewPicture;
 			}
 			bool isNew = !user.Costumes.Exists(c => c.costume_id == row.ItemId);
-			user.Costumes.Add(new CostumeData(user.Costumes.Count == 0 ? 1 : user.Costumes.Max(c => c.costume_uniq_id) + 1, (uint)row.ItemId, (uint)Math.Max(1, row.CostumeLevel), 0, 0, 0, 0));
+			user.Costumes.Add(new CostumeData(++user.LastUniqId, (uint)row.ItemId, (uint)Math.Max(1, row.CostumeLevel), 0, 0, 0, 0));
 			return isNew;
 		}
 	}

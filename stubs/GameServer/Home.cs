@@ -439,7 +439,7 @@ namespace GameServer
 				}
 				for (uint i = 0; i < count; i++)
 				{
-					Costumes.Add(new CostumeData(Costumes.Count == 0 ? 1 : Costumes.Max(c => c.costume_uniq_id) + 1, itemId, 1, 0, 0, 0, 0));
+					Costumes.Add(new CostumeData(++LastUniqId, itemId, 1, 0, 0, 0, 0));
 				}
 				return true;
 			}

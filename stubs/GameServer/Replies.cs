@@ -445,6 +445,8 @@ namespace GameServer
 		public readonly List<WorkData> Works = new List<WorkData>();
 		/// <summary>The pictures the user has (none at creation).</summary>
 		public readonly List<PictureData> Pictures = new List<PictureData>();
+		/// <summary>The last uniq id a costume or picture took: both kinds take one sequence, as the client tells them apart by the id alone.</summary>
+		public uint LastUniqId;
 		/// <summary>The songs the user can play, one per character and song (every song of the music master at creation).</summary>
 		public readonly List<MusicData> Musics = new List<MusicData>();
 		/// <summary>The user's friends, each with the summary and accent costume it lends as a live's support (none at creation).</summary>

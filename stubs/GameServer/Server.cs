@@ -590,7 +590,6 @@ namespace GameServer
 			}
 			JsonDeckData deck = user.Deck(1);
 			List<JsonDeckCharData> members = new List<JsonDeckCharData>();
-			uint uniq = 1;
 			foreach (CharMst chara in CharTable.Items)
 			{
 				user.Chars.Add(new CharacterData { char_id = (uint)chara.CharId });
@@ -602,8 +601,8 @@ namespace GameServer
 					{
 						continue;
 					}
-					user.Costumes.Add(new CostumeData(uniq, (uint)costume.CostumeId, 1, 0, 0, 0, 0));
-					worn.Add(uniq++);
+					user.Costumes.Add(new CostumeData(++user.LastUniqId, (uint)costume.CostumeId, 1, 0, 0, 0, 0));
+					worn.Add(user.LastUniqId);
 				}
 				if (members.Count < 3)
 				{

@@ -248,8 +248,7 @@ namespace GameServer
 			case ITEM_TYPE.COSTUME:
 				for (uint i = 0; i < count; i++)
 				{
-					uint uniq = Costumes.Count == 0 ? 1 : Costumes.Max(c => c.costume_uniq_id) + 1;
-					Costumes.Add(new CostumeData(uniq, itemId, 1, 0, 0, 0, 0));
+					Costumes.Add(new CostumeData(++LastUniqId, itemId, 1, 0, 0, 0, 0));
 				}
 				break;
 			}
