@@ -36,7 +36,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheGachaTopShowsItsOrdersAndDrawsFromTheLineupUntilTheCrystalsRunShort()
+		public void TheGachaTopShowsItsOrdersAndDrawsFromTheLineupUntilTheCrystalsRunShortAndItsTicketsAreExchanged()
 		{
 			if (Play.RunsInOwnProcess())
 			{
@@ -73,7 +73,21 @@ namespace Tests
 			Assert.Null(play.mHost.Find("GachaUIRoot/Front/CheckGachaDialog/Base/OkButton"));
 			Assert.Equal(25u, user.Player.pay_money);
 
-			// The costume list holds what was drawn (it lists all but the hair).
+			// Each draw gave a ticket: the gacha's ticket button opens the ticket lineup, where 10 of the 11 buy its
+			// Costume; once the confirm has closed, a box tells of the exchange, and the row is gone.
+			play.Do("tap SystemUIRoot/MessageBox/Background/Buttons/Center");
+			play.TapWhenShown("GachaUIRoot/Back/Base/OrderList/UseTicketButton");
+			const string TICKETS = "ShopTicketLineUpUIRoot/Back/Base/";
+			play.Shown(TICKETS + "ScrollView/0000/ExchangeButton");
+			Assert.Equal("11", HomeTests.Label(play, TICKETS + "TicketCount/Count"));
+			play.Do("tap " + TICKETS + "ScrollView/0000/ExchangeButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+			play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Assert.Equal("Costumeを1個交換しました。", HomeTests.Label(play, "SystemUIRoot/MessageBox/Background/Message"));
+			Assert.Equal("1", HomeTests.Label(play, TICKETS + "TicketCount/Count"));
+			Assert.DoesNotContain(play.mHost.Find(TICKETS + "ScrollView").GetComponentsInChildren<UILabel>(), l => l.text == "Costume");
+
+			// The costume list holds what was drawn and exchanged (it lists all but the hair).
 			play.Do("tap SystemUIRoot/MessageBox/Background/Buttons/Center");
 			Common.LevelLoader.Load("CostumeTopUI");
 			play.Do("wait 3");

@@ -397,7 +397,7 @@ namespace UI.Startup {
 						SetIsLoading(false);
 					});
 				};
-				MessageBox.MessageBoxManager.OpenOkCancelMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_004, onReleasedOkButton:onOk);
+				MessageBox.MessageBoxManager.OpenOkCancelMessageBox(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_004, onClosedFromOkButton:onOk);
 			};
 
 			//データの引き継ぎボタン--------------------------------------------------------------

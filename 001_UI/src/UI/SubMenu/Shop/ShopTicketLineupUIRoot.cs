@@ -263,7 +263,7 @@ namespace UI.SubMenu.Shop {
 
                 var message = SystemDialogTable.FormatWith(SYSTEM_DIALOG_ID.SUB_MENU_112, mst.Mst.LineupName);
                 Action onClickedYes = () => SendActionBuyTicketShop(mst);
-                MessageBoxManager.OpenOkCancelMessageBox(message, onReleasedOkButton: onClickedYes);
+                MessageBoxManager.OpenOkCancelMessageBox(message, onClosedFromOkButton: onClickedYes);
             };
         }
     }
