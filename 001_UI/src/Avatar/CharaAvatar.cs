@@ -353,7 +353,7 @@ namespace Avatar
             if (animState == null)
                 return;
 
-            mFaceAnim.CrossFade(animName);
+            mFaceAnim.CrossFade(animName, fadeTime);
             animState.time = time;
             IsFacePlaying = true;
         }
@@ -493,9 +493,9 @@ namespace Avatar
             if (mPlayAnimName != null)
             {
                 newAnim.Play(mPlayAnimName);
+                var animState = newAnim[mPlayAnimName];
+                animState.time = oldAnim[mPlayAnimName].time;
             }
-            var animState = newAnim[mPlayAnimName];
-            animState.time = oldAnim[mPlayAnimName].time;
         }
 
         private void ChangeFaceParts(GameObject oldParts, GameObject newParts)
@@ -513,12 +513,12 @@ namespace Avatar
             Animation oldAnim = mFaceAnim;
             mFaceAnim = newAnim;
 
-            if (mPlayAnimName != null)
+            if (mPlayFaceAnimName != null)
             {
                 newAnim.Play(mPlayFaceAnimName);
+                var animState = newAnim[mPlayFaceAnimName];
+                animState.time = oldAnim[mPlayFaceAnimName].time;
             }
-            var animState = newAnim[mPlayFaceAnimName];
-            animState.time = oldAnim[mPlayFaceAnimName].time;
 
             // The face sits at its parent's origin with no rotation, whatever the template
             // transform was.
