@@ -180,9 +180,9 @@ public class CameraController : MonoBehaviour
         {
             this.mTouch = Input.GetMouseButton(0);
         }
-        // A release is reported only on the first frame with no touches after a frame that was
-        // touching.
-        this.mTouchUp = Input.touchCount == 0 && !this.mTouch && preTouch == true;
+        // A release is reported only on the first frame that is not touching, with at most one
+        // touch (the lifting one), after a frame that was touching.
+        this.mTouchUp = Input.touchCount <= 1 && !this.mTouch && preTouch == true;
 
 
         if (this.mTouchUp)
