@@ -227,8 +227,12 @@ namespace Common
 
             versionString = testnum[testnum.Length - 1];
 
-            // int.Parse throws if the OS string does not yield a number this way.
-            int vers = int.Parse(versionString);
+            // If the OS string does not yield a number this way, no version-specific scale is applied.
+            int vers;
+            if (!int.TryParse(versionString, out vers))
+            {
+                vers = 0;
+            }
 
             //OSバージョンが 4 - クラスかスロットリングの対象となる旧端末だけ 1 scale
             if (vers == 4)
@@ -334,13 +338,17 @@ namespace Common
             string MinorOSVersion = "0";
             
 
-            // The OS string is split on spaces, with version parts read from words 1 and 2 only
-            // when there are more than three words.
+            // The OS string is split on spaces, with major and minor versions read from the dotted
+            // word 2 only when there are more than three words.
             string[] deviceOSVersion = UnityEngine.SystemInfo.operatingSystem.Split(' ');
             if (deviceOSVersion.Length > 3)
             {
-                MajorOSVersion = deviceOSVersion[1];
-                MinorOSVersion = deviceOSVersion[2];
+                string[] versionParts = deviceOSVersion[2].Split('.');
+                MajorOSVersion = versionParts[0];
+                if (versionParts.Length > 1)
+                {
+                    MinorOSVersion = versionParts[1];
+                }
             }
 
 
