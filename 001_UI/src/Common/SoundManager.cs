@@ -810,17 +810,16 @@ namespace Common {
                     }
                     mInstallCount++;
                     mInstallDoneAction.Call(cueName);
-
-                    // The callback is dropped once nothing is left waiting. Requests already
-                    // running can still finish after this point.
-                    if (mInstallQueue.IsNullOrEmpty()) {
-                        mInstallDoneAction = null;
-                    } 
                 }
 
                 // Finished requests are removed after the loop, because the list cannot change
                 // while the foreach runs over it.
                 mInstallRequestList.RemoveAll(c => c.isDone);
+
+                // The callback is dropped once nothing is left waiting or running.
+                if (mInstallQueue.IsNullOrEmpty() && mInstallRequestList.Count == 0) {
+                    mInstallDoneAction = null;
+                } 
             }
         }
 
@@ -1140,9 +1139,9 @@ namespace Common {
             if(!mIsCreated) {
                 CoroutineUtils.CallWaitForCondition(() => mIsCreated,
                     () => {
-                        // The deferred call passes only bgmType, so playback after Init uses the
-                        // default loop setting.
-                        PlayBgm(bgmType);
+                        // The deferred call passes bgmType and the loop setting on to playback
+                        // after Init.
+                        PlayBgm(bgmType, isLoop);
                     }
                 );
                 return;
@@ -1160,7 +1159,7 @@ namespace Common {
             }
 
             var data = mBGMTable[bgmType];
-            PlayBgm(data.mCueName, data.mCueSheetName);
+            PlayBgm(data.mCueName, data.mCueSheetName, isLoop);
             // Recorded even when the playback call returned early for a missing sheet or source.
             // The same type is then skipped until StopBgm or PlayBgmAbsolute resets it.
             mCurrentBGMType = bgmType;
