@@ -91,6 +91,7 @@ namespace Common.UI
             mPictureCardUI.mCanClickWithoutLongPress = () => mCanClickWithoutLongPress.Call(false);
             mPictureCardUI.mClicked = () => mClicked.Call();
             mPictureCardUI.mClickedWithoutLongPress = () => mClickedWithoutLongPress.Call();
+            mPictureCardUI.mCanLongPress = () => mCanLongPress.Call(false);
             mPictureCardUI.mLongPressed = () => mLongPressed.Call();
 
             // Gives the picture card the outfit card's depth so a loaded prefab layers like a
