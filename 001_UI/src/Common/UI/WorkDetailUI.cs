@@ -162,6 +162,7 @@ namespace Common.UI
 
 		private enum ButtonType
 		{
+			NONE,
 			DECIDE,
 			CLOSE
 		}
