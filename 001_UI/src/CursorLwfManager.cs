@@ -74,7 +74,7 @@ public class CursorLwfManager : Common.CachableMonoBehaviour
 
         // Each direction has a fixed pool of poolNum cursors; when all are active the request is
         // dropped, never grown.
-        var cursor = dirPools.Find( c => !c.IsActive );
+        var cursor = dirPools.Find( c => c != null && !c.IsActive );
         if( cursor == null ) {
             return;
         }
@@ -115,6 +115,9 @@ public class CursorLwfManager : Common.CachableMonoBehaviour
     {
         foreach( var dir in this.mCursorLwf ) {
             foreach( var lwf in dir ) {
+                if( lwf == null ) {
+                    continue;
+                }
                 // @note: LWFアップデートが走る前に前の座標に戻ると見えてしまうので画面外へ移動。
                 lwf.GameObject.SetLocalPositionX(9999);
                 lwf.SetActive(false);
