@@ -169,6 +169,7 @@ public class DetailLayout : MonoBehaviour
         if ( d == null ) return;
 
         _Type = d.MarkerType;
+        _OldType = _Type;
         // StepTime counts 480 steps per beat and is rounded to the nearest beat, so 1200 steps
         // show as 3, since 2.5 rounds to even.
         _JustBeat = Mathf.RoundToInt((float)d.StepTime/480);
