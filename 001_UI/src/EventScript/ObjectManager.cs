@@ -20,8 +20,8 @@ namespace EventScript
         /// </summary>
         private readonly Dictionary<string, ObjectBase> mObjectList;
         /// <summary>
-        /// Holds only characters. Each entry is also in mObjectList under the same name, so
-        /// deleting through DeleteCommand removes it there but leaves it here.
+        /// Holds only characters. Each entry is also in mObjectList under the same name, and
+        /// deleting through DeleteCommand removes it from both.
         /// </summary>
         private readonly Dictionary<string, CharacterUI> mCharacterList;
 
@@ -294,6 +294,7 @@ namespace EventScript
                 {
                     c.Dispose();
                 });
+                mCharacterList.Remove(data.Name);
             });
             ChangeFontCommand.mCreated = ((ChangeFontCommandData data) =>
             {
