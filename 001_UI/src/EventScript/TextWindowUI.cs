@@ -135,6 +135,7 @@ namespace EventScript
             }
             else
             {
+                mCacheText = null;
                 UpdateText(text);
             }
         }
