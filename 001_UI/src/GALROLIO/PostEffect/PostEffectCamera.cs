@@ -65,16 +65,16 @@ namespace GALROLIO.PostEffect
 
 
         void SetPostEffect(bool isEnable) {
-            GameObject[] children = gameObject.GetChildren(false);
+            GameObject[] children = gameObject.GetChildren(true);
             foreach (GameObject go in children) {
                 // Children that are already in the requested active state are skipped. Every
-                // remaining renderer is switched off, whatever the value of isEnable.
-                if (go.activeSelf == !isEnable) {
+                // remaining renderer is switched to the requested state.
+                if (go.activeSelf == isEnable) {
                     continue;
                 }
                 PostEffectRenderer isPer = go.GetComponent<PostEffectRenderer>();
 				if(isPer != null){
-                	isPer.SetActive(false);
+                	isPer.SetActive(isEnable);
 				}
             }
         }
