@@ -1081,6 +1081,10 @@ public class HairSim
 		// stretch.
 		node.position = node._Rot * Vector3.forward * node._DistanceToParent + node._Parent.position;
 
+		// 当たり判定で位置を修正し、修正後の位置から回転を求め直す
+		ModifyPosition(node);
+		node._Rot = Quaternion.FromToRotation(Vector3.forward, (node.position - node._Parent.position).normalized);
+
 		// めり込んでいたら押し戻しておく
 		if (node._MovableRangeLimited)
 		{
