@@ -1550,6 +1550,7 @@ public class LiveScene : Common.CachableMonoBehaviour
 		{
 			SetCameraIndex(nextMonitorSet, index);
 			ChangeCharacterDisp(nextMonitorSet.CharacterDisp);
+			mCurrentMonitorSet = nextMonitorSet;
 			return;
 		}
 		
