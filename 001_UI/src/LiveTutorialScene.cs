@@ -457,7 +457,7 @@ public class LiveTutorialScene :CachableMonoBehaviour {
                     //アイテムボタンを検索
                     var uiRoot = itemUseRootArray.FirstOrDefault(n => n.name == $"ItemUse_{usableItemsIndex:00}");
                     if (uiRoot == null) {
-                        return;
+                        break;
                     }
                     var itemId = UsableItemIdList[usableItemsIndex];
 
