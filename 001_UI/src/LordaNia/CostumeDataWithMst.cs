@@ -490,8 +490,8 @@ namespace LordaNia{
 		
 		public int NextId{
 			get{
-				// This reads CostumeId from the evolution row that has this costume as its source.
-				return this.EvolutionMst.CostumeId;
+				// This reads NextCostumeId from the evolution row that has this costume as its source.
+				return this.EvolutionMst.NextCostumeId;
 			}
 		}
 		
