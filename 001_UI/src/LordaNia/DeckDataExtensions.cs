@@ -131,9 +131,8 @@ namespace LordaNia
 
         public static uint[] GetEquippingCostumeUniqIdList(this IList<DeckData> self)
         {
-            // Each deck goes through GetCostumeUniqList, so a deck with no top, bottom or shoe
-            // throws. Duplicates across decks are removed.
-            return self.SelectMany(c => c.deck_char_list.GetCostumeUniqList(CostumeListManager.CostumeList)).Select(c => c.CostumeUniqId).Distinct().ToArray();
+            // Every member's costumes in every deck are collected. Duplicates across decks are removed.
+            return self.SelectMany(c => c.deck_char_list).SelectMany(c => c.GetCostumeList()).Select(c => c.CostumeUniqId).Distinct().ToArray();
         }
 
         /// <summary>
