@@ -185,9 +185,15 @@ namespace LordaNia
                     break;
                 }
             }
-            // If no costume of that type is worn, deleteCostumeUniqId stays 0 and the index is
-            // only found if a 0 entry exists.
+            // If no costume of that type is worn, the new costume is added to the member's list.
             var index = array.FindIndex(c => c == deleteCostumeUniqId);
+            if (index < 0)
+            {
+                System.Array.Resize(ref array, array.Length + 1);
+                array[array.Length - 1] = newCostumeUniqId;
+                deckCharData.costume_uniq_id_list = array;
+                return;
+            }
             // 新しい衣装を上書き
             array[index] = newCostumeUniqId;
 
