@@ -482,8 +482,7 @@ namespace LordaNia
             {
                 ClearFunctionQueue(c);
             }
-            // Runs every sequence remove action but leaves the entries in the table; only
-            // RemoveSequenceAction takes an entry out.
+            // Runs every sequence remove action and then empties the table.
             RemoveSequenceActionAll();
             // The network engine is told to cancel only when something is in flight; with an empty
             // send list there is nothing for it to stop.
@@ -905,6 +904,7 @@ namespace LordaNia
         private static void RemoveSequenceActionAll()
         {
             mSequenceTable.ForEach(c => c.Value.ExecRemoveAction());
+            mSequenceTable.Clear();
         }
 
         private static void IncrementSequenceAction()
