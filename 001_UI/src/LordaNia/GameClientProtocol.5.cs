@@ -411,7 +411,7 @@ namespace LordaNia
 			// price and the id list always match.
 			var sellingPrice = (uint)targetCostume.GetTotalSellingPrice();
 
-			CostumeListManager.SendActionSellCostume(sellingPrice, targetCustomeUniqIdList);
+			CostumeListManager.SendActionSellCostume(sellingPrice, targetCustomeUniqIdList, resultCode => onCompleted.Call());
 		}
 
 		public static void SendResetInvite(Action onCompleted = null)
