@@ -117,6 +117,11 @@ namespace LordaNia
         /// </summary>
         public static void CalcFanCount(int fanCount)
         {
+            if ((long)mGroupData.fan_count + fanCount < 0)
+            {
+                SetFanCount(0u);
+                return;
+            }
             CalcFanCount((uint)fanCount);
         }
 
