@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using SydeRel;
 
 namespace LordaNia
@@ -10,8 +11,8 @@ namespace LordaNia
         /// </summary>
         public static LiveStageMst FindAtStageId(this IList<LiveStageMst> self, string stageId)
         {
-            // The search runs over LiveStageTable.Items, not over self.
-            var find = LiveStageTable.Items.Find((c) =>
+            // The search runs over self.
+            var find = self.FirstOrDefault((c) =>
             {
                 return c.StargId == stageId;
             });
