@@ -20,8 +20,7 @@ namespace LordaNia
 		}
 		
 		/// <summary>
-		/// Fields are split on every comma, so a message containing a comma is cut at the first one
-		/// and the rest is dropped.
+		/// Fields are split at the first comma only, so a message keeps any commas it contains.
 		/// </summary>
 		public static void LoadFromCsv(string csv)
 		{
@@ -31,10 +30,9 @@ namespace LordaNia
 			mTable			=	new LocalSystemDialogMst[length];
 			for(var i=0; i < length; i++)
 			{
-				// A row without a comma throws IndexOutOfRangeException at splited[1].
-				var splited			=	textRows[i].Split(',');
+				var splited			=	textRows[i].Split(new char[]{','}, 2);
 				var system_title	=	splited[0];
-				var message	=	splited[1];
+				var message	=	splited.Length > 1 ? splited[1] : string.Empty;
 				mTable[i]		=	new LocalSystemDialogMst(
 										system_title,
 										message
