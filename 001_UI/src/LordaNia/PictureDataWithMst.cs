@@ -332,7 +332,7 @@ namespace LordaNia {
 		/// <summary>
 		/// 次のピクチャーID
 		/// </summary>
-		public int NextId { get { return this.EvolutionMst.PictureId; } }
+		public int NextId { get { return this.EvolutionMst.NextPictureId; } }
 
 		/// <summary>
 		/// リビジョン情報
