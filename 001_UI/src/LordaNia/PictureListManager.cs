@@ -134,9 +134,12 @@ namespace LordaNia
 		{
 			GameClientProtocol.recv_action_sell_picture_r += delegate(GameClientProtocol.JsonRecvParamActionSellPictureR param)
 			{
+				if(param.getResult() == RESULT_CODE.OK)
+				{
 				mPictureList.RemoveAll(c => c.PictureUniqId.ContainsAny(pictureUniqIdList));
 			
 				PlayerDataManager.CalcFreeMoney(totalSellingPrice);
+				}
 				onCompleted.Call(param.getResult());
 			};
 			
