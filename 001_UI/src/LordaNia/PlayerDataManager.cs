@@ -836,14 +836,14 @@ namespace LordaNia
 		{
 			int vacantEnergy = EnergyMax - Energy;                      //スタミナの空き容量
 
-			// Full recovery time is each missing point times 300 seconds, plus the seconds since
-			// recovery_time_ut. Example: 3 missing and 100 seconds since the base gives 900 + 100
-			// = 1000.
+			// Full recovery time is each missing point times 300 seconds, minus the seconds already
+			// spent in the current 300-second step since recovery_time_ut. Example: 3 missing and
+			// 100 seconds into the step gives 900 - 100 = 800.
 			int nextTime = vacantEnergy * 300;                          // 回復もどる必要時間
 
 			long serverLag = (UnixTime.NowTimeUtc - RecoveryTimeUt);    // サーバー間のラグ
 
-            int time = nextTime + (int)serverLag;
+            int time = nextTime - (int)(serverLag % 300);
 
 			return time;
 		}
