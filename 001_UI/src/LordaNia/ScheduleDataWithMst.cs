@@ -26,13 +26,14 @@ namespace LordaNia {
 		public WorkMst WorkMst { get; private set; }
 
 		/// <summary>
-		/// Writes the id into the schedule data first. WorkMst only changes when the id exists in
-		/// the table, so an unknown id keeps the previous WorkMst.
+		/// Writes the id into the schedule data first. WorkMst is looked up from the table, and an
+		/// unknown id clears WorkMst so every getter returns its default value.
 		/// </summary>
 		public void SetWorkId( int workId ) {
 			this.mScheduleData.WorkId = workId;
 
 			if( !WorkTable.Any( workId ) ) {
+				this.WorkMst = null;
 				return;
 			}
 
