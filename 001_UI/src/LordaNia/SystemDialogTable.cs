@@ -46,8 +46,8 @@ namespace LordaNia
         }
 
         /// <summary>
-        /// Same line and comma rules as the other tables: the final split piece is dropped, and a
-        /// comma inside a message cuts it short.
+        /// Same line rule as the other tables: the final split piece is dropped. Fields are split at
+        /// the first comma only, so a message keeps any commas it contains.
         /// </summary>
         public static void LoadFromCsv(string csv)
         {
@@ -57,10 +57,10 @@ namespace LordaNia
             for (int i = 0; i < tableSize; ++i)
             {
                 string line = lines[i];
-                string[] source = line.Split(',');
+                string[] source = line.Split(new char[] { ',' }, 2);
 
                 string SystemTitle = source[0];
-                string Message = source[1];
+                string Message = source.Length > 1 ? source[1] : string.Empty;
 
                 mTable[i] = new SystemDialogMst(SystemTitle, Message);
             }
