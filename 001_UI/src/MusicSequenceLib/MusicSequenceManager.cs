@@ -70,7 +70,12 @@ namespace MusicSequenceLib
                     AttachRhythmInfo(seq, rhythmSeqList);
 
                     //同じ位置のシークエンスを削除する
-                    MusicRhythmSequence deleteSeq = SearchRhythmSequenceAtStepTime(seq.StepTime);
+                    MusicRhythmSequence deleteSeq = null;
+                    foreach (MusicSequenceBase other in _sequenceList) {
+                        if (other != seq && other.StepTime == seq.StepTime && other is MusicRhythmSequence) {
+                            deleteSeq = other as MusicRhythmSequence;
+                        }
+                    }
                     if (deleteSeq != null) {
                         DeleteSequence(deleteSeq);
                     }
@@ -123,6 +128,7 @@ namespace MusicSequenceLib
 
             //1
             _sequenceList.Add(seq);
+            SortSequence();
 
             //3
             seq.UpdateEvent += UpdateSequenceEvent;
@@ -149,8 +155,11 @@ namespace MusicSequenceLib
             if (_sequenceList == null) { return; }
             if (_sequenceList.Count <= 0) { return; }
 
-            // Removes from the list only; the sequence's UpdateEvent still calls this manager.
-            _sequenceList.Remove(sequence);
+            // Removes from the list and stops the sequence's UpdateEvent from calling this manager.
+            sequence.UpdateEvent -= UpdateSequenceEvent;
+            if (_sequenceList.Remove(sequence) && sequence is MusicRhythmSequence) {
+                UpdatePositionAll();
+            }
         }
         public void DeleteSequenceList(List<MusicSequenceBase> sequenceList)
         {
@@ -288,14 +297,16 @@ namespace MusicSequenceLib
 
         public void SortSequence()
         {
-            // Ascending step time. On equal steps a rhythm sequence on the left is placed first.
+            // Ascending step time. On equal steps a rhythm sequence is placed first.
             _sequenceList.Sort((a, b) =>
             {
                 int stepTimeDist = a.StepTime - b.StepTime;
                 if (stepTimeDist == 0) {
                     //ビートを優先する
-                    if (a is MusicRhythmSequence) {
-                        return -1;
+                    bool aIsRhythm = a is MusicRhythmSequence;
+                    bool bIsRhythm = b is MusicRhythmSequence;
+                    if (aIsRhythm != bIsRhythm) {
+                        return aIsRhythm ? -1 : 1;
                     }
                 }
                 return stepTimeDist;
