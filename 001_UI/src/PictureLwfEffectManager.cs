@@ -42,7 +42,7 @@ public class PictureLwfEffectManager
         else if (!mMonitorEffectDict.ContainsKey(effectName))
         {
             // The key is reserved with null before loading, so a second request during loading is
-            // refused; Play on it in that window would use the null entry.
+            // refused; Play on it in that window is ignored.
             mMonitorEffectDict.Add(effectName, null);
 
             //コピー確保
@@ -94,7 +94,7 @@ public class PictureLwfEffectManager
 
         Stop();
 
-        if (playEffectName.IsNotNullOrEmpty() && mMonitorEffectDict.ContainsKey(playEffectName))
+        if (playEffectName.IsNotNullOrEmpty() && mMonitorEffectDict.ContainsKey(playEffectName) && mMonitorEffectDict[playEffectName] != null)
         {
             mMonitorEffectDict[playEffectName].SetActive(true);
             mMonitorEffectDict[playEffectName].Play(labelName,false);
