@@ -96,7 +96,11 @@ public class PostEffectRenderer : MonoBehaviour
         
         // _MGFSetting must have at least as many entries as _texBloomBlur, since Start and
         // updateBloomMaterial index both by the same i.
-        if( _MGFSetting == null )       {   _MGFSetting = new MultipleGaussianFilterSetting[4]; }
+        if( _MGFSetting == null || _MGFSetting.Length < _texBloomBlur.Length ) {   System.Array.Resize( ref _MGFSetting , _texBloomBlur.Length ); }
+        for( int i = 0 ; i < _MGFSetting.Length ; ++i )
+        {
+            if( _MGFSetting[i] == null ) {   _MGFSetting[i] = new MultipleGaussianFilterSetting(); }
+        }
         if( _MGFSettingCtrl == null )   {   _MGFSettingCtrl = new MultipleGaussianFilterSetting(); }
     }
 	
