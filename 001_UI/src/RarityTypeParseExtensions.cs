@@ -42,10 +42,10 @@ public static class RarityTypeParseExtensions
     {
         switch(self)
         {
-            case RARITY_TYPE.N: return "nN";
+            case RARITY_TYPE.N: return "n";
             case RARITY_TYPE.NP: return "np";
             case RARITY_TYPE.NPP: return "npp";
-            case RARITY_TYPE.R: return "rR";
+            case RARITY_TYPE.R: return "r";
             case RARITY_TYPE.RP: return "rp";
             case RARITY_TYPE.RPP: return "rpp";
             case RARITY_TYPE.HR: return "hr";
