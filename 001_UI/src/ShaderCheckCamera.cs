@@ -31,14 +31,13 @@ public class ShaderCheckCamera : MonoBehaviour
 	{
         if ( Input.GetKeyDown (KeyCode.RightArrow) )
         {
-            _refNum	+= 1;
+            _refNum	= ( _refNum >= _shaderNameStr.Length - 1 ) ? _refNum : _refNum + 1;
             StartMoveAnim();
         }
         
         if ( Input.GetKeyDown (KeyCode.LeftArrow) )
         {
-            // Clamped at 0 below; there is no upper clamp, so going past the end makes OnGUI index
-            // out of range.
+            // Clamped at 0 below; the right arrow clamps at the last shader name.
             _refNum	= ( _refNum <= 0 ) ? 0 : _refNum - 1;
             StartMoveAnim();
         }
