@@ -19,7 +19,7 @@ public class SkirtController : SkirtControllerBase
 	/// </summary>
 	private void LateUpdate()
 	{
-		if (_isAxisX)
+		if (_isAxisX && _leftThighTransform != null && _rightThighTransform != null)
 		{
 			LegSyncRotateX();
 		}
@@ -28,8 +28,8 @@ public class SkirtController : SkirtControllerBase
 	{
 		base._Start();
 
-		_leftThighTransform = m_ThighBoneL.transform;
-		_rightThighTransform = m_ThighBoneR.transform;
+		_leftThighTransform = m_ThighBoneL != null ? m_ThighBoneL.transform : null;
+		_rightThighTransform = m_ThighBoneR != null ? m_ThighBoneR.transform : null;
 
 		_tempVec = new Vector3(0, 0, 0);
 	}
