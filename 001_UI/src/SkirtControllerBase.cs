@@ -139,8 +139,10 @@ public class SkirtControllerBase : MonoBehaviour
       PhysicsObjectPlaneSkirt[] skirt_list = this.gameObject.GetComponentsInChildren<PhysicsObjectPlaneSkirt>();
       foreach (PhysicsObjectPlaneSkirt itr in skirt_list)
       {
-        itr.SetLeftKneeObject(m_KneeBoneL.transform);
-        itr.SetRightKneeObject(m_KneeBoneR.transform);
+        if (m_KneeBoneL != null)
+          itr.SetLeftKneeObject(m_KneeBoneL.transform);
+        if (m_KneeBoneR != null)
+          itr.SetRightKneeObject(m_KneeBoneR.transform);
       }
       m_TopsBottom = false;
     }
