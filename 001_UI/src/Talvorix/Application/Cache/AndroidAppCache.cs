@@ -13,6 +13,11 @@ namespace Talvorix.Application.Cache
 		public AndroidAppCache()
 		{
 			mSharedPreferences = new AndroidJavaClass("com.talvorix.shared.SharedPreferencesCommon");
+		}
+
+		protected override void Awake()
+		{
+			base.Awake();
 			mSharedPreferences.CallStatic("Init", gameObject.name);
 		}
 

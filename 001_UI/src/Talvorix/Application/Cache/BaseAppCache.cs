@@ -5,7 +5,7 @@ namespace Talvorix.Application.Cache
 {
 	public abstract class BaseAppCache : MonoBehaviour, IAppCache
 	{
-		private void Awake()
+		protected virtual void Awake()
 		{
 			DontDestroyOnLoad(gameObject);
 		}
