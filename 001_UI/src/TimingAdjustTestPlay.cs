@@ -221,9 +221,8 @@ public class TimingAdjustTestPlay
 
             marker.JudgeExec(JUDGE_TYPE.MISS);
 
-            Vector3 globalPos = marker.GetPosition();
             Vector3 localPos = marker.GetLocalPosition();
-            CreateMarkerResult(globalPos, localPos.y, JUDGE_TYPE.MISS, m.Dir);
+            CreateMarkerResult(localPos, localPos.y, JUDGE_TYPE.MISS, m.Dir);
         });
 
         mMarkerList.RemoveAll((RhythmMarkarData m) => { return (m == null); });
