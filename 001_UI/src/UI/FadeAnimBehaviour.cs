@@ -102,6 +102,11 @@ namespace UI {
 		}
 
 		public void FadeOutForce(float time, Action onCompleted = null) {
+			// A fade in cut short by this fade ends here: its callbacks run now, before this
+			// fade starts, so no caller is left waiting on them.
+			if(mState == State.FADE_IN) {
+				OnCompleteFadeIn();
+			}
 			mState = State.FADE_OUT;
 
 			// The object must be active before the fade so it can be seen and iTween can run on
@@ -116,6 +121,9 @@ namespace UI {
 		}
 
 		public void FadeInForce(float time, Action onCompleted = null) {
+			if(mState == State.FADE_OUT) {
+				OnCompleteFadeOut();
+			}
 			mState = State.FADE_IN;
 
 			mCompletedFadeIn += () => {
@@ -148,6 +156,7 @@ namespace UI {
 		
 		#region iTweenメソッド
 		void Fade(float from, float to, float time, string oncomplete) {
+			iTween.Stop(gameObject, "value");
 			iTween.ValueTo(gameObject, iTween.Hash(
 				"from", from,
 				"to", to,
