@@ -60,11 +60,11 @@ namespace UI
       }
       // The fade-in starts only after the fade-out completes and onCompletedOut has run, so work
       // done in that callback happens while the screen is covered.
-      FadeOut(
+      FadeOut(fadeUIType,
           () =>
           {
             onCompletedOut.Call();
-            FadeIn(() =>
+            FadeIn(fadeUIType, () =>
             {
               onCompletedIn.Call();
             });
