@@ -280,16 +280,20 @@ namespace UI.Friend {
         }
 
         /// <summary>
-        /// Both handlers are added with += and never removed, so each search adds two more handlers
-        /// and earlier callbacks fire again on later replies. The friend-data notification has to
-        /// arrive before the player-data reply, otherwise the result is treated as not found.
+        /// Both handlers are added with += and removed when the player-data reply arrives. The
+        /// friend-data notification has to arrive before the player-data reply, otherwise the
+        /// result is treated as not found.
         /// </summary>
         public void SearchPlayer(string search_id, Action completeAction) {
             FriendData friend_data = null;
-            GameClientProtocol.recv_notify_other_friend_data_r += (GameClientProtocol.JsonRecvParamNotifyOtherFriendDataR result) => {
+            Action<GameClientProtocol.JsonRecvParamNotifyOtherFriendDataR> onFriendData = null;
+            Action<GameClientProtocol.JsonRecvParamGetOtherPlayerDataR> onPlayerData = null;
+            onFriendData = (GameClientProtocol.JsonRecvParamNotifyOtherFriendDataR result) => {
                 friend_data = result.friend_data;
             };
-            GameClientProtocol.recv_get_other_player_data_r += (GameClientProtocol.JsonRecvParamGetOtherPlayerDataR result) => {
+            onPlayerData = (GameClientProtocol.JsonRecvParamGetOtherPlayerDataR result) => {
+                GameClientProtocol.recv_notify_other_friend_data_r -= onFriendData;
+                GameClientProtocol.recv_get_other_player_data_r -= onPlayerData;
                 // Cleared first so a failed search still raises the search-user event, which shows
                 // the not-found message.
                 this.SearchUser = null;
@@ -303,6 +307,8 @@ namespace UI.Friend {
                 // completeAction may be null; the UI passes null, so the call must tolerate it.
                 completeAction.Call();
             };
+            GameClientProtocol.recv_notify_other_friend_data_r += onFriendData;
+            GameClientProtocol.recv_get_other_player_data_r += onPlayerData;
             GameClientProtocol.send_get_other_player_data(search_id);
         }
 
