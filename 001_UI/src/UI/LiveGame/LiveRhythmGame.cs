@@ -657,6 +657,26 @@ namespace UI.LiveGame
             GameObject back = this.mHoldBackMarkerPool.Rental();
             GameObject line = this.mHoldLineMarkerPool.Rental();
 
+            if (front == null || back == null || line == null)
+            {
+                if (front != null)
+                {
+                    this.mHoldMarkerPool.Return(front);
+                }
+
+                if (back != null)
+                {
+                    this.mHoldBackMarkerPool.Return(back);
+                }
+
+                if (line != null)
+                {
+                    this.mHoldLineMarkerPool.Return(line);
+                }
+
+                return;
+            }
+
             front.SetLocalPosition(0, 0, 0);
             back.SetLocalPosition(0, 0, 0);
             line.SetLocalPosition(0, 0, 1);
@@ -683,12 +703,6 @@ namespace UI.LiveGame
                 line.SetActive(false);
                 this.mHoldLineMarkerPool.Return(line);
             };
-
-            if (front == null || back == null || line == null)
-            {
-                unUse();
-                return;
-            }
 
             int bpm = this.mRhythmGameMusicData.GetBPMFromTime(time);
             // The hold length comes from HoldBeat at the BPM in effect at the just time, converted
