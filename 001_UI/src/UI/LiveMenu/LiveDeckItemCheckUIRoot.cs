@@ -105,7 +105,8 @@ namespace UI.LiveMenu
                 var toItemSelect = new Action<System.Collections.Generic.List<ItemDataWithMst>>((items) =>
                 {
                     // Pick i goes into slot i, and the list screen allows at most five picks.
-                    // Slots past items.Count keep their earlier IDs.
+                    // Slots past items.Count are cleared to -1.
+                    for (var i = 0; i < UsableItemIdList.Length; i++) UsableItemIdList[i] = -1;
                     items.ForEach((c, i) => UsableItemIdList[i] = c.ItemId);
                     mTopUI.SetItemDisp(items);
                 });
@@ -350,7 +351,9 @@ namespace UI.LiveMenu
 				var supportMst = CostumeTable.Find(supportId);
 				var supportAccentData = LiveScene.StoryModeSettings.SupportCostumeData;
 				var supportSkillData = AccentSkillTable.Find(supportMst.AccentSkillId);
-				var supportAccentDetail = LiveEffectTable.ReplaceDesc(skills, supportSkillData.Desc);
+				var supportSkillIds = supportSkillData.EffectIds.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.ToInt()).ToArray();
+				var supportSkills = LiveEffectTable.Items.FindAll(c => c.EffectId.ContainsAny(supportSkillIds));
+				var supportAccentDetail = LiveEffectTable.ReplaceDesc(supportSkills, supportSkillData.Desc);
 
                 // 7 is the total number of decks.
                 mDeckItemUIDataList[i].SetAttribute(
