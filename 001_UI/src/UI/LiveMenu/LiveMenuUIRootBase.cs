@@ -76,7 +76,7 @@ namespace UI.LiveMenu {
 
 		protected void D_Init() {			
 			var obj = this.FindDeep("__DebugLabel__");
-			_debugInfoLabel = new LabelUI(obj);
+			_debugInfoLabel = obj != null ? new LabelUI(obj) : null;
 			if(_debugInfoLabel == null) {
 				return;
 			}
