@@ -721,7 +721,7 @@ namespace UI.LiveMenu
 					musicDatas.Add(musicData);
 				});
 
-				mMusicDataList.Set(musicDatas);
+				mMusicDataList = musicDatas;
 			}
 			else
 			{
