@@ -179,7 +179,7 @@ namespace UI.LiveMenu.LiveResult
                     // max + 1 moves the lookup past the reached threshold into the next band.
                     UpdateGaugeRange(mProductMaxVal + 1);
                     SetGauge(0f);
-                    mCurLevel = UpdateLevel(mProductMaxVal);
+                    mCurLevel = UpdateLevel(mCurGaugeVal);
                     mConfidenceLabelUI.SetText(mCurLevel);
                     RecursiveUpdate(onEnded);
                 };
