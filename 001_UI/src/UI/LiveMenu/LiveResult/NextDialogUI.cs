@@ -164,6 +164,11 @@ namespace UI.LiveMenu.LiveResult
 			mCancelButtonUI.mClicked = Cancel;
 			// クローズボタンが押されたらコールバック
 			mCloseButtonUI.mClicked = Cancel;
+			// クローズボタンが押せないようにする
+			mCloseButtonUI.mCanClick += () =>
+			{
+				return mWindowOpenCloseBehaviour.IsIdle;
+			};
 		}
 
 		/// <summary>
