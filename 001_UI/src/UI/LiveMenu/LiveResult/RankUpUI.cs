@@ -396,7 +396,7 @@ namespace UI.LiveMenu.LiveResult
 		private void CreateReward(WorkMst[] workArray)
 		{
 			// When there is no array, the template is destroyed and the list is left empty.
-			if (workArray == null || workArray.Length < 0)
+			if (workArray == null || workArray.Length <= 0)
 			{
 				UnityEngine.Object.Destroy(mRewardScrollItemPrefab);
 				return;
