@@ -222,9 +222,8 @@ namespace UI.LiveMenu.LiveResult
 		/// <returns>スター位置</returns>
 		public Vector3 GetStarIconPosition(int index)
 		{
-			// Index 0 (the C border) and anything out of range give Vector3.zero, so only B, A and
-			// S get star positions.
-			if (index <= 0 || index >= mBorderArray.Length)
+			// An index out of range gives Vector3.zero, so C, B, A and S all get star positions.
+			if (index < 0 || index >= mBorderArray.Length)
 			{
 				return Vector3.zero;
 			}
