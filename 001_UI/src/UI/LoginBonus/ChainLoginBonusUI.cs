@@ -168,14 +168,14 @@ namespace UI.LoginBonus
     private void OpenChestBox()
     {
       // Every chest is opened in turn, not just the selected ones: each box's next-action event
-      // opens the following box, and only the last reward's box raises mComplete when its
+      // opens the following box, and only the last shown reward's box raises mComplete when its
       // animation ends.
       mChestBoxUIList.ForEach((chestBoxUI, index) =>
       {
         chestBoxUI.mOpenAppear = () =>
         {
           int nextIndex = index + 1;
-          if( nextIndex < mData.TodaysSelectRewardMst.Count )
+          if( nextIndex < mData.TodaysSelectRewardMst.Count && nextIndex < mChestBoxUIList.Length )
           {
             mChestBoxUIList[nextIndex].Open();
           }
