@@ -210,8 +210,9 @@ namespace UI
 				{
 					if (null == totalUI)
 					{
-						// On a failed load onEnd is never called, so the sequence stops at this
-						// step.
+						// On a failed load this step ends at once, so the sequence still
+						// completes.
+						onEnd.Call();
 						return;
 					}
 
