@@ -20,6 +20,7 @@ namespace UI.MainMenu.ArcadeTop
         private readonly ScrollListUI<MonitorSetItemUI> mMonitorSetScrollUI;
         private readonly WidgetUI mChangeButtonUI;
         private readonly List<MonitorSetData> mMonitorSetDataList;
+        private readonly Dictionary<MonitorSetItemUI, int> mItemRealIndexMap = new Dictionary<MonitorSetItemUI, int>();
 
         public MonitorSetUI(GameObject gameObject, string name)
             : this(gameObject.FindGameObjectWithLog(name))
@@ -43,6 +44,7 @@ namespace UI.MainMenu.ArcadeTop
             this.mMonitorSetScrollUI.mChangedScrollItemDisp = delegate (ScrollListUI<MonitorSetItemUI>.InitializeItemData data)
             {
                 MonitorSetItemUI itemUI = data.mScrollItem;
+                this.mItemRealIndexMap[itemUI] = data.mRealIndex;
                 // The data list must hold an entry for every real index the scroll list requests,
                 // or this indexer throws.
                 itemUI.SetDisp(this.mMonitorSetDataList[data.mRealIndex]);
@@ -92,7 +94,12 @@ namespace UI.MainMenu.ArcadeTop
             this.mMonitorSetScrollUI.List.ForEach(
                 (MonitorSetItemUI val, int index) =>
                 {
-                    val.SetDisp(this.mMonitorSetDataList[index]);
+                    int realIndex;
+                    if (!this.mItemRealIndexMap.TryGetValue(val, out realIndex))
+                    {
+                        realIndex = index;
+                    }
+                    val.SetDisp(this.mMonitorSetDataList[realIndex]);
                 }
             );
         }
