@@ -572,6 +572,11 @@ namespace UI.MainMenu.Combine.Evolution
 
         protected override void DoOnEscape()
         {
+            if (mIsEffect)
+            {
+                return;
+            }
+
             Preend(Back);
         }
     }
