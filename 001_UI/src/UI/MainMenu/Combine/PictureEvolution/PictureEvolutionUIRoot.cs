@@ -577,6 +577,11 @@ namespace UI.MainMenu.Combine.PictureEvolution
 
         protected override void DoOnEscape()
         {
+            if (mIsEffect)
+            {
+                return;
+            }
+
             Preend(Back);
         }
     }
