@@ -242,7 +242,7 @@ namespace UI.MainMenu.Costume
 			
 			// Steps run in order: costumes, then cards, then team, then deck id.
 			// SendSetCostumeDeckCostume only reports success when the result is not an emblem-low
-			// error, and on that error onFailed is never called either.
+			// error, and on that error it calls onFailed instead.
 			var syncTaskList = new SyncTaskList(onCompleted);
 
 			//制服の送信.
@@ -342,6 +342,7 @@ namespace UI.MainMenu.Costume
 				switch(resultCode)
 				{
 				case RESULT_CODE.RC_EMBLEM_LOW_ERROR:
+					onFailed.Call();
 					break;
 				default:
 					onSucceeded.Call();
