@@ -105,7 +105,7 @@ namespace UI.MainMenu.Costume
 			}
 
 			// The comparison has to run before the write, or it would always see equal values.
-			mIsChanged = list[index] != pictureUniqId;
+			mIsChanged |= list[index] != pictureUniqId;
 			list[index] = pictureUniqId;
 
 			// 衣装デッキ変更マーク付ける
