@@ -486,9 +486,9 @@ namespace UI.MainMenu.CostumeList
 			};
 			mTopUI.mClickedPictureListButtonUI = () => Preend(() =>
 			{
-				// The picture list receives both the caller's original selection and the costumes
-				// picked here, so choices made on this screen carry over.
-				var selectedList = mData.mSelectedList.Concat(mSelectedItemList).ToArray();
+				// The picture list receives the current selection, which starts from the caller's
+				// selection, so choices made on this screen carry over.
+				var selectedList = mSelectedItemList.ToArray();
 
 				var pictureListUIRootData = new UI.MainMenu.PictureList.PictureListUIRootData(mData.mCanSelectCount,
 				                                                                              selectedList,
