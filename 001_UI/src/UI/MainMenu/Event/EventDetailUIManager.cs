@@ -22,7 +22,11 @@ namespace UI.MainMenu.Event
             // nothing new was loaded.
             if (null != mDetailUIRoot)
             {
-                mDetailUIRoot.mBacked = back;
+                mDetailUIRoot.mBacked = () =>
+                {
+                    back.Call();
+                    Hide();
+                };
                 return false;
             }
 
