@@ -89,9 +89,9 @@ namespace UI.MainMenu.Event
                 : this(
                     _charaId,
                     _postion,
-                    _accessories.Find(costume => COSTUME_TYPE.HEADACC == CostumeTable.Find(costume.CostumeId).CostumeType),
-                    _accessories.Find(costume => COSTUME_TYPE.FACEACC == CostumeTable.Find(costume.CostumeId).CostumeType),
-                    _accessories.Find(costume => COSTUME_TYPE.BACKACC == CostumeTable.Find(costume.CostumeId).CostumeType))
+                    _accessories.Find(costume => null != CostumeTable.Find(costume.CostumeId) && COSTUME_TYPE.HEADACC == CostumeTable.Find(costume.CostumeId).CostumeType),
+                    _accessories.Find(costume => null != CostumeTable.Find(costume.CostumeId) && COSTUME_TYPE.FACEACC == CostumeTable.Find(costume.CostumeId).CostumeType),
+                    _accessories.Find(costume => null != CostumeTable.Find(costume.CostumeId) && COSTUME_TYPE.BACKACC == CostumeTable.Find(costume.CostumeId).CostumeType))
             {
             }
             public int charaId { get; private set; }
@@ -263,9 +263,9 @@ namespace UI.MainMenu.Event
             Open(new DispData(
                 data.Rank,data.EventPoint,
                 data.user_id, data.user_name, data.group_name,
-                ArrayExtensions.Find(data.costume_list, costume => COSTUME_TYPE.TOP     == CostumeTable.Find(costume.CostumeId).CostumeType),
-                ArrayExtensions.Find(data.costume_list, costume => COSTUME_TYPE.BOTTOM  == CostumeTable.Find(costume.CostumeId).CostumeType),
-                ArrayExtensions.Find(data.costume_list, costume => COSTUME_TYPE.SHOE    == CostumeTable.Find(costume.CostumeId).CostumeType),
+                ArrayExtensions.Find(data.costume_list, costume => null != CostumeTable.Find(costume.CostumeId) && COSTUME_TYPE.TOP     == CostumeTable.Find(costume.CostumeId).CostumeType),
+                ArrayExtensions.Find(data.costume_list, costume => null != CostumeTable.Find(costume.CostumeId) && COSTUME_TYPE.BOTTOM  == CostumeTable.Find(costume.CostumeId).CostumeType),
+                ArrayExtensions.Find(data.costume_list, costume => null != CostumeTable.Find(costume.CostumeId) && COSTUME_TYPE.SHOE    == CostumeTable.Find(costume.CostumeId).CostumeType),
                 charaData
             ));
         }
