@@ -56,8 +56,8 @@ namespace UI.MainMenu.Gacha
 				ticketCount = Math.Max( ticketCount, LordaNia.ItemListManager.GetHaveCount( itemId ) );
 			});
 
-			// チケットがmst.ConsumableTicketCountより多いなら、チケットのテキストで表示する
-			if ( mst.ConsumableTicketCount < ticketCount )
+			// チケットを持っていて、mst.ConsumableTicketCount以上なら、チケットのテキストで表示する
+			if ( 0 < ticketCount && mst.ConsumableTicketCount <= ticketCount )
 			{
 				text = LordaNia.SystemDialogTable.FormatWith( LordaNia.SYSTEM_DIALOG_ID.GACHA_003, mst.ConsumableTicketCount );
 				SetDisp( text, IconType.Item );
