@@ -316,9 +316,8 @@ namespace UI.MainMenu.Gacha
 		public GachaLineupData[] GetRate()
 		{
 			var array = mGachaLineupMstArray.Distinct(c => c.RarityType);
-			// Each rarity entry receives the whole distinct-by-rarity array, not only the items of
-			// its own rarity.
-			return array.Select(c => new GachaLineupData(c.RarityType, 10, array.ToArray())).ToArray();
+			// Each rarity entry receives only the lineup items of its own rarity.
+			return array.Select(c => new GachaLineupData(c.RarityType, 10, mGachaLineupMstArray.Where(x => x.RarityType.Equals(c.RarityType)).ToArray())).ToArray();
 		}
 		/// <summary>
 		/// 支払いに問題があるかどうかを返す
