@@ -40,8 +40,8 @@ namespace UI.MainMenu.Gacha
             // Opened.
             mWindowOpenCloseBehaviour.mOpened += () => mOpened.Call();
 
-            // CloseStart
-            mWindowOpenCloseBehaviour.mCloseStart += () => mStartedOpen.Call();
+            // OpenStart
+            mWindowOpenCloseBehaviour.mOpenStart += () => mStartedOpen.Call();
 
             // CloseStart
             mWindowOpenCloseBehaviour.mCloseStart += () => mStartedClose.Call();
