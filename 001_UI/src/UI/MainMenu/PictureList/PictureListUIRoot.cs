@@ -405,10 +405,9 @@ namespace UI.MainMenu.PictureList
             {
                 Preend(() =>
                 {
-                    // The costume list receives the selection the screen was opened with plus the
-                    // current one, so the selection is kept across the switch. An item present in
-                    // both lists appears twice.
-                    var selectedList = mData.mSelectedList.Concat(mSelectedItemList).ToArray();
+                    // The costume list receives the current selection, which already started from
+                    // the one the screen was opened with, so the selection is kept across the switch.
+                    var selectedList = mSelectedItemList.ToArray();
                     var costumeListRootData = new UI.MainMenu.CostumeList.CostumeListUIRootData(
                         mData.mCanSelectCount,
                         selectedList,
