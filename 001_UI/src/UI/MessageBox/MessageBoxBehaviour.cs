@@ -424,6 +424,7 @@ namespace UI.MessageBox
 			mLeftButton.SetActive( false );
 			mRightButton.SetActive( false );
 			mCenterButton.SetActive( false );
+			mCloseButtonClicked = null;
 			
 			// ボタンが一つ
 			bool isSingleButton = ( settingData.ButtonTable.Count == 1 );
