@@ -208,7 +208,7 @@ namespace UI
         private void SetItemCard(int index, int id, int charId)
         {
             mCostumeCardUI[index].SetDataFromId(id);
-            mCostumeCardUI[index].mLongPressed += () =>
+            mCostumeCardUI[index].mLongPressed = () =>
             {
                 CostumeDetailDialogManager.OpenFromId(id);
             };
