@@ -65,8 +65,8 @@ namespace UI.RhythmGame
                 //●timeより速いなら
                 if (rhysm.AbsoluteTime > time) { continue; }
 
-                // Keeps the earliest sequence at or before time, not the latest one before it.
-                if ((seq == null) || (seq.AbsoluteTime > rhysm.AbsoluteTime))
+                // Keeps the latest sequence at or before time.
+                if ((seq == null) || (seq.AbsoluteTime < rhysm.AbsoluteTime))
                 {
                     seq = rhysm;
                 }
