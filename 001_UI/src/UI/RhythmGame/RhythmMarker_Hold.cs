@@ -57,7 +57,7 @@ namespace UI.RhythmGame
             this.mHoldLength = holdLength;
 
             //前後マーカーの方向ベクトルの算出
-            float rot = Vector2.Dot(Vector2.up, mVelocity.normalized) * (180f / Mathf.PI);
+            float rot = Mathf.Asin(Vector2.Dot(Vector2.up, mVelocity.normalized)) * (180f / Mathf.PI);
             float dot = Vector2.Dot(Vector2.right, mVelocity.normalized);
             if(dot < 0)
             {
