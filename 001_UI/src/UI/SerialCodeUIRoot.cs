@@ -94,7 +94,7 @@ namespace UI
                     var nowNDateTime = UnixTime.FromUnixTime(UnixTime.NowTime);
                     var missTime = UnixTime.FromUnixTime(GameSaveDataManager.WrongSerialCodeTime);
 
-                    if ((nowNDateTime - missTime).TotalMinutes < UNLOCK_TIME_SEC)
+                    if ((nowNDateTime - missTime).TotalSeconds < UNLOCK_TIME_SEC)
                     {
                         flag = true;
                     }
