@@ -178,15 +178,16 @@ namespace UI
 			var startPos = GetOffsetSlidePos(endPos, addAnimParam.SlideType);
 			var animBehaviour = AddAnim(addAnimParam, startPos, endPos, isIn:true);
 			mInAnimList.Add(animBehaviour);			
-			// The handler list is cleared after firing so each batch's subscribers run exactly
+			// The handler list is cleared before firing so each batch's subscribers run exactly
 			// once.
 			animBehaviour.mOnCompleteAction += () =>
 			{
 				mInAnimList.Remove(animBehaviour);
 				if(mInAnimList.Count == 0)
 				{
-					mInAnimComplete.Call();
+					var handler = mInAnimComplete;
 					mInAnimComplete = null;
+					handler.Call();
 				}
 			};
 		}
