@@ -76,6 +76,7 @@ namespace UI
 		/// </summary>
 		public void StartInAnim(Action onComplete = null, params SlideAnimManagerInSubMenuData[] datas)
 		{
+			var added = false;
 			datas.ForEach(c =>
 			{
 				if (c == null || c.Target == null)
@@ -86,7 +87,14 @@ namespace UI
 				var slideData = mInData;
 				SlideAnimManager.AddInAnim(new SlideAnimParam(c.Target, c.SlideType, slideData),
 				                           c.TransformKeepBehaviour.InitLocalPosition);
+				added = true;
 			});
+
+			if (!added)
+			{
+				onComplete.Call();
+				return;
+			}
 
 			mCompletedInAnim += () =>
 			{
@@ -119,6 +127,7 @@ namespace UI
 		private event Action mCompletedOutAnim;
 		public void StartOutAnim(Action onComplete = null, params SlideAnimManagerInSubMenuData[] datas)
 		{
+			var added = false;
 			datas.ForEach(c =>
 			{
 				if (c == null || c.Target == null)
@@ -128,7 +137,14 @@ namespace UI
 
 				var slideData = mOutData;
 				SlideAnimManager.AddOutAnim(new SlideAnimParam(c.Target, c.SlideType, slideData));
+				added = true;
 			});
+
+			if (!added)
+			{
+				onComplete.Call();
+				return;
+			}
 
 			mCompletedOutAnim += () =>
 			{
