@@ -897,8 +897,8 @@ namespace UI.Startup {
 				onCompleted.Call();
 				return;
 			}
-			// Same stacking subscription as the name check; a non-success reply leaves onCompleted
-			// uncalled, so the caller's task list stops there.
+			// Same stacking subscription as the name check; a non-success reply opens the error
+			// box, whose OK goes back to the title, instead of calling onCompleted.
 			GameClientProtocol.recv_session_create_r += (param) => {
 				var result = param.getResult();
 				switch (result) {
@@ -909,6 +909,7 @@ namespace UI.Startup {
 					mIsSendedSessionCreate = true;
 					break;
 				default:
+					MessageBox.ErrorMessageBoxManager.OpenNoHandlingRpc();
 					break;
 				}
 			};
@@ -924,7 +925,7 @@ namespace UI.Startup {
 			GameClientProtocol.recv_notify_function_flag_r += PlayerDataManager.OnNotifyFunctionFlag;
 			GameClientProtocol.recv_get_version_r += (result) => {
 				//現在のバージョン取得
-				var currentVersion = IdolUtils.VersionToInt(Settings.GlobalSettings.AppVersion);
+				var currentVersion = new Version(Settings.GlobalSettings.AppVersion);
 				//サーバーベースのバージョン参照
 				var newVersion = result.android_version;
 				// The server version string must have at least two dot-separated parts; a value
@@ -933,9 +934,9 @@ namespace UI.Startup {
 				var newVersionElements = newVersion.Split (new [] {'.'});
 				mLatestMajorVersion = newVersionElements[0].ToInt ();
 				mLatestMinorVersion = newVersionElements[1].ToInt ();
-				// Compares packed version numbers, so a client newer than the server still counts
+				// Compares the versions part by part, so a client newer than the server still counts
 				// as latest; only a strictly higher server version blocks play.
-				mIsLatestVersion = IdolUtils.VersionToInt(newVersion) <= currentVersion;
+				mIsLatestVersion = new Version(newVersion) <= currentVersion;
 				mLatestVersionURL = result.android_url;
 				mVersionCheckMessage = LocalSystemDialogTable.GetMessage(LOCAL_SYSTEM_DIALOG_ID.SYSTEM_012);
 				Settings.GlobalSettings.ResVersion = result.res_version;
