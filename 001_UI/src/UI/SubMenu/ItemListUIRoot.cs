@@ -20,7 +20,7 @@ namespace UI.SubMenu
             mUIRootData = data;
             // The caller's back action runs first, then this object is hidden; the field is then
             // replaced so the controller's back comes here.
-            if (mUIRootData.mBackAction != null)
+            if (mUIRootData.mBackAction != null && mUIRootData.mBackAction.Target != this)
             {
                 mBacked = mUIRootData.mBackAction;
                 mBacked += () => { base.gameObject.SetActive(false); };
