@@ -555,7 +555,18 @@ namespace UI.SubMenu
 						onEnded.Invoke();
 					};
 
-					MessageBoxManager.OpenOkCancelMessageBox(LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_131, null, null, yes);
+					Action no = () =>
+					{
+						this.InitVolume();
+
+						SoundManager.SetBgmVolumeAll(this.mInitBgmVolume);
+						SoundManager.SetSeVolumeAll(this.mInitSeVolume);
+						SoundManager.SetVoiceVolumeAll(this.mInitVoiceVolume);
+
+						onEnded.Invoke();
+					};
+
+					MessageBoxManager.OpenOkCancelMessageBox(LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_131, null, no, yes);
 				});
 			}
 
