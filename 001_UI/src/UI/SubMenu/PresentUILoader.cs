@@ -27,9 +27,8 @@ namespace UI.SubMenu
 				{
 					mPresentUIRootObject = prefab.InstantiateWithoutClone();
 					mPresentUIRoot = mPresentUIRootObject.SafeGetComponent<PresentUIRoot>();
-					// This handler is set only by the loader that triggered the load, so it uses
-					// that loader's object and completion callback. The callback runs once and is
-					// then dropped.
+					// Each Load sets this handler again, so it uses the calling loader's object
+					// and completion callback. The callback runs once and is then dropped.
 					mPresentUIRoot.mBacked = () =>
 					{
 						mGameObject.ChangeActive( mPresentUIRootObject);
@@ -43,6 +42,12 @@ namespace UI.SubMenu
 		public void Load( Action onCompleted = null)
 		{
 			mCompleted = onCompleted;
+			mPresentUIRoot.mBacked = () =>
+			{
+				mGameObject.ChangeActive( mPresentUIRootObject);
+				mCompleted.Call();
+				mCompleted = null;
+			};
 			mPresentUIRoot.ChangeActive( mGameObject);
 		}
 	}
