@@ -176,10 +176,11 @@ namespace UI.SubMenu.Shop
             scrollItem.SetActive(false);
 
             var itemList = new List<ShopLineupUI>();
+            List<ShopLineupData> activeLineup = null;
 
             mChangeActiveLineup = () => {
                 // 最終列購入状態で画面復帰時に上限を超える不具合を修正
-                var activeLineup = new List<ShopLineupData>();
+                activeLineup = new List<ShopLineupData>();
                 // Lineup entries that have reached their purchase limit are dropped. Entries with
                 // LimitNum 0 are always kept.
                 mUIManager.ActiveLineup.ForEach(lineupData => {
