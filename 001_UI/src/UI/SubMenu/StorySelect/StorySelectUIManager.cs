@@ -28,7 +28,7 @@ namespace UI.SubMenu.StorySelect
 			story = story.Where( c => data.Any( dd => dd.story_id == c.StoryId ) ).ToArray();
 
 			// 追加しておく.
-			dispArray = ToDispFlg( data );
+			dispArray = ToDispFlg( story.Select( c => data.First( dd => dd.story_id == c.StoryId ) ).ToList() );
 			
 			return story;
 		}
@@ -56,7 +56,7 @@ namespace UI.SubMenu.StorySelect
 					story = story.Where( c => spStoryData.story_data_list.Any( dd => dd.story_id == c.StoryId ) ).ToArray();
 
 					// 追加しておく.
-					dispArray = ToDispFlg( spStoryData.story_data_list );
+					dispArray = ToDispFlg( story.Select( c => spStoryData.story_data_list.First( dd => dd.story_id == c.StoryId ) ).ToList() );
 
 					return story;
 				}
