@@ -286,7 +286,7 @@ namespace UI.SubMenu
 						if (spWorldData != null)
 						{
 							StoryData storyData = spWorldData.story_data_list.Find((c) => c.StoryId == storyMst.StoryId);
-							if(storyData.DispFlag <= 0)
+							if(storyData != null && storyData.DispFlag <= 0)
 							{
 								storyData.DispFlag = 1;
 								hasMainStory = true;
