@@ -113,10 +113,13 @@ namespace UI.WorkGame
             mLimitTime = mBeforTime = time;
             mOnTimerCompleted = timerCompleted;
 
-            // The countdown index is reset only on the first init, when the UI root is still
-            // unfound. A later InitTimer keeps the current cue position.
+            // The countdown index is reset on every init, skipping thresholds at or above the
+            // start time. The UI root is looked up only on the first init.
+            mCurCount = 4;
+            while(mCurCount >= 0 && mCountTimes[mCurCount] >= time) {
+                mCurCount--;
+            }
             if(mUIRoot == null) {
-                mCurCount = 4;
                 mUIRoot = GameObjectUtils.FindWithLog("WorkRenditionUIRoot").GetComponentWithLog<WorkRenditionUIRoot>();
             }
         }
