@@ -561,6 +561,7 @@ namespace UI.WorkGame
         {
             if (obj == null || path.IsNullOrEmpty())
             {
+                end();
                 return;
             }
 
