@@ -498,12 +498,8 @@ namespace UI.WorkGame {
 			var back	= mHoldBackMarkerPool.Rental();
 			var line	= mHoldLineMarkerPool.Rental();
 
-			front.SetLocalPosition(0, 0, 0);
-			back.SetLocalPosition(0, 0, 0);
-			line.SetLocalPosition(0, 0, 1);
-
-			// Defined before the null check so the partial rental path can reuse it, but it
-			// touches all three objects without null checks.
+			// Defined before the null check, but it touches all three objects without null
+			// checks, so it only runs once all three were rented.
 			Action endAction = () => {
 				// 画面外にハミ出している部分は消す
 				front.SetLocalPositionY(9999);
@@ -531,9 +527,15 @@ namespace UI.WorkGame {
 
 
 			if (front == null || back == null || line == null) {
-				endAction();
+				if (front != null) { mHoldMarkerPool.Return(front); }
+				if (back != null) { mHoldBackMarkerPool.Return(back); }
+				if (line != null) { mHoldLineMarkerPool.Return(line); }
 				return;
 			}
+
+			front.SetLocalPosition(0, 0, 0);
+			back.SetLocalPosition(0, 0, 0);
+			line.SetLocalPosition(0, 0, 1);
 
 			int BPM = mMusicData.GetBPMFromTime(time);
 			// Hold length uses the BPM at this marker's time, while the spacing in
@@ -691,8 +693,7 @@ namespace UI.WorkGame {
 				}
 				// 判定場所にマーカーが見えなくなる場合あるので null をセット
 				list[i] = null;
-				marker.JudgeExec(JUDGE_TYPE.MISS);
-				Vector3 obj_pos = playingData.Obj.GetPosition();
+				Vector3 obj_pos = playingData.Obj.GetLocalPosition();
 				CreateMarkerResult(obj_pos, JUDGE_TYPE.MISS, playingData.Dir);
 				UpdateStatus(JUDGE_TYPE.MISS, RhythmGameCommon.MarkerTypeToTapType(playingData.MarkerType));
 				JudgeCountUpdate(JUDGE_TYPE.MISS);
@@ -892,9 +893,11 @@ namespace UI.WorkGame {
 			var nowLevelTable = mLevelDataTable.Find (levelItem => levelItem.Level == mNowLevel);
 			if (nowLevelTable == null) { return; }
 
-			// A level with ArrivalTime 0 writes 0 into DefaultArrivalTime, which
+			// A level with ArrivalTime 0 keeps the current DefaultArrivalTime, which
 			// CreateMarkerRandom then uses as its fallback.
-			mMusicData.DefaultArrivalTime = nowLevelTable.ArrivalTime;//到着時間は再設定
+			if (nowLevelTable.ArrivalTime != 0) {
+				mMusicData.DefaultArrivalTime = nowLevelTable.ArrivalTime;//到着時間は再設定
+			}
 		}
 
 		private void TimerCompleted() {
