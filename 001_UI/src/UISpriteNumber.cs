@@ -160,14 +160,14 @@ public class UISpriteNumber : UIWidget
             }
             else if (mNumber < 0)
             {
-                mNumber = Mathf.Abs(mNumber);
+                int absNumber = Mathf.Abs(mNumber);
                 if (mSignStyle == SIGN_STYLE.NONE || mSignStyle == SIGN_STYLE.PLUS)
                 {
-                    numberText = mNumber.ToString();
+                    numberText = absNumber.ToString();
                 }
                 else
                 {
-                    numberText = "-" + mNumber.ToString();
+                    numberText = "-" + absNumber.ToString();
                 }
             }
             else
