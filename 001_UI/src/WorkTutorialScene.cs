@@ -150,6 +150,9 @@ public class WorkTutorialScene : Common.CachableMonoBehaviour {
         // 背景初期化
         syncList.AddTask((onEnded) => { InitBG(onEnded); });
 
+        // 演出初期化
+        syncList.AddTask((onEnded) => { InitRendition(onEnded); });
+
         // 判定初期化
         syncList.AddTask((onEnded) => { InitScore(onEnded); });
 
@@ -344,8 +347,7 @@ public class WorkTutorialScene : Common.CachableMonoBehaviour {
 
         // 本体初期化
         mGameMgr    = GameObjectUtils.FindWithLog("GameManager").GetComponent<WorkGameManager>();
-        // mRendUIRoot is only set by InitRendition, which the load steps never call, so the
-        // hookups below are skipped unless it is set elsewhere.
+        // mRendUIRoot is set by InitRendition during the load steps, before the hookups below.
         mGameMgr.Init(mMusicData, mBusinessData.WorkSec, CONVERSATIOn_CENTER_LEVELUP);
         mGameMgr.SetPauseDisable(true);
 
