@@ -53,6 +53,20 @@ namespace Tests
 				play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
 			}
 			Assert.NotEqual(0u, Common.GameSaveDataManager.WrongSerialCodeTime);
+			// Locked, a code is not sent; once the lock's 60 seconds are over it is again, and answered as used.
+			foreach (var message in new[] { LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_063, LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_061 })
+			{
+				play.Shown("SerialCodeUIRoot/Base/SubmitButton");
+				play.Do("type SerialCodeUIRoot/Base/TextArea WELCOME-STAGE");
+				play.Do("tap SerialCodeUIRoot/Base/SubmitButton");
+				play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+				Assert.Equal(LordaNia.SystemDialogTable.GetMessage(message), HomeTests.Label(play, "SystemUIRoot/MessageBox/Background/Message"));
+				play.Do("tap SystemUIRoot/MessageBox/Background/Buttons/Center");
+				if (message == LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_063)
+				{
+					play.Do("wait 61");
+				}
+			}
 			// The code's item waits in the present box, once.
 			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
 			Assert.Single(user.Presents, p => p.title + " " + p.item_type + " " + p.item_count + " " + p.message == "WELCOME-STAGE 2 100 シリアルコード「WELCOME-STAGE」の報酬です");
