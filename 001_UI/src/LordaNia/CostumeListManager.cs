@@ -130,10 +130,11 @@ namespace LordaNia {
     public static void SendActionSellCostume(uint totalSellingPrice, uint[] costumeUniqIdList, Action<RESULT_CODE> onCompleted = null) {
       GameClientProtocol.recv_action_sell_costume_r += param => {
         // クリアにするとバグることがあるので一旦削除にしておく
+        if (param.getResult() == RESULT_CODE.SUCCESS) {
         mCostumeList.RemoveAll(c => c.CostumeUniqId.ContainsAny(costumeUniqIdList));
 
-        // The sale price is credited locally even when the result code is not SUCCESS.
         PlayerDataManager.CalcFreeMoney(totalSellingPrice);
+        }
         onCompleted.Call(param.getResult());
       };
 
