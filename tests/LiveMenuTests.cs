@@ -39,5 +39,47 @@ namespace Tests
 			Assert.Equal(1, LiveScene.StoryModeSettings.SelectDeckID);
 			Assert.Equal("Lv1", play.mHost.Find(BASE + "Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite/LevelLabel").GetComponent<UILabel>().text);
 		}
+
+		[Fact]
+		public void ALiveItemPickedAtTheDeckCheckAndThenUnpickedIsNotOfferedInTheLive()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			// A Score Up bought in the shop's lineup.
+			var play = Play.LoginToHome();
+			play.Do("wait 2");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/ShopButton");
+			play.TapWhenShown("ShopUIRoot/Back/Base/LineUpButton");
+			play.TapWhenShown("ShopLineUpUIRoot/Back/Base/ScrollView/0002/BuyButton");
+			play.TapWhenShown("ShopLineUpUIRoot/Front/PurchaseConfirmationWindow/Base/YesButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			Common.LevelLoader.Load("ScheduleUI");
+			play.TapWhenShown("AdventureUIRoot/HitScreen(Clone)");
+			LiveTests.ToSupportSelect(play, "0000");
+
+			// At the deck check the item list picks it, and opened again unpicks it (a tap on it each time, then the use button).
+			play.TapWhenShown("LiveSupportSelectUIRoot/Back/Base/ScrollUI/ScrollView/0000/Base/SelectButton");
+			foreach (bool pick in new[] { true, false })
+			{
+				play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/LiveItemBase/ChangeButton");
+				// The list takes its use button once its slide-in is over.
+				play.Shown("ItemListUIRoot/Back/Base/ItemScroll/ScrollView/0000/Item0/ItemCardUI");
+				play.Do("wait 1");
+				play.Do("tap ItemListUIRoot/Back/Base/ItemScroll/ScrollView/0000/Item0/ItemCardUI");
+				Assert.Equal(pick, play.mHost.Find("ItemListUIRoot/Back/Base/ItemScroll/ScrollView/0000/Item0/SelectedFrame") != null);
+				play.Do("tap ItemListUIRoot/Back/Base/UseButton");
+			}
+			play.TapWhenShown("LiveDeckItemCheckUIRoot/Back/Base/OkButton");
+			const string BASE = "LiveMusicSelectUIRoot/Back/Base/";
+			play.TapWhenShown(BASE + "Grp_MusicList/ScrollView/0000/Bunner");
+			play.TapWhenShown(BASE + "Grp_MusicInfo/Grp_DifficultList/Grid/DifficultEasy/BGSprite");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
+
+			// The live offers no item button.
+			play.Shown("LiveGameManagerParent/TouchArea_R");
+			Assert.Null(play.mHost.Find("Global/Live3DRoot/LiveButtonUIRoot/ItemUseBtnRoot/ItemUse_00"));
+		}
 	}
 }
