@@ -133,10 +133,14 @@ namespace Tests
 			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Left");
 			play.TapWhenShown(STORY_TAP);
 			Assert.True(play.Until(() => Application.loadedLevelName == "WorkTutorial"), play.Screen());
+			// The minigame tutorial's heat-up levels up: its work rendition shows the speed-up caption.
+			bool speedUpShown = false;
 			while (play.Until(() => Application.loadedLevelName == "Work" || play.mHost.Find(OK) != null && UI.WindowOpenCloseBehaviour.AllIdle) && Application.loadedLevelName == "WorkTutorial")
 			{
+				speedUpShown |= play.mHost.Find("WorkRenditionUIRoot/Front/Telop_2") != null;
 				play.Do("tap " + OK);
 			}
+			Assert.True(speedUpShown, "no speed-up caption in the minigame tutorial\n" + play.Screen());
 			WorkTests.PlayWorkGame(play, () => UnityEngine.Object.FindObjectOfType<UI.HomeUIRoot>() != null);
 
 			GameServer.UserRecord user = server.User((uint)PlayerDataManager.UserId);
