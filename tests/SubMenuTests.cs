@@ -72,6 +72,30 @@ namespace Tests
 			Assert.Single(user.Presents, p => p.title + " " + p.item_type + " " + p.item_count + " " + p.message == "WELCOME-STAGE 2 100 シリアルコード「WELCOME-STAGE」の報酬です");
 		}
 
+		[Fact]
+		public void TheOptionScreenLeftWithAChangedVolumeWhoseSaveIsDeclinedGoesBackToTheSubMenuAtTheSavedVolume()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			play.TapWhenShown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/SubMenuButton");
+			play.TapWhenShown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/Option");
+			float saved = Common.OptionSaveDataManager.BgmVolume;
+			play.Shown("OptionUIRoot/Base/Sound/BGM/Slider");
+			play.Do("wait 2");
+			play.Do("slide OptionUIRoot/Base/Sound/BGM/Slider 0.2");
+			Assert.Equal(0.2f, GameObject.Find("Bgm0").GetComponent<CriAtomSource>().volume, 3);
+			// Back asks whether to save the volume: Cancel leaves without saving, at the saved volume.
+			play.TapWhenShown("OptionUIRoot/Title/BackButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Right");
+			play.Shown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/Option");
+			Assert.Equal(saved, Common.OptionSaveDataManager.BgmVolume);
+			Assert.Equal(saved, GameObject.Find("Bgm0").GetComponent<CriAtomSource>().volume);
+		}
+
 		private static void Opens(string entry, string shown)
 		{
 			var server = new GameServer.Server();
