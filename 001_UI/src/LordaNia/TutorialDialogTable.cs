@@ -47,7 +47,7 @@ namespace LordaNia
 
         /// <summary>
         /// Same parsing rules as the other tables: the final split piece is dropped, commas are
-        /// never escaped, and a line needs two fields.
+        /// never escaped, and a line without a comma gives an empty message.
         /// </summary>
         public static void LoadFromCsv(string csv)
         {
@@ -62,7 +62,7 @@ namespace LordaNia
                 string TutorialTitle = source[0];
                 // Message is the last field, so a comma inside it cuts the text and a '\r' from
                 // "\r\n" files stays attached.
-                string Message = source[1];
+                string Message = source.Length > 1 ? source[1] : string.Empty;
 
                 mTable[i] = new TutorialDialogMst(TutorialTitle, Message);
             }
