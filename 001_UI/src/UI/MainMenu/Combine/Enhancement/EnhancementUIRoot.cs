@@ -469,7 +469,10 @@ namespace UI.MainMenu.Combine.Enhancement
 
 		protected override void DoOnEscape()
 		{
-			Preend(Back);
+			if (!mIsEffect)
+			{
+				Preend(Back);
+			}
 		}
 	}
 }
