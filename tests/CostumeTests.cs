@@ -1,3 +1,4 @@
+using System.Linq;
 using LordaNia;
 using UnityEngine;
 using Xunit;
@@ -94,6 +95,39 @@ namespace Tests
 			// The top hides behind the list; the list counts the player's costumes but the hair (this list cannot select hair).
 			Assert.Null(play.mHost.Find("CostumeTopUIRoot"));
 			Assert.Equal("9", play.mHost.Find("CostumeListUIRoot/Back/Base/ListNumber/Current").GetComponent<UILabel>().text);
+		}
+
+		/// <summary>
+		/// The costume top's sell list: a costume not worn picked, the picture list opened over it and the selection
+		/// cancelled there; back on the costume list the costume is no longer picked.
+		/// </summary>
+		[Fact]
+		public void ASellSelectionCancelledInThePictureListStaysCancelledInTheCostumeList()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			Common.LevelLoader.Load("CostumeTopUI");
+			play.Do("wait 3");
+			play.TapWhenShown("CostumeTopUIRoot/Back/Base/Grid/CostumeSellButton");
+			const string LIST = "CostumeListUIRoot/Back/Base/";
+			play.Shown(LIST + "CostumeList/ScrollView/0000/CostumeCardUI");
+			play.Do("wait 1");
+			string card = LIST + "CostumeList/ScrollView/" + play.mHost.Find(LIST + "CostumeList/ScrollView").transform.Cast<Transform>()
+				.First(cell => cell.gameObject.activeSelf && play.mHost.Find(LIST + "CostumeList/ScrollView/" + cell.name + "/CostumeCardUI/Equipping") == null).name + "/CostumeCardUI";
+			play.Do("tap " + card);
+			play.Shown(card + "/Selecting");
+			play.Do("tap " + LIST + "PictureListButton");
+			play.Shown("PictureListUIRoot/Back/Base/CancelButton");
+			play.Do("wait 1");
+			play.Do("tap PictureListUIRoot/Back/Base/CancelButton");
+			play.Do("wait 1");
+			play.Do("tap PictureListUIRoot/Back/Base/CostumeListButton");
+			play.Shown(card);
+			play.Do("wait 1");
+			Assert.Null(play.mHost.Find(card + "/Selecting"));
 		}
 
 		[Fact]
