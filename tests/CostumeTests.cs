@@ -99,7 +99,7 @@ namespace Tests
 
 		/// <summary>
 		/// The costume top's sell list: a costume not worn picked, the picture list opened over it and the selection
-		/// cancelled there; back on the costume list the costume is no longer picked.
+		/// cancelled there; back on the costume list the costume is no longer picked, nor is it once unpicked there.
 		/// </summary>
 		[Fact]
 		public void ASellSelectionCancelledInThePictureListStaysCancelledInTheCostumeList()
@@ -125,6 +125,26 @@ namespace Tests
 			play.Do("tap PictureListUIRoot/Back/Base/CancelButton");
 			play.Do("wait 1");
 			play.Do("tap PictureListUIRoot/Back/Base/CostumeListButton");
+			play.Shown(card);
+			play.Do("wait 1");
+			Assert.Null(play.mHost.Find(card + "/Selecting"));
+
+			// Picked again and carried to the picture list and back, then unpicked on the costume list: it stays
+			// unpicked after another visit of the picture list.
+			play.Do("tap " + card);
+			foreach (bool unpick in new[] { false, true })
+			{
+				play.Shown(card);
+				play.Do("wait 1");
+				if (unpick)
+				{
+					play.Do("tap " + card);
+				}
+				play.Do("tap " + LIST + "PictureListButton");
+				play.Shown("PictureListUIRoot/Back/Base/CostumeListButton");
+				play.Do("wait 1");
+				play.Do("tap PictureListUIRoot/Back/Base/CostumeListButton");
+			}
 			play.Shown(card);
 			play.Do("wait 1");
 			Assert.Null(play.mHost.Find(card + "/Selecting"));
