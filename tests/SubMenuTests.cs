@@ -53,9 +53,47 @@ namespace Tests
 				play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
 			}
 			Assert.NotEqual(0u, Common.GameSaveDataManager.WrongSerialCodeTime);
+			// Locked, a code is not sent; once the lock's 60 seconds are over it is again, and answered as used.
+			foreach (var message in new[] { LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_063, LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_061 })
+			{
+				play.Shown("SerialCodeUIRoot/Base/SubmitButton");
+				play.Do("type SerialCodeUIRoot/Base/TextArea WELCOME-STAGE");
+				play.Do("tap SerialCodeUIRoot/Base/SubmitButton");
+				play.Shown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+				Assert.Equal(LordaNia.SystemDialogTable.GetMessage(message), HomeTests.Label(play, "SystemUIRoot/MessageBox/Background/Message"));
+				play.Do("tap SystemUIRoot/MessageBox/Background/Buttons/Center");
+				if (message == LordaNia.SYSTEM_DIALOG_ID.SUB_MENU_063)
+				{
+					play.Do("wait 61");
+				}
+			}
 			// The code's item waits in the present box, once.
 			GameServer.UserRecord user = play.mServer.User((uint)LordaNia.PlayerDataManager.UserId);
 			Assert.Single(user.Presents, p => p.title + " " + p.item_type + " " + p.item_count + " " + p.message == "WELCOME-STAGE 2 100 シリアルコード「WELCOME-STAGE」の報酬です");
+		}
+
+		[Fact]
+		public void TheOptionScreenLeftWithAChangedVolumeWhoseSaveIsDeclinedGoesBackToTheSubMenuAtTheSavedVolume()
+		{
+			if (Play.RunsInOwnProcess())
+			{
+				return;
+			}
+			var play = Play.LoginToHome();
+			play.TapWhenShown("HomeUIRoot/Front/NoticeDialog/CloseButton");
+			play.TapWhenShown("PlayerTopUIRoot/Bottom/ShortCutButton/SubMenuButton");
+			play.TapWhenShown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/Option");
+			float saved = Common.OptionSaveDataManager.BgmVolume;
+			play.Shown("OptionUIRoot/Base/Sound/BGM/Slider");
+			play.Do("wait 2");
+			play.Do("slide OptionUIRoot/Base/Sound/BGM/Slider 0.2");
+			Assert.Equal(0.2f, GameObject.Find("Bgm0").GetComponent<CriAtomSource>().volume, 3);
+			// Back asks whether to save the volume: Cancel leaves without saving, at the saved volume.
+			play.TapWhenShown("OptionUIRoot/Title/BackButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Right");
+			play.Shown("SubMenuUIRoot/Base/ScrollUI/ScrollView/Buttons/Option");
+			Assert.Equal(saved, Common.OptionSaveDataManager.BgmVolume);
+			Assert.Equal(saved, GameObject.Find("Bgm0").GetComponent<CriAtomSource>().volume);
 		}
 
 		private static void Opens(string entry, string shown)
