@@ -172,7 +172,7 @@ namespace LordaNia
         // The client's estimate of server time, not the local clock.
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
         param.formdata.Add("req", (int)0);
-        param.formdata.Add("ver", (int)mAppVersionOfInt);
+        param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
         var paramObj = new CJsonSendParamActionTutorialModify();
@@ -260,7 +260,7 @@ namespace LordaNia
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
         param.formdata.Add("req", (int)0);
-        param.formdata.Add("ver", (int)mAppVersionOfInt);
+        param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
         // There are no fields, but the object is still serialized and encoded, so "param" is
@@ -318,7 +318,7 @@ namespace LordaNia
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
         param.formdata.Add("req", (int)0);
-        param.formdata.Add("ver", (int)mAppVersionOfInt);
+        param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
         var paramObj = new CJsonSendParamActionChangePartner();
@@ -375,7 +375,7 @@ namespace LordaNia
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
         param.formdata.Add("req", (int)0);
-        param.formdata.Add("ver", (int)mAppVersionOfInt);
+        param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
         var paramObj = new CJsonSendParamGetGroupData();
@@ -513,7 +513,7 @@ namespace LordaNia
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
         param.formdata.Add("req", (int)0);
-        param.formdata.Add("ver", (int)mAppVersionOfInt);
+        param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
         var paramObj = new CJsonSendParamGetCostumeDeckList();
@@ -569,7 +569,7 @@ namespace LordaNia
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
         param.formdata.Add("req", (int)0);
-        param.formdata.Add("ver", (int)mAppVersionOfInt);
+        param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
         var paramObj = new CJsonSendParamSetCostumeDeckAccent();
