@@ -44,7 +44,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.ACTION_CONTINUE_LIVE.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             // The value sent as seq comes from mNE. mSeq advances once per built request next to
             // it, so both counters move together on every send.
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
@@ -286,7 +286,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.ACTION_BEGIN_ARCADE_LIVE.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
             mSeq++;
 
@@ -420,7 +420,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.ACTION_END_ARCADE_LIVE.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
             mSeq++;
 
@@ -524,7 +524,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.GET_STAGE_LIST.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
             mSeq++;
 
@@ -613,7 +613,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.GET_ARCADE_LIVE_LIST.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
             mSeq++;
 
@@ -801,7 +801,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.GET_PICTURE_LIST.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
             mSeq++;
 
@@ -889,7 +889,7 @@ namespace LordaNia
             wwwParam.rpc_str = RPC.GET_STORY_LOG_ALL.ToString();
             
             wwwParam.formdata.Add("act", 1);
-            wwwParam.formdata.Add("rpc", (int)wwwParam.rpc);
+            wwwParam.formdata.Add("rpc", wwwParam.rpc);
             wwwParam.formdata.Add("seq", mNE.incrementSeq());
             mSeq++;
 

@@ -163,7 +163,7 @@ namespace LordaNia
         if (mSessionID != string.Empty) param.header["Cookie"] = mSessionID;
         param.rpc = (Int32)RPC.ACTION_TUTORIAL_MODIFY;
         param.rpc_str = RPC.ACTION_TUTORIAL_MODIFY.ToString();
-        param.formdata.Add("act", (Int32)1);
+        param.formdata.Add("act", 1);
         param.formdata.Add("rpc", param.rpc);
         // The sequence number comes from mNE. mSeq is kept in step separately, so both advance by
         // one per request. For example, three sends move each counter by 3.
@@ -171,7 +171,7 @@ namespace LordaNia
         mSeq++;
         // The client's estimate of server time, not the local clock.
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
-        param.formdata.Add("req", (int)0);
+        param.formdata.Add("req", 0);
         param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
@@ -254,12 +254,12 @@ namespace LordaNia
         if (mSessionID != string.Empty) param.header["Cookie"] = mSessionID;
         param.rpc = (Int32)RPC.GET_CHAR_LIST;
         param.rpc_str = RPC.GET_CHAR_LIST.ToString();
-        param.formdata.Add("act", (Int32)1);
+        param.formdata.Add("act", 1);
         param.formdata.Add("rpc", param.rpc);
         param.formdata.Add("seq", mNE.incrementSeq());
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
-        param.formdata.Add("req", (int)0);
+        param.formdata.Add("req", 0);
         param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
@@ -312,12 +312,12 @@ namespace LordaNia
         if (mSessionID != string.Empty) param.header["Cookie"] = mSessionID;
         param.rpc = (Int32)RPC.ACTION_CHANGE_PARTNER;
         param.rpc_str = RPC.ACTION_CHANGE_PARTNER.ToString();
-        param.formdata.Add("act", (Int32)1);
+        param.formdata.Add("act", 1);
         param.formdata.Add("rpc", param.rpc);
         param.formdata.Add("seq", mNE.incrementSeq());
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
-        param.formdata.Add("req", (int)0);
+        param.formdata.Add("req", 0);
         param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
@@ -369,12 +369,12 @@ namespace LordaNia
         if (mSessionID != string.Empty) param.header["Cookie"] = mSessionID;
         param.rpc = (Int32)RPC.GET_GROUP_DATA;
         param.rpc_str = RPC.GET_GROUP_DATA.ToString();
-        param.formdata.Add("act", (Int32)1);
+        param.formdata.Add("act", 1);
         param.formdata.Add("rpc", param.rpc);
         param.formdata.Add("seq", mNE.incrementSeq());
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
-        param.formdata.Add("req", (int)0);
+        param.formdata.Add("req", 0);
         param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
@@ -507,12 +507,12 @@ namespace LordaNia
         if (mSessionID != string.Empty) param.header["Cookie"] = mSessionID;
         param.rpc = (Int32)RPC.GET_COSTUME_DECK_LIST;
         param.rpc_str = RPC.GET_COSTUME_DECK_LIST.ToString();
-        param.formdata.Add("act", (Int32)1);
+        param.formdata.Add("act", 1);
         param.formdata.Add("rpc", param.rpc);
         param.formdata.Add("seq", mNE.incrementSeq());
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
-        param.formdata.Add("req", (int)0);
+        param.formdata.Add("req", 0);
         param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 
@@ -563,12 +563,12 @@ namespace LordaNia
         if (mSessionID != string.Empty) param.header["Cookie"] = mSessionID;
         param.rpc = (Int32)RPC.SET_COSTUME_DECK_ACCENT;
         param.rpc_str = RPC.SET_COSTUME_DECK_ACCENT.ToString();
-        param.formdata.Add("act", (Int32)1);
+        param.formdata.Add("act", 1);
         param.formdata.Add("rpc", param.rpc);
         param.formdata.Add("seq", mNE.incrementSeq());
         mSeq++;
         param.formdata.Add("ct", CTimeManager.getSendServerTime());
-        param.formdata.Add("req", (int)0);
+        param.formdata.Add("req", 0);
         param.formdata.Add("ver", mAppVersionOfInt);
         param.formdata.Add("rver", (int)mResVersion);
 

@@ -90,8 +90,8 @@ namespace LordaNia
             param.rpc_str = RPC.GET_RANKING_ALL.ToString();
             // These header fields are the same for every rpc in this file. Only rpc and the JSON
             // body differ between requests.
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             // Two counters move together: the one from incrementSeq goes into the form, and mSeq
             // is bumped alongside it. Changing one without the other puts them out of step.
             param.formdata.Add("seq", mNE.incrementSeq());
@@ -99,7 +99,7 @@ namespace LordaNia
             // ct is the send time taken from CTimeManager at build time, not when the post
             // actually leaves.
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 
@@ -209,13 +209,13 @@ namespace LordaNia
 
             param.rpc = (int)RPC.GET_RANKING_ME;
             param.rpc_str = RPC.GET_RANKING_ME.ToString();
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             param.formdata.Add("seq", mNE.incrementSeq());
             // mSeq is advanced in step with the seq value placed in the form.
             mSeq ++;
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 
@@ -309,12 +309,12 @@ namespace LordaNia
 
             param.rpc = (int)RPC.GET_RANKING_DETAIL;
             param.rpc_str = RPC.GET_RANKING_DETAIL.ToString();
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             param.formdata.Add("seq", mNE.incrementSeq());
             mSeq ++;
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 
@@ -406,12 +406,12 @@ namespace LordaNia
 
             param.rpc = (int)RPC.GET_RANKING_POINT_LIST;
             param.rpc_str = RPC.GET_RANKING_POINT_LIST.ToString();
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             param.formdata.Add("seq", mNE.incrementSeq());
             mSeq ++;
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 
@@ -501,12 +501,12 @@ namespace LordaNia
 
             param.rpc = (int)RPC.CHECK_RANKING_REWARD;
             param.rpc_str = RPC.CHECK_RANKING_REWARD.ToString();
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             param.formdata.Add("seq", mNE.incrementSeq());
             mSeq ++;
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 
@@ -718,12 +718,12 @@ namespace LordaNia
 
             param.rpc = (int)RPC.TEST;
             param.rpc_str = RPC.TEST.ToString();
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             param.formdata.Add("seq", mNE.incrementSeq());
             mSeq ++;
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 
@@ -927,12 +927,12 @@ namespace LordaNia
 
             param.rpc = (int)RPC.TEST2;
             param.rpc_str = RPC.TEST2.ToString();
-            param.formdata.Add("act", (int)1);
-            param.formdata.Add("rpc", (int)param.rpc);
+            param.formdata.Add("act", 1);
+            param.formdata.Add("rpc", param.rpc);
             param.formdata.Add("seq", mNE.incrementSeq());
             mSeq ++;
             param.formdata.Add("ct", CTimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0);
+            param.formdata.Add("req", 0);
             param.formdata.Add("ver", mAppVersionOfInt);
             param.formdata.Add("rver", mResVersion);
 

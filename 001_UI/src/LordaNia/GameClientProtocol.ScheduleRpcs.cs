@@ -104,7 +104,7 @@ namespace LordaNia
 			mSeq++;
 			// The client's idea of the server time goes out with each request.
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
@@ -190,7 +190,7 @@ namespace LordaNia
 			parameter.formdata.Add("seq", mNE.incrementSeq());
 			mSeq++;
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
@@ -264,7 +264,7 @@ namespace LordaNia
 			parameter.formdata.Add("seq", mNE.incrementSeq());
 			mSeq++;
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
@@ -478,7 +478,7 @@ namespace LordaNia
 			parameter.formdata.Add("seq", mNE.incrementSeq());
 			mSeq++;
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
@@ -547,7 +547,7 @@ namespace LordaNia
 			parameter.formdata.Add("seq", mNE.incrementSeq());
 			mSeq++;
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
@@ -614,7 +614,7 @@ namespace LordaNia
 			parameter.formdata.Add("seq", mNE.incrementSeq());
 			mSeq++;
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
@@ -686,7 +686,7 @@ namespace LordaNia
 			parameter.formdata.Add("seq", mNE.incrementSeq());
 			mSeq++;
 			parameter.formdata.Add("ct", CTimeManager.getSendServerTime());
-			parameter.formdata.Add("req", (int)0);
+			parameter.formdata.Add("req", 0);
 			parameter.formdata.Add("ver", mAppVersionOfInt);
 			parameter.formdata.Add("rver", mResVersion);
 			
