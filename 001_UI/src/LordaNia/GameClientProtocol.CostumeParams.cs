@@ -140,7 +140,7 @@ namespace LordaNia
 			{
 				// A fresh result holds 0 until it is filled in. Code that tests the result before
 				// it is set sees whatever RESULT_CODE member has the value 0, if there is one.
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -168,7 +168,7 @@ namespace LordaNia
 			{
 				// Both fields get defaults so a reward with no items still prints and iterates.
 				// The count starts at 0 and the item list starts as an empty array.
-				this.after_fan_count = (uint)(uint)0;
+				this.after_fan_count = 0;
 				this.get_item_list = new GetItemData[0];
 			}
 
@@ -205,7 +205,7 @@ namespace LordaNia
 
 			public JsonRecvParamGetCharListR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -241,7 +241,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionChangePartnerR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -273,7 +273,7 @@ namespace LordaNia
 
 			public JsonRecvParamGetGroupDataR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -393,7 +393,7 @@ namespace LordaNia
 
 			public JsonRecvParamGetCostumeDeckListR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -430,7 +430,7 @@ namespace LordaNia
 
 			public JsonRecvParamSetCostumeDeckAccentR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -468,7 +468,7 @@ namespace LordaNia
 
 			public JsonRecvParamSetCostumeDeckCostumeR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -501,7 +501,7 @@ namespace LordaNia
 
 			public JsonRecvParamSetCostumeDeckUnitR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -534,7 +534,7 @@ namespace LordaNia
 
 			public JsonRecvParamSetMainDeckR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -567,7 +567,7 @@ namespace LordaNia
 
 			public JsonRecvParamSetGroupNameR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -599,7 +599,7 @@ namespace LordaNia
 
 			public JsonRecvParamGetCostumeListR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -638,7 +638,7 @@ namespace LordaNia
 
 			public JsonRecvParamGetCostumeRecordListR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 				// The record list defaults to an empty array, so a result with no records still
 				// serializes to an empty list.
@@ -698,7 +698,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionCostumeEnhancementR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 				// Both extra fields start at 0, so an unfilled result shows no big success and
 				// skill level 0.
@@ -738,7 +738,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionCostumeEvolutionR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -776,7 +776,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionCostumeFavoriteR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -814,7 +814,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionSellCostumeR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -859,7 +859,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionPictureEnhancementR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 				this.is_big_success = (byte)0;
 
@@ -896,7 +896,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionPictureEvolutionR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -930,7 +930,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionPictureFavoriteR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -963,7 +963,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionSellPictureR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -996,7 +996,7 @@ namespace LordaNia
 
 			public JsonRecvParamActionSetPictureDeckR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
@@ -1168,7 +1168,7 @@ namespace LordaNia
 
 			public JsonRecvParamGetScheduleListR ()
 			{
-				this.result = (int)(int)0;
+				this.result = 0;
 
 			}
 			public override string ToString ()
