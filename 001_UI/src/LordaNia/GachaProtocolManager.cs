@@ -89,7 +89,7 @@ namespace LordaNia
 
 			GameClientProtocol.recv_get_gacha_info_r += (JsonRecvParamGetGachaInfoR result) =>
 			{
-				RESULT_CODE resultCode = (RESULT_CODE)result.getResult();
+				RESULT_CODE resultCode = result.getResult();
 				if ( resultCode != RESULT_CODE.SUCCESS )
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();
@@ -118,7 +118,7 @@ namespace LordaNia
 
 			GameClientProtocol.recv_get_gacha_order_r += (JsonRecvParamGetGachaOrderR result) =>
 			{
-				RESULT_CODE resultCode = (RESULT_CODE)result.getResult();
+				RESULT_CODE resultCode = result.getResult();
 				if ( resultCode != RESULT_CODE.SUCCESS )
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();

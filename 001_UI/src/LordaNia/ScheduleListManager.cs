@@ -258,7 +258,7 @@ namespace LordaNia
 			
 			GameClientProtocol.recv_get_schedule_list_r += delegate ( GameClientProtocol.JsonRecvParamGetScheduleListR param ) 
 			{
-				RESULT_CODE result = (RESULT_CODE)param.getResult();
+				RESULT_CODE result = param.getResult();
 				if(result != RESULT_CODE.SUCCESS)
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();
@@ -282,7 +282,7 @@ namespace LordaNia
 		{			
 			GameClientProtocol.recv_action_set_schedules_r += delegate ( GameClientProtocol.JsonRecvParamActionSetSchedulesR param ) 
 			{
-				RESULT_CODE result = (RESULT_CODE)param.getResult();
+				RESULT_CODE result = param.getResult();
 				if(result != RESULT_CODE.SUCCESS)
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();
@@ -614,7 +614,7 @@ namespace LordaNia
 
 			GameClientProtocol.recv_action_end_live_r += delegate ( GameClientProtocol.JsonRecvParamActionEndLiveR param ) 
 			{
-				RESULT_CODE result = (RESULT_CODE)param.getResult();
+				RESULT_CODE result = param.getResult();
 				if(result != RESULT_CODE.SUCCESS)
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();
@@ -666,7 +666,7 @@ namespace LordaNia
 
 			GameClientProtocol.recv_action_end_event_live_r += delegate ( GameClientProtocol.JsonRecvParamActionEndEventLiveR param )
 			{
-				RESULT_CODE result = (RESULT_CODE)param.getResult();
+				RESULT_CODE result = param.getResult();
 				if(result != RESULT_CODE.SUCCESS)
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();
@@ -749,7 +749,7 @@ namespace LordaNia
 
 			GameClientProtocol.recv_action_end_work_r += delegate ( GameClientProtocol.JsonRecvParamActionEndWorkR param ) 
 			{
-				RESULT_CODE result = (RESULT_CODE)param.getResult();
+				RESULT_CODE result = param.getResult();
 				if(result != RESULT_CODE.SUCCESS)
 				{
 					ErrorMessageBoxManager.OpenNoHandlingRpc();
