@@ -1290,7 +1290,7 @@ namespace UI.LiveGame
             RhythmGameStatus.JudgeCount.AddCount(type, 1);
 
             // コンボの判定
-            IsAddCombo(Settings.RhythmGameSettings.IsAddCombo[(int)type]);
+            AddOrResetCombo(Settings.RhythmGameSettings.IsAddCombo[(int)type]);
 
             // 判定値のデリゲート
             ActionExtensions.Call<JUDGE_TYPE>(this.OnMarkerJudgeEvent, type);
@@ -1306,7 +1306,7 @@ namespace UI.LiveGame
         /// コンボの計算
         /// </summary>
         /// <param name="flag">コンボのフラグ</param>
-        private void IsAddCombo(bool flag)
+        private void AddOrResetCombo(bool flag)
         {
             if (flag)
             {

@@ -1139,13 +1139,13 @@ namespace UI.WorkGame {
 		private void JudgeCountUpdate(JUDGE_TYPE type) {
 			RhythmGameStatus.JudgeCount.AddCount(type, 1);
 			// IsAddCombo is indexed by the judge enum, so each judge type needs an entry there.
-			IsAddCombo(Settings.RhythmGameSettings.IsAddCombo[(int)type]);
+			AddOrResetCombo(Settings.RhythmGameSettings.IsAddCombo[(int)type]);
 
 			OnMarkerJudgeEvent.Call(type);
 		}
 
 
-		private void IsAddCombo(bool flag) {
+		private void AddOrResetCombo(bool flag) {
 			if (flag) {
 				AddCombo();
 			} else {
