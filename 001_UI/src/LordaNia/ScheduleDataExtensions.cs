@@ -34,7 +34,7 @@ namespace LordaNia
 		/// </summary>
 		public static bool IsValidSlotId( this ScheduleData self )
 		{
-			return ( 1 <= self.SlotId && self.SlotId <= 5 );
+			return ( 1 <= self.SlotId && self.SlotId <= ScheduleConst.SLOT_MAX );
 		}
 
 		/// <summary>
@@ -134,7 +134,7 @@ namespace LordaNia
 		{
 			// Same rule as the ScheduleData version: first slot in 1 to 5 whose result is still
 			// NON.
-			ScheduleDataWithMst result = self.Find( c => ( c.ScheduleData.WorkResultType == WORK_RESULT_TYPE.NON && ( 1 <= c.ScheduleData.SlotId && c.ScheduleData.SlotId <= 5 ) ) );
+			ScheduleDataWithMst result = self.Find( c => ( c.ScheduleData.WorkResultType == WORK_RESULT_TYPE.NON && ( 1 <= c.ScheduleData.SlotId && c.ScheduleData.SlotId <= ScheduleConst.SLOT_MAX ) ) );
 			
 			return result;
 		}

@@ -220,7 +220,7 @@ namespace LordaNia
 				// The list always ends with one entry per slot from ONE through FIVE, in slot
 				// order. A slot the server did not send gets a placeholder entry flagged as
 				// changed.
-				for( int i = 1; i <= 5; ++i)
+				for( int i = 1; i <= ScheduleConst.SLOT_MAX; ++i)
 				{
 					var schedule = param.schedule_data_list.FindAtSlotId(i);
 					if( schedule == null )
