@@ -160,7 +160,7 @@ public class TimingAdjustPlay
         // New arrays on every start, so a replay never keeps earlier hits.
         mInputDeffTime = new long[mTouchTimingtimeList.Length];
         mInputCheck = new bool[mTouchTimingtimeList.Length];
-        mStartTime = (float)Time.time;
+        mStartTime = Time.time;
         mSeqCount = 0;
         mIsPlay = true;
 

@@ -170,7 +170,7 @@ public class TimingAdjustTestPlay
     {
         mOnEndCallBack = onEndCallback;
 
-        mStartTime = (float)Time.time;
+        mStartTime = Time.time;
         mSeqCount = 0;
         mIsPlay = true;
 

@@ -84,8 +84,8 @@ public sealed class UILabelCustom : UILabel
                 eColor = mEffectColor2;
             }
             int end = verts.size;
-            float x = (float)eDistance.x;
-            float y = (float)eDistance.y;
+            float x = eDistance.x;
+            float y = eDistance.y;
 			// The y offset is negated, so a positive y distance drops the shadow downward.
 			ApplyShadow2(verts, uvs, cols, offset, end, x, -y, eColor);
 		}
@@ -101,8 +101,8 @@ public sealed class UILabelCustom : UILabel
     {
         int end = verts.size;
         
-        float x = (float)edis.x;
-        float y = (float)edis.y;
+        float x = edis.x;
+        float y = edis.y;
         ApplyShadow2(verts, uvs, cols, offset, end, x, -y, ecol);
         
         offset = end;

@@ -265,7 +265,7 @@ namespace LordaNia
         {
             // The sign is dropped, so a negative count still adds. CalcItem depends on this for
             // its add and subtract split.
-            num = Math.Abs((int)num);
+            num = Math.Abs(num);
 
             ItemDataWithMst item = GetItemData(id);
             if (item == null)

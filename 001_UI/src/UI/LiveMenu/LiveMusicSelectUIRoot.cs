@@ -404,7 +404,7 @@ namespace UI.LiveMenu
 					diff.SetActive(true);
 				}
 
-				diff.SetDisp(rank, isFullCombo, (int)musicMst.MusicLevel, (musicLevel.DispFlag != DISP_FLAG.LOOK));
+				diff.SetDisp(rank, isFullCombo, musicMst.MusicLevel, (musicLevel.DispFlag != DISP_FLAG.LOOK));
 			});
 
 			mDifficultGrid.Reposition();
@@ -933,13 +933,13 @@ namespace UI.LiveMenu
 					var isFullCombo = (musicLevelData.RealCombo >= mst.FullComboCount);
 					diff.SetNewIcon(musicLevelData.DispFlag != DISP_FLAG.LOOK);
 					diff.SetCrownIcon(isFullCombo);
-					diff.SetLevel((int)mst.MusicLevel);
+					diff.SetLevel(mst.MusicLevel);
 				}
 				else
 				{
 					diff.SetNewIcon(false);
 					diff.SetCrownIcon(false);
-					diff.SetLevel((int)mst.MusicLevel);
+					diff.SetLevel(mst.MusicLevel);
 				}
 
 				// RufBuild-9532 プレミアム入部で賢者が出来た時用の対応

@@ -577,7 +577,7 @@ namespace UI.MainMenu.CostumeList
 		{
 			// Each scroll cell holds SCROLL_ITEM_COUNT costumes; the total is the filtered count,
 			// not the full owned list.
-			mCostumeListUI.ClearAndCreate(SCROLL_ITEM_COUNT, (int)mCostumeListAtCostumeType.Count);
+			mCostumeListUI.ClearAndCreate(SCROLL_ITEM_COUNT, mCostumeListAtCostumeType.Count);
 		}
 
 		List<CostumeDataWithMst> GetCostumeListInPage()
