@@ -45,10 +45,10 @@ namespace UI.MainMenu.Event
         public RankingResultData(LordaNia.RankingResult _data)
         {
             var rankingData = _data.ranking_data;
-            // Picks the reward tier whose UpNumber..DownNumber range contains the rank; e.g. rank
-            // 15 matches a tier of 11..20. If no tier matches, rewardMst is null and the
-            // ToGetItemDataArray call fails.
-            var rewardMst = ArrayExtensions.Find(LordaNia.RoundRankingRewardTable.Items, (LordaNia.RoundRankingRewardMst mst) => mst.UpNumber <= rankingData.Rank && rankingData.rank <= mst.DownNumber);
+            // Picks the result's event's reward tier whose UpNumber..DownNumber range contains the
+            // rank; e.g. rank 15 matches a tier of 11..20. If no tier matches, rewardMst is null and
+            // the ToGetItemDataArray call fails.
+            var rewardMst = ArrayExtensions.Find(LordaNia.RoundRankingRewardTable.Items, (LordaNia.RoundRankingRewardMst mst) => mst.EventId == _data.EventId && mst.UpNumber <= rankingData.Rank && rankingData.rank <= mst.DownNumber);
 
             mEventName = _data.title;
             mEventType = _data.event_type;
