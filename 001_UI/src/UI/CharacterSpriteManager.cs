@@ -13,7 +13,8 @@ namespace UI
         /// キャラのアトラスを取得する
         /// </summary>
         /// <param name="charId">キャラID</param>
-        public static UIAtlas GetUIAtlas(int charId)
+        /// <param name="onLoaded">取得完了時に呼ばれるコールバック</param>
+        public static UIAtlas GetUIAtlas(int charId, System.Action<UIAtlas> onLoaded)
         {
             UIAtlas result = null;
             // The path is fixed, so every charId loads the same atlas.
@@ -22,10 +23,11 @@ namespace UI
                 result = atlas;
             });
 
-            // The condition callback runs later; this method returns whatever result holds at the
-            // moment it returns.
+            // The condition callback runs later and hands the atlas to onLoaded; this method returns
+            // whatever result holds at the moment it returns, null while the load is still running.
             CoroutineUtils.CallWaitForCondition(() => result != null, () =>
             {
+                onLoaded(result);
             });
 
             return result;
@@ -35,14 +37,15 @@ namespace UI
         /// キャラのアトラスを取得する
         /// </summary>
         /// <param name="charMst">キャラのマスター情報</param>
-        public static UIAtlas GetUIAtlas(CharMst charMst)
+        /// <param name="onLoaded">取得完了時に呼ばれるコールバック</param>
+        public static UIAtlas GetUIAtlas(CharMst charMst, System.Action<UIAtlas> onLoaded)
         {
             if (charMst == null)
             {
                 return null;
             }
 
-            return GetUIAtlas(charMst.CharId);
+            return GetUIAtlas(charMst.CharId, onLoaded);
         }
 
         /// <summary>
