@@ -17,8 +17,8 @@ namespace UI.MainMenu.Event
                 return false;
             }
 
-            // Create returns true before loading finishes; Show and Hide do nothing until the
-            // instance is set.
+            // Create returns true before loading finishes; until the instance is set, Show only
+            // runs the caller's back action and Hide does nothing.
             Loader.LoadGameObject<EventRankingUIRoot>(prefab =>
             {
                 mRankingUIRoot = GameObjectUtils.InstantiateWithoutClone(prefab).SafeGetComponent<EventRankingUIRoot>();
@@ -48,6 +48,7 @@ namespace UI.MainMenu.Event
         {
             if (null == mRankingUIRoot)
             {
+                back.Call();
                 return;
             }
 
