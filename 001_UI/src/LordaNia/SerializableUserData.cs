@@ -7,7 +7,7 @@ namespace LordaNia
     public sealed class SerializableUserData
     {
         /// <summary>ネイティブユーザーID</summary>
-        public int NativeUserId;
+        public ulong NativeUserId;
         /// <summary>生年月</summary>
         public string BirthYearMonth;
         /// <summary>CESAレーティング</summary>
@@ -19,10 +19,8 @@ namespace LordaNia
         /// <summary>Dataからのコンストラクタ</summary>
         public SerializableUserData(UserData data)
         {
-            // native_user_id is cast back to ulong, so only its low 32 bits survive here. A value
-            // with the top bit set, such as 0x80000000, comes back sign-extended as
-            // 0xFFFFFFFF80000000.
-            NativeUserId = (int)data.native_user_id;
+            // native_user_id is kept whole, as the protocol's 64-bit value, so ToUserData restores it exactly.
+            NativeUserId = data.native_user_id;
             BirthYearMonth = data.birth_year_month;
             // The uint to int cast wraps, and ToUserData's cast back restores the exact uint.
             CesaLimitAge = (int)data.cesa_limit_age;
@@ -34,7 +32,7 @@ namespace LordaNia
             // BirthYearMonth and InviteCode pass through unchanged, including null.
             return new UserData
             {
-                native_user_id = (ulong)NativeUserId,
+                native_user_id = NativeUserId,
                 birth_year_month = BirthYearMonth,
                 cesa_limit_age = (uint)CesaLimitAge,
                 invite_code = InviteCode,
