@@ -95,9 +95,9 @@ namespace UI
 
 		public void StartIn(Action onCompleted = null)
 		{
-			// ReadyIn sets the state back to IDLE, so it stays IDLE until StartInAnim returns.
-			mState = State.STARTED_IN;
+			// ReadyIn sets the state back to IDLE, so the slide's state is set after it.
 			ReadyIn();
+			mState = State.STARTED_IN;
 			mSlideAnimManager.StartInAnim(() =>
 			                              {
 				                              mState = State.COMPLETED_IN;
