@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Common;
 using SydeRel;
 using UnityEngine;
@@ -9,16 +10,21 @@ namespace SydeRel;
 /// </summary>
 public static partial class GameObjectExtensions
 {
+    private static readonly HashSet<GameObject> mDeactivating = new HashSet<GameObject>();
+
     public static void SafeActive(this GameObject self)
     {
+        mDeactivating.Remove(self);
         self.SetActive(true);
     }
 
     public static void SafeDeactive(this GameObject self)
     {
+        mDeactivating.Add(self);
         CoroutineUtils.CallWaitForOneFrame(() =>
         {
-            if (self != null)
+            // A SafeActive in between cancels the waiting deactivation.
+            if (mDeactivating.Remove(self) && self != null)
             {
                 self.SetActive(false);
             }
