@@ -32,17 +32,17 @@ namespace UI.MainMenu.Gacha
         }
 
         /// <summary>
-        /// Each panel is placed from its right-hand neighbour, walking from the second-to-last
-        /// panel down to the first. The last panel keeps its own position.
+        /// Each panel is placed from its left-hand neighbour, walking from the second panel up to
+        /// the last. The first panel keeps its own position.
         /// </summary>
         public void Reposition()
         {
             var panels = mCostumeLineUpPanelUIList.Select(c => c.Value).ToList();
-            for (var i = panels.Count - 2; 0 <= i; --i)
+            for (var i = 0; i < panels.Count - 1; ++i)
             {
                 var rightPanel = panels[i + 1];
                 var leftPanel = panels[i];
-                leftPanel.SetPosition(rightPanel);
+                rightPanel.SetPosition(leftPanel);
             }
 
             mScrollUI.ResetPosition();
