@@ -242,8 +242,21 @@ namespace Common.UI
             mCurrentSpriteName = string.Empty;
             mCurrentAtlasId = 0;
 
-            // The same type, id and scene mode as before skips everything, including the frame and
-            // count visibility updates below.
+            mItemCount.SetActive(false);
+
+            // Only currency, friend point and ticket items show a count label.
+            switch (itemType)
+            {
+                case ITEM_TYPE.FREE_MONEY:
+                case ITEM_TYPE.PAY_MONEY:
+                case ITEM_TYPE.FRIEND_POINT:
+                case ITEM_TYPE.TICKET:
+                    mItemCount.SetActive(true);
+                    break;
+            }
+
+            // The same type, id and scene mode as before skips everything else, including the frame
+            // visibility updates below.
             if (mCurrentItemType == itemType &&
                 mCurrentItemId == itemId &&
                 mCurrentIsLiveScene == isLiveScene)
@@ -301,19 +314,6 @@ namespace Common.UI
                 //@note ライブシーンではフレーム表示の仕様を変更
                 mFrame.SetActive(false);
                 mLiveFrame.SetActive(true);
-            }
-
-            mItemCount.SetActive(false);
-
-            // Only currency, friend point and ticket items show a count label.
-            switch (itemType)
-            {
-                case ITEM_TYPE.FREE_MONEY:
-                case ITEM_TYPE.PAY_MONEY:
-                case ITEM_TYPE.FRIEND_POINT:
-                case ITEM_TYPE.TICKET:
-                    mItemCount.SetActive(true);
-                    break;
             }
         }
 
