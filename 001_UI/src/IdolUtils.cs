@@ -694,15 +694,15 @@ public static class IdolUtils
         switch (itemType)
         {
             case ITEM_TYPE.COSTUME:
-                CostumeDetailDialogManager.OpenFromId(itemId);
+                CostumeDetailDialogManager.OpenFromId(itemId, onClosed);
                 break;
 
             case ITEM_TYPE.CONSUMABLE:
-                ItemDetailDialogManager.OpenFromMst(itemType, ItemTable.Find(itemId));
+                ItemDetailDialogManager.OpenFromMst(itemType, ItemTable.Find(itemId), onClosed);
                 break;
 
             case ITEM_TYPE.PICTURE:
-                PictureDetailDialogManager.OpenFromId(itemId);
+                PictureDetailDialogManager.OpenFromId(itemId, onClosed);
                 break;
             default:
                 break;
