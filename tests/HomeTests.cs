@@ -120,6 +120,7 @@ namespace Tests
 			var server = new GameServer.Server();
 			server.Start(0);
 			Play.LoginToHome("Rival", server);
+			string rival = Environment.GetEnvironmentVariable("UNITY_DATA_PATH");
 			var play = Play.LoginToHome("Tester", server);
 
 			play.Shown("HomeUIRoot/Front/NoticeDialog/CloseButton");
@@ -158,6 +159,37 @@ namespace Tests
 			play.Do("tap " + SEARCH + "Search/SearchButton");
 			play.Shown(SEARCH + "Result/FriendListElement/PlayerNameFrame/PlayerName");
 			Assert.Equal("Rival", Label(play, SEARCH + "Result/FriendListElement/PlayerNameFrame/PlayerName"));
+
+			// Rival again: it approves from the search's card, which still offers the approval, so a second tap
+			// fails (friends already); its release and then its own request are each answered with their own data.
+			Environment.SetEnvironmentVariable("UNITY_DATA_PATH", rival);
+			play = new Play("TitleUI", server.Url + "/") { mServer = server };
+			play.Shown("TitleUIRoot/Back/Base/GameStart");
+			play.Do("tap TitleUIRoot/Back/Base/HitScreen");
+			const string BONUS = "LoginBonusUIRoot/Front/PrefabRoot/";
+			play.TapWhenShown(BONUS + "Normal_ChainLoginBonus/SelectBonus/ChestBox1");
+			play.TapWhenShown(BONUS + "Normal_ChainLoginBonus/DecisionButton");
+			play.Shown(BONUS + "Normal_TotalLoginBonus/Base/Items/Item1/Day");
+			play.Do("wait 2");
+			play.TapWhenShown(BONUS + "Normal_TotalLoginBonus/OKButton");
+			play.TapWhenShown("HomeUIRoot/Back/Base/Right/FriendButton");
+			play.Shown("FriendUIRoot/Back/Base/FriendList/ScrollView");
+			Action<string> searchAndTap = button =>
+			{
+				play.Do("tap FriendUIRootBack/Base/Tab/FriendTabButton");
+				play.TapWhenShown("FriendUIRootBack/Base/Tab/IDSearchTabButton");
+				play.Shown(SEARCH + "Search/KeyInputSpace");
+				play.Do("type " + SEARCH + "Search/KeyInputSpace 00000002");
+				play.Do("tap " + SEARCH + "Search/SearchButton");
+				play.TapWhenShown(SEARCH + "Result/FriendListElement/" + button);
+				play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			};
+			searchAndTap("ApprovalButton");
+			play.TapWhenShown(SEARCH + "Result/FriendListElement/ApprovalButton");
+			play.TapWhenShown("SystemUIRoot/MessageBox/Background/Buttons/Center");
+			searchAndTap("ReleaseButton");
+			searchAndTap("ApplicationButton");
+			play.Shown(SEARCH + "Result/FriendListElement/CancelButton", 300);
 		}
 	}
 }

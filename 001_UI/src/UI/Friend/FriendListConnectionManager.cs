@@ -34,12 +34,14 @@ namespace UI.Friend {
             }
 
             FriendData temp = null;
-            // Handlers are added per call and not removed here; the status notification is
-            // expected before the join reply so temp holds the new data.
-            GameClientProtocol.recv_notify_friend_status_update_r += (result) => {
+            // Handlers are added per call; the status notification is expected before the join
+            // reply so temp holds the new data, and the reply removes it when none came (a failure).
+            System.Action<GameClientProtocol.JsonRecvParamNotifyFriendStatusUpdateR> onStatusUpdate = (result) => {
                 temp = result.friend_data;
             };
+            GameClientProtocol.recv_notify_friend_status_update_r += onStatusUpdate;
             GameClientProtocol.recv_friend_join_request_r += (result) => {
+                GameClientProtocol.recv_notify_friend_status_update_r -= onStatusUpdate;
                 RESULT_CODE resultCode = (RESULT_CODE)result.result;
                 bool isSuccess = RESULT_CODE.SUCCESS == resultCode;
                 switch (resultCode) {
@@ -98,10 +100,12 @@ namespace UI.Friend {
             }
 
             FriendData temp = null;
-            GameClientProtocol.recv_notify_friend_status_update_r += (result) => {
+            System.Action<GameClientProtocol.JsonRecvParamNotifyFriendStatusUpdateR> onStatusUpdate = (result) => {
                 temp = result.friend_data;
             };
+            GameClientProtocol.recv_notify_friend_status_update_r += onStatusUpdate;
             GameClientProtocol.recv_friend_join_accept_r += (result) => {
+                GameClientProtocol.recv_notify_friend_status_update_r -= onStatusUpdate;
                 RESULT_CODE resultCode = (RESULT_CODE)result.result;
                 bool isSuccess = RESULT_CODE.SUCCESS == resultCode;
                 switch (resultCode) {
