@@ -29,6 +29,16 @@ namespace Tests
 			const string ADJUST = "TimingAdjustUIRoot/AdjustCheckDialog/Base/";
 			play.Shown(ADJUST + "SaveButton", 900);
 			Assert.Equal("3", HomeTests.Label(play, ADJUST + "AdjustUI/AdjustNumBG/AdjustNumLabel"));
+
+			// The test play: a marker in each lane; the left one, tapped on its time at its lane's end, leaves the right one.
+			play.Do("tap " + ADJUST + "TestButton");
+			System.Func<UI.RhythmGame.RhythmMarker_Normal[]> markers = () => Object.FindObjectsOfType<UI.RhythmGame.RhythmMarker_Normal>();
+			Assert.True(play.Until(() => markers().Length == 2 && Mathf.Abs(markers()[0].transform.localPosition.x) >= 370, 900), play.Screen());
+			play.Do("tap TimingAdjustUIRoot/TouchArea_L");
+			Assert.Single(markers());
+			Assert.True(markers()[0].transform.localPosition.x > 0, "x " + markers()[0].transform.localPosition.x);
+			play.Shown(ADJUST + "SaveButton", 900);
+			Assert.Equal("3", HomeTests.Label(play, ADJUST + "AdjustUI/AdjustNumBG/AdjustNumLabel"));
 			play.Do("tap " + ADJUST + "SaveButton");
 			play.Shown("OptionUIRoot/Base/ScrollUI/ScrollView/AlignTimingButton");
 			Assert.Equal(30, UI.RhythmGame.RhythmGameParam.JudgeTimeOffset);

@@ -467,15 +467,15 @@ public class TimingAdjustTestPlay
         Vector3 endPos;
         if (dir == DIR_TYPE.LEFT)
         {
-            // Markers start at the centre and travel outward: the LEFT lane toward x 380, the
-            // other lane toward x -380.
-            endPos = new Vector3(380f,
+            // Markers start at the centre and travel outward: the LEFT lane toward x -380, the
+            // other lane toward x 380.
+            endPos = new Vector3(-380f,
                     pos,
                     0.0f);
         }
         else
         {
-            endPos = new Vector3(-380f,
+            endPos = new Vector3(380f,
                     pos,   
                     0.0f);
         }
