@@ -858,11 +858,11 @@ namespace UI.LiveGame
             this.onAppealStart.Call();
             this.onAppealStart = null;
 
+            this.mIsAppealTime = true;
+
             // ストーリーモードのとき用処理
             if (LiveScene.CommonSettings.IsStoryMode)
             {
-                this.mIsAppealTime = true;
-
                 this.mAppealTimeLwf.SetActive(true);
                 this.mAppealTimeLwf.Play();
 
